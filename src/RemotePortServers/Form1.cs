@@ -110,7 +110,9 @@ namespace quadavel
 			if (toolStripStatusLabel1.Text == "Ready")
 			{   //read data from config file
 				Extract_array();
-				if (toolStripStatusLabel1.Text == "Ready")////check crc of config file
+				// Mended: the two callers of Extract_array tested different strings; it reports
+				// "Flash CRC is OK", as buttonReadFlash_Click and its comment expect.
+				if (toolStripStatusLabel1.Text == "Flash CRC is OK")////check crc of config file
 				{
 					MessageBox.Show("Read Done. \n Flash CRC is OK.", "Info", MessageBoxButtons.OK, MessageBoxIcon.None);
 				}
@@ -167,6 +169,78 @@ namespace quadavel
 			{
 				MessageBox.Show("No Configuration File.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
+		}
+
+		private void ReadFlashTemp()
+		{
+			byte[][] flash = { arrayFlashTemp, arrayFlashFlow1, arrayFlashFlow2 };
+			uint[] address = { 0x1000, 0xFC00, 0xFD00 };
+			bool ok = true;
+			toolStripStatusLabel1.Text = "";
+			// Each image is read from the meter in two pages of 128 bytes, as DeviceWriteSafe reads.
+			for (int n = 0; n < flash.Length; n++)
+			{
+				for (int i = 0; i < 256 && ok; i += 0x80)
+				{
+					ok = mbus.DeviceRead(mbus.Int32_Bin(address[n] + (uint) i), mbus.Int8_Bin(0x80)) && mbus.GetManData();
+					if (ok)
+					{
+						Array.Copy(mbus.data, 0, flash[n], i, 0x80);
+					}
+				}
+			}
+			if (ok)
+			{
+				toolStripStatusLabel1.Text = "Ready";
+			}
+		}
+
+		/// <summary>
+		/// Puts the info fields of arrayFlashTemp back into the form (the inverse of WriteInfoFlash)
+		/// and checks the stored CRCs: temperature (bytes 0..85, at 86), info (128..253, at 254)
+		/// and flow (Flow1 and Flow2 0..159, at Flow2 160, as ReadCalibration checks it). All
+		/// three must match for "Flash CRC is OK".
+		/// </summary>
+		private void Extract_array()
+		{
+			byte[] flow = new byte[416];
+			toolStripStatusLabel1.Text = "";
+			textBoxMBUS_DEFAULT_BAUDRATE.Text = mbus.Bin2Hex(FlashTempPart(88, 1));
+			textBoxTWO_STOPS_ONLY.Text = mbus.Bin2Hex(FlashTempPart(89, 1));
+			textBoxHits.Text = mbus.Bin2Hex(FlashTempPart(90, 1));
+			textBoxGAIN_OFFSET.Text = mbus.Bin2Hex(FlashTempPart(91, 1));
+			textBoxGAIN_DEVIATION.Text = mbus.Bin2Hex(FlashTempPart(92, 1));
+			textManf.Text = mbus.Bin2Hex(FlashTempPart(93, 2));
+			// Dates as Date2Bin packs them: day in bits 0..4 of the first byte, month in bits 0..3
+			// of the second.
+			numericUpDown_yDay.Value = arrayFlashTemp[144] & 0x1F;
+			numericUpDown_yMonth.Value = arrayFlashTemp[145] & 0x0F;
+			numericUpDown_mDay.Value = arrayFlashTemp[146] & 0x1F;
+			textBoxDEVICE_FAB_NUMBR.Text = mbus.Bin2Hex(FlashTempPart(220, 4));
+			textAddress.Text = $"{arrayFlashTemp[228]}";
+			comboBoxQpCFG.SelectedIndex = arrayFlashTemp[231];
+			textBoxDEV_MEDIUM.Text = mbus.Bin2Hex(FlashTempPart(251, 1));
+			textBoxTestResult.Text = $"{arrayFlashTemp[252]}";
+			textBoxKEY_STAT_NEW_FLASH.Text = $"{arrayFlashTemp[253]}";
+			textBoxActCRC_constants.Text = mbus.Bin2Hex(FlashTempPart(128, 2));
+			CheckCRC_Constants();
+
+			Array.Copy(arrayFlashFlow1, 0, flow, 0, 256);
+			Array.Copy(arrayFlashFlow2, 0, flow, 256, 160);
+			if (crc16(0xFFFF, FlashTempPart(0, 86)) == BitConverter.ToUInt16(arrayFlashTemp, 86) &&
+				crc16(0xFFFF, FlashTempPart(128, 126)) == BitConverter.ToUInt16(arrayFlashTemp, 254) &&
+				crc16(0xFFFF, flow) == BitConverter.ToUInt16(arrayFlashFlow2, 160))
+			{
+				toolStripStatusLabel1.Text = "Flash CRC is OK";
+			}
+		}
+
+		// count bytes of arrayFlashTemp from offset.
+		private byte[] FlashTempPart(int offset, int count)
+		{
+			byte[] part = new byte[count];
+			Array.Copy(arrayFlashTemp, offset, part, 0, count);
+			return part;
 		}
 
 		private void buttonWriteFlow_Click(object sender, EventArgs e)
@@ -350,6 +424,58 @@ namespace quadavel
 			}
 		}
 
+		/// <summary>
+		/// Writes the flow calibration from the form, laid out as ReadCalibration reads it:
+		/// dataGridView_Q columns 0..2 at FC00/FC40/FC80 and dataGridView_Qt columns 0..2 at
+		/// FCC0/FD00/FD40 (16 floats each), Qf, QfT, Qz, QzT, RE, RET at FD80, T0 at FD98, dTo at
+		/// FD9C, N at FD9E, and the CRC over FC00..FD9F at FDA0. FD9F (init_temp_resolution) has
+		/// no box, so the meter's byte is kept.
+		/// </summary>
+		private void buttonFlowSet_Click(object sender, EventArgs e)
+		{
+			TextBox[] floats = { textBoxQf, textBoxQfT, textBoxQz, textBoxQzT, textBoxRE, textBoxRET };
+			byte[] flow = new byte[416];
+			byte[] block = null;
+			bool ok;
+
+			for (int i = 0; i < 16; i++)
+			{
+				for (int j = 0; j < 3; j++)
+				{
+					Array.Copy(mbus.Float32_Bin(float.Parse("" + dataGridView_Q.Rows[i].Cells[j].Value)), 0, flow, j * 64 + i * 4, 4);
+					Array.Copy(mbus.Float32_Bin(float.Parse("" + dataGridView_Qt.Rows[i].Cells[j].Value)), 0, flow, 192 + j * 64 + i * 4, 4);
+				}
+			}
+			for (int j = 0; j < floats.Length; j++)
+			{
+				Array.Copy(mbus.Float32_Bin(float.Parse(floats[j].Text)), 0, flow, 384 + j * 4, 4);
+			}
+			Array.Copy(mbus.Int32_Bin((uint) int.Parse(textBoxT0.Text)), 0, flow, 408, 4);
+			Array.Copy(mbus.Int16_Bin((uint) int.Parse(textBoxdTo.Text)), 0, flow, 412, 2);
+			flow[414] = (byte) int.Parse(textBoxN.Text);
+			ok = mbus.DeviceRead(mbus.Hex2Bin("0000FD9F"), mbus.Int8_Bin(1)) && mbus.GetManData();
+			if (ok)
+			{
+				flow[415] = mbus.data[0];
+			}
+			// In the 96-byte blocks ReadCalibration reads (the last one 32 bytes), then the CRC.
+			for (int i = 0; i < flow.Length && ok; i += 96)
+			{
+				block = new byte[Math.Min(96, flow.Length - i)];
+				Array.Copy(flow, i, block, 0, block.Length);
+				ok = mbus.DeviceWrite(block, mbus.Int32_Bin((uint) (0xFC00 + i)));
+			}
+			ok = ok && mbus.DeviceWrite(mbus.Int16_Bin(crc16(0xFFFF, flow)), mbus.Hex2Bin("0000FDA0"));
+			if (ok)
+			{
+				Write_Message_none(GetLabelStr("error", "err5"), "Error_05");
+			}
+			else
+			{
+				Write_Message_none(GetLabelStr("error", "err15"), "Error_15");
+			}
+		}
+
 		private void buttonWriteTempFlash_Click(object sender, EventArgs e)
 		{
 			WriteFlashTemperature();
@@ -483,6 +609,53 @@ namespace quadavel
 				{
 					toolStripStatusLabel1.Text = "Ready";
 				}
+			}
+		}
+
+		/// <summary>
+		/// Writes the temperature calibration from the form, laid out as ReadCalibration reads
+		/// it: R1hi, R1lo, R2hi, R2lo at 0x1000, tempDataGridView columns 0..2 at 0x1010/0x1020/
+		/// 0x1030 (4 floats each), T_DIFF_START, T_DIFF_MIN, T_DIFF_MAX, TEMP_MIN, TEMP_MAX at
+		/// 0x1040, the CFG word at 0x1054 and the CRC over 0x1000..0x1055 at 0x1056.
+		/// </summary>
+		private void buttonTempSet_Click(object sender, EventArgs e)
+		{
+			TextBox[] floats = { textBoxR1hi, textBoxR1lo, textBoxR2hi, textBoxR2lo };
+			TextBox[] limits = { textBoxT_DIFF_START, textBoxT_DIFF_MIN, textBoxT_DIFF_MAX, textBoxTEMP_MIN, textBoxTEMP_MAX };
+			byte[] temp = new byte[86];
+			ushort cfg = 0;
+
+			for (int i = 0; i < 4; i++)
+			{
+				Array.Copy(mbus.Float32_Bin(float.Parse(floats[i].Text)), 0, temp, i * 4, 4);
+				for (int j = 0; j < 3; j++)
+				{
+					Array.Copy(mbus.Float32_Bin(float.Parse("" + tempDataGridView.Rows[i].Cells[j].Value)), 0, temp, 16 + j * 16 + i * 4, 4);
+				}
+			}
+			for (int i = 0; i < limits.Length; i++)
+			{
+				Array.Copy(mbus.Float32_Bin(float.Parse(limits[i].Text)), 0, temp, 64 + i * 4, 4);
+			}
+			// The bits of button27, and AIR_NOT_NORMAL as ReadCalibration reads it.
+			if (radioButtonT2_T1.Checked) cfg |= 0x0001;
+			if (radioButton_rhoT2.Checked) cfg |= 0x0002;
+			if (radioButtonUseSign.Checked) cfg |= 0x0004;
+			if (radioButtonDown_Up.Checked) cfg |= 0x0008;
+			if (radioButtonFlowSim.Checked) cfg |= 0x0010;
+			if (checkBox_CFG_QF_TOF.Checked) cfg |= 0x0020;
+			if (checkBox_CFG_QZ_TOF.Checked) cfg |= 0x0040;
+			if (checkBox_CFG_RE_CORR_TOF.Checked) cfg |= 0x0080;
+			if (checkBoxCFG_HEAT_ONLY.Checked) cfg |= 0x0100;
+			if (checkBoxCFG_AIR_NOT_NORMAL.Checked) cfg |= 0x0400;
+			Array.Copy(mbus.Int16_Bin(cfg), 0, temp, 84, 2);
+			if (mbus.DeviceWrite(temp, mbus.Hex2Bin("00001000")) && mbus.DeviceWrite(mbus.Int16_Bin(crc16(0xFFFF, temp)), mbus.Hex2Bin("00001056")))
+			{
+				Write_Message_none(GetLabelStr("error", "err5"), "Error_05");
+			}
+			else
+			{
+				Write_Message_none(GetLabelStr("error", "err15"), "Error_15");
 			}
 		}
 

@@ -124,6 +124,22 @@ namespace RemotePortServers
             coronisDataReady = new Semaphore(1, 1);
             _IsRemoteOpen = false;
             DataReceived += new SerialDataReceivedEventHandler(serialPort_DataReceived);
+            // Mono never raises DataReceived, so waiting bytes are also handed on by polling. The
+            // timer rearms itself only after a tick is done, so ticks never overlap, and stops
+            // once the port is closed.
+            pollTimer = new System.Timers.Timer(10);
+            pollTimer.AutoReset = false;
+            pollTimer.Elapsed += new ElapsedEventHandler(OnPollEvent);
+        }
+
+        private System.Timers.Timer pollTimer;
+
+        private void OnPollEvent(Object source, ElapsedEventArgs e)
+        {
+            if (IsOpen && BytesToRead > 0)
+                raise_RemoteDataReceived(this, null);
+            if (IsOpen)
+                pollTimer.Start();
         }
 
         private void serialPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
@@ -170,6 +186,7 @@ namespace RemotePortServers
                 Open();
                 RtsEnable = false;
                 DtrEnable = true;
+                pollTimer.Start();
             }
         }
         #endregion

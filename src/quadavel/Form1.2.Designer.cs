@@ -847,6 +847,37 @@ namespace quadavel
             }
         }
 
+        /// <summary>
+        /// Reads back what button16..18 write: the pulse duration (in 0.0305 ticks), the maximal
+        /// count with the raw flag in bit 15, and the count.
+        /// </summary>
+        private void ReadNOWA()
+        {
+            byte[] duration, max_n;
+            bool ok = true;
+
+            ok &= mbus.DeviceRead(mbus.Hex2Bin(GetAddressStr("NOWA_P_DURATION")), mbus.Int8_Bin(2));
+            ok &= mbus.GetManData();
+            duration = mbus.data;
+            ok &= mbus.DeviceRead(mbus.Hex2Bin(GetAddressStr("max_nowa_tn")), mbus.Int8_Bin(2));
+            ok &= mbus.GetManData();
+            max_n = mbus.data;
+            ok &= mbus.DeviceRead(mbus.Hex2Bin(GetAddressStr("nowa_stat")), mbus.Int8_Bin(2));
+            ok &= mbus.GetManData();
+            if (ok)
+            {
+                textBoxNowaDuration.Text = string.Format("{0:0.000}", mbus.Bin2uInt(duration) * 0.0305);
+                textBox_NOWA_max_n.Text = string.Format("{0}", mbus.Bin2uInt(max_n) & 0x7FF);
+                checkBoxRaw.Checked = ((mbus.Bin2uInt(max_n) & 0x8000) != 0);
+                textBox_NOWA_n.Text = string.Format("{0}", mbus.Bin2uInt(mbus.data));
+                Write_Message_none(GetLabelStr("error", "err5"), "Error_05");
+            }
+            else
+            {
+                Write_Message_none(GetLabelStr("error", "err23"), "Error_23");
+            }
+        }
+
         private void button19_Click(object sender, EventArgs e)
         {
             enable_nowa_timer = false;

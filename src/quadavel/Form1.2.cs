@@ -21,6 +21,7 @@ namespace quadavel
         private mbus_master_t mbus;
 
 
+        NameAddHandler OnNameAdd;
         ValueAddHandler OnValueAdd;
         NameCntAddHandler OnNameCntAdd;
         AddRowHandler OnAddRow;

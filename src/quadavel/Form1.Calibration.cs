@@ -688,6 +688,34 @@ namespace quadavel
             }
         }
 
+        /// <summary>
+        /// The inverse of ReadCalibration's columns 3 and 4: from the flow Q (column 3) and the
+        /// error e in % (column 4) of rows 0..16 it sets the coefficients Qx, Qa, Qb (columns 0..2)
+        /// of rows 0..15. ReadCalibration has Q = Qx * (Qx * Qa + Qb) and e = 100 * (Qx / Q - 1),
+        /// so Qx = Q * (1 + e / 100) and k = Q / Qx = Qx * Qa + Qb; segment i takes k linear
+        /// from row i to row i + 1 (row 16 is ReadCalibration's extrapolated end point).
+        /// dataGridView_Qt has no flow and error columns and is left as it is.
+        /// </summary>
+        private void doFlowCalc(System.Windows.Forms.DataGridView grid)
+        {
+            float[] Qx = new float[17];
+            float[] k = new float[17];
+
+            if (grid.ColumnCount < 5) return;
+            for (int i = 0; i < 17; i++)
+            {
+                Qx[i] = float.Parse("" + grid.Rows[i].Cells[3].Value) * (1 + float.Parse("" + grid.Rows[i].Cells[4].Value) / 100);
+                k[i] = float.Parse("" + grid.Rows[i].Cells[3].Value) / Qx[i];
+            }
+            // More digits than ReadCalibration shows, as buttonFlowSet_Click writes the text.
+            for (int i = 0; i < 16; i++)
+            {
+                grid.Rows[i].Cells[0].Value = string.Format("{0:0.000000E+0}", Qx[i]);
+                grid.Rows[i].Cells[1].Value = string.Format("{0:0.000000E+0}", (k[i + 1] - k[i]) / (Qx[i + 1] - Qx[i]));
+                grid.Rows[i].Cells[2].Value = string.Format("{0:0.000000E+0}", k[i] - (k[i + 1] - k[i]) / (Qx[i + 1] - Qx[i]) * Qx[i]);
+            }
+        }
+
         private void radioButtonNormOperation_CheckedChanged(object sender, EventArgs e)
         {
 

@@ -800,6 +800,22 @@ namespace quadavel
         }
 
         /// <summary>
+        /// IEEE single, little-endian like Bin2Int. Example: {0x00, 0x00, 0x80, 0x3F} gives 1.0.
+        /// </summary>
+        public float Bin2Float(byte[] data)
+        {
+            return BitConverter.ToSingle(BitConverter.GetBytes(Bin2uInt(data)), 0);
+        }
+
+        /// <summary>
+        /// IEEE single, little-endian like Int32_Bin. Example: 1.0 gives {0x00, 0x00, 0x80, 0x3F}.
+        /// </summary>
+        public byte[] Float32_Bin(float data)
+        {
+            return Int32_Bin(BitConverter.ToUInt32(BitConverter.GetBytes(data), 0));
+        }
+
+        /// <summary>
         /// Keeps only the low 3 bytes. Higher bits are dropped.
         /// </summary>
         public byte[] Int24_Bin(uint data)

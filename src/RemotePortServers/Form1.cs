@@ -110,8 +110,7 @@ namespace quadavel
 			if (toolStripStatusLabel1.Text == "Ready")
 			{   //read data from config file
 				Extract_array();
-				// Mended: the two callers of Extract_array tested different strings; it reports
-				// "Flash CRC is OK", as buttonReadFlash_Click and its comment expect.
+				// Extract_array reports "Flash CRC is OK" when the stored CRCs match.
 				if (toolStripStatusLabel1.Text == "Flash CRC is OK")////check crc of config file
 				{
 					MessageBox.Show("Read Done. \n Flash CRC is OK.", "Info", MessageBoxButtons.OK, MessageBoxIcon.None);

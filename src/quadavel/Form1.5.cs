@@ -637,6 +637,7 @@ namespace quadavel
                     if (int.Parse(string.Format("{0}", textNetAddr.Text)) < 253)
                     {
                         textNetAddr.Text = textActMBusAddr.Text;
+                        mbus.A_field = temp2[3];
                     }
                     // After the write, frame 50 00 is sent at the new address through
                     // CheckActualTime. Success is reported only if the device answers there.

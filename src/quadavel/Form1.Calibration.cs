@@ -774,7 +774,7 @@ namespace quadavel
                         Write_Message_none(GetLabelStr("error", "err7"), "Error_07");
                     }
                 }
-                else
+                else if (naudoju_porta == false)
                 {
                     Write_Message_none(GetLabelStr("error", "err9"), "Error_09");
                 }

@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -40,6 +42,33 @@ namespace quadavel.Tests
                 Assert.Equal("Skaityti", ((Button)again.Controls.Find("buttonRead", true)[0]).Text);
                 again.Close();
             }
+        }
+    
+        // The INI rules the language, symbol and configuration files rest on.
+        [Fact]
+        public void ProfileStringsMatchAnyCaseGiveTheDefaultWhenMissingAndWritesCreateWhatIsMissing()
+        {
+            System.Type module = typeof(Form1).Assembly.GetType("quadavel.Module1");
+            MethodInfo get = module.GetMethod("GetPrivateProfileString");
+            MethodInfo write = module.GetMethod("WritePrivateProfileString");
+            string file = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid().ToString("N") + ".ini");
+            StringBuilder value = new StringBuilder();
+            System.Func<string, string, uint, string> read = (section, key, size) =>
+            {
+                get.Invoke(null, new object[] { section, key, "", value, size, file });
+                return value.ToString();
+            };
+
+            Assert.Equal("", read("Info", "Device ID", 50));
+            write.Invoke(null, new object[] { "Info", "Device ID", "12345678", file });
+            write.Invoke(null, new object[] { "Flash", "T1.a0", "1", file });
+            write.Invoke(null, new object[] { "info", "DEVICE id", "87654321", file });
+            Assert.Equal("87654321", read("INFO", "device id", 50));
+            Assert.Equal("1", read("flash", "T1.A0", 50));
+            Assert.Equal("8765", read("Info", "Device ID", 5));
+            Assert.Equal("", read("Info", "T1.a0", 50));
+            Assert.Equal(2, File.ReadAllLines(file).Count(l => l.StartsWith("[")));
+            File.Delete(file);
         }
     }
 }

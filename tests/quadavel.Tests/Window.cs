@@ -115,6 +115,61 @@ namespace quadavel.Tests
             Assert.Empty(Click("buttonOpenPort"));
         }
 
+        // Clicks a button that opens a file dialog of the form (saveFileDialog1/openFileDialog1) and
+        // answers it as a user would: the file type at filterIndex (from 1) when given, the path typed
+        // and the Save/Open button pressed; a null path presses Cancel. Returns the message box texts.
+        public List<string> ClickAnswering(string button, string dialog, string path, int filterIndex = 0)
+        {
+            FileDialog fd = Get<FileDialog>(dialog);
+            if (path != null)
+                fd.InitialDirectory = Path.GetDirectoryName(path);   // the user goes to the folder first
+            Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fd);
+            Timer answer = new Timer { Interval = 50 };
+            int shown = 0;
+            answer.Tick += (s, e) =>
+            {
+                Form form = (Form)typeof(CommonDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fd);
+                if (form == null || !form.Visible)
+                    return;
+                if (shown++ > 0)
+                {
+                    // A dialog that did not take the answer is cancelled, so the test fails rather than hangs.
+                    if (shown > 100)
+                        ((Button)part("cancelButton")).PerformClick();
+                    return;
+                }
+                if (filterIndex > 0)
+                    ((ComboBox)part("fileTypeComboBox")).SelectedIndex = filterIndex - 1;
+                if (path != null)
+                    ((ComboBox)part("fileNameComboBox")).Text = path;
+                ((Button)part(path == null ? "cancelButton" : "openSaveButton")).PerformClick();
+            };
+            answer.Start();
+            try
+            {
+                return Click(button);
+            }
+            finally
+            {
+                answer.Dispose();
+            }
+        }
+
+        // Runs the program's events (closing message boxes) until done() holds, for jobs that end
+        // on a worker thread; at most 30 s. Returns the message box texts.
+        public List<string> Until(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            return WhileClosingMessages(() =>
+            {
+                while (!done() && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+            });
+        }
+
         // The text the language file gives a key, as the program reads it.
         public string Label(string section, string key)
         {

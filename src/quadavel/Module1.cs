@@ -41,13 +41,13 @@ namespace quadavel
 		public static bool WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName)
 		{
 			List<string> lines = new List<string>(File.Exists(lpFileName) ? File.ReadAllLines(lpFileName) : new string[0]);
-			int section = FindSection(lines.ToArray(), lpAppName);
+			int section = FindSection(lines, lpAppName);
 			if (section < 0)
 			{
 				lines.Add("[" + lpAppName + "]");
 				section = lines.Count - 1;
 			}
-			int key = FindKey(lines.ToArray(), section, lpKeyName);
+			int key = FindKey(lines, section, lpKeyName);
 			if (key >= 0)
 			{
 				lines[key] = lpKeyName + "=" + lpString;
@@ -70,9 +70,9 @@ namespace quadavel
 		}
 
 		// Index of the line "[section]", or -1.
-		private static int FindSection(string[] lines, string section)
+		private static int FindSection(IList<string> lines, string section)
 		{
-			for (int i = 0; i < lines.Length; i = i + 1)
+			for (int i = 0; i < lines.Count; i = i + 1)
 			{
 				string line = lines[i].Trim();
 				if (line.StartsWith("[") && line.EndsWith("]") && string.Equals(line.Substring(1, line.Length - 2).Trim(), section, StringComparison.OrdinalIgnoreCase))
@@ -84,13 +84,13 @@ namespace quadavel
 		}
 
 		// Index of the line "key = value" inside the section that starts at line section, or -1.
-		private static int FindKey(string[] lines, int section, string key)
+		private static int FindKey(IList<string> lines, int section, string key)
 		{
 			if (section < 0)
 			{
 				return -1;
 			}
-			for (int i = section + 1; i < lines.Length && !lines[i].Trim().StartsWith("["); i = i + 1)
+			for (int i = section + 1; i < lines.Count && !lines[i].Trim().StartsWith("["); i = i + 1)
 			{
 				int equal = lines[i].IndexOf('=');
 				if (equal > 0 && string.Equals(lines[i].Substring(0, equal).Trim(), key, StringComparison.OrdinalIgnoreCase))

@@ -261,9 +261,10 @@ namespace quadavel
                 }
                 else if ((naudoju_porta == true))
                 {
-                    // Closes the link that the open branch created. The mbus object stays and is
-                    // not set to null.
+                    // Closes the link that the open branch created and drops it, so that DeviceCheck
+                    // reports the closed port.
                     mbus.Dispose();
+                    mbus = null;
                     naudoju_porta = false;                    
                     if (Check_msgINI())
                         buttonOpenPort.Text = GetLabelStr("button", "butt1");                    

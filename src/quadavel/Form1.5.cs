@@ -621,9 +621,8 @@ namespace quadavel
             buffer = null;
 
             OpenPort(sender, e);
-            // The entered address must parse as a decimal int below 251. int.Parse throws on text
-            // that IsHex accepts but that holds hex letters.
-            if (DeviceCheck() && mbus.IsHex(textActMBusAddr.Text) && (int.Parse(textActMBusAddr.Text) < 251))
+            // The entered address must be a decimal number below 251.
+            if (DeviceCheck() && mbus.IsDec(textActMBusAddr.Text) && (int.Parse(textActMBusAddr.Text) < 251))
             {
                 // temp2 is the same array as temp1. The byte at index 3 is replaced by the new
                 // address before the frame is sent.

@@ -735,7 +735,7 @@ namespace quadavel
             int baudrate;
             if (serialBaudrate.Enabled)
             {
-                if (buttonOpenPort.Text == GetLabelStr("button", "butt2"))
+                if (buttonOpenPort.Text == GetLabelStr("button", "butt2") && DeviceCheck())
                 {
                     baudrate = 2400;
                     switch (serialBaudrate.SelectedIndex)

@@ -1706,7 +1706,7 @@ namespace quadavel
         }
 
         /// <summary>
-        /// True when every character is 0-9. An empty string counts as decimal.
+        /// True when the string is not empty and every character is 0-9.
         /// </summary>
         public bool IsDec(string str)
         {
@@ -1714,7 +1714,7 @@ namespace quadavel
             bool ret;
             int i;
 
-            ret = true;
+            ret = str.Length > 0;
 
             for (i = 0; ret && i < str.Length; i++)
             {

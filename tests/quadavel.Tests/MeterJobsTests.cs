@@ -20,7 +20,7 @@ namespace quadavel.Tests
         }
 
         [Fact]
-        public void PortOpensAndClosesAndAMissingPortShowsErr4()
+        public void PortOpensAndClosesAClosedPortShowsErr9AndAMissingPortShowsErr4()
         {
             using (Window w = new Window())
             {
@@ -30,6 +30,7 @@ namespace quadavel.Tests
                 Assert.Empty(w.Click("buttonOpenPort"));
                 Assert.Equal(w.Label("button", "butt1"), Text(w, "buttonOpenPort"));
                 Assert.True(w.Get<Control>("serialPort").Enabled);
+                Assert.Equal(new[] { w.Label("error", "err9") }, w.Click("button35"));   // the closed link is not used
 
                 w.Type("serialPort", "/dev/no-such-port");
                 Assert.Equal(new[] { w.Label("error", "err4") }, w.Click("buttonOpenPort"));
@@ -39,13 +40,12 @@ namespace quadavel.Tests
         }
 
         [Fact]
-        public void BaudRateChangeIsAckedAndReopeningStartsAt2400WithNoMessage()
+        public void BaudRateChangeRightAfterOpenIsAckedAndReopeningStartsAt2400WithNoMessage()
         {
             using (Window w = new Window())
             {
                 ComboBox baud = w.Get<ComboBox>("serialBaudrate");
-                w.OpenPort();
-                Read(w);
+                w.OpenPort();   // no job before the change: it goes to the window's network address
                 Assert.Equal(new[] { w.Label("error", "err25") }, w.WhileClosingMessages(() => baud.SelectedIndex = 5));
                 Read(w);
                 Assert.Empty(w.Click("buttonOpenPort"));
@@ -138,7 +138,7 @@ namespace quadavel.Tests
         }
 
         [Fact]
-        public void PrimaryAddressIsWrittenAndReadBackAtTheNewAddressAnd300ShowsErr18()
+        public void PrimaryAddressIsWrittenAndReadBackAtTheNewAddressAnd300Or1AShowErr18()
         {
             using (Window w = new Window())
             {
@@ -151,6 +151,8 @@ namespace quadavel.Tests
                 Assert.Equal("17", Text(w, "textActMBusAddr"));
 
                 w.Type("textActMBusAddr", "300");
+                Assert.Equal(new[] { w.Label("error", "err18") }, w.Click("buttonSetBusAddress"));
+                w.Type("textActMBusAddr", "1A");
                 Assert.Equal(new[] { w.Label("error", "err18") }, w.Click("buttonSetBusAddress"));
                 Read(w);
                 Assert.Equal("17", Text(w, "textActMBusAddr"));
@@ -173,7 +175,7 @@ namespace quadavel.Tests
         }
 
         [Fact]
-        public void CreditsAreShownScaledByTheBaudRateAndABadNetworkAddressShowsErr8()
+        public void CreditsAreShownScaledByTheBaudRateAndABadOrEmptyNetworkAddressShowsErr8()
         {
             using (Window w = new Window())
             {
@@ -188,6 +190,8 @@ namespace quadavel.Tests
                 Assert.Equal("3200", Text(w, "textBoxMbusCreditsRead"));
 
                 w.Type("textNetAddr", "300");
+                Assert.Equal(new[] { w.Label("error", "err8") }, w.Click("buttonMbusCredits"));
+                w.Type("textNetAddr", "");
                 Assert.Equal(new[] { w.Label("error", "err8") }, w.Click("buttonMbusCredits"));
             }
         }

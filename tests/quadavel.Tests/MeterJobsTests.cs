@@ -36,6 +36,7 @@ namespace quadavel.Tests
                 Assert.Equal(new[] { w.Label("error", "err4") }, w.Click("buttonOpenPort"));
                 Assert.Equal(w.Label("button", "butt1"), Text(w, "buttonOpenPort"));
                 Assert.True(w.Get<Control>("serialPort").Enabled);
+                Assert.Equal(new[] { w.Label("error", "err4"), w.Label("error", "err9") }, w.Click("buttonRead"));   // no link is left from the failed open
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
@@ -19,8 +20,8 @@ namespace RemotePortServers
         private Boolean _IsRemote = false;
         
         //utilizados somente em remoto
-        private static System.Timers.Timer aTimer;
-        private static RemoteSerialPort self;
+        private System.Timers.Timer aTimer;
+        private RemoteSerialPort self;
         private String SelfURL;
         private Byte[] remoteAddress;
         
@@ -36,7 +37,7 @@ namespace RemotePortServers
 
         #region Remote Constructor
 
-        private static void OnTimedEvent(Object source, ElapsedEventArgs e)
+        private void OnTimedEvent(Object source, ElapsedEventArgs e)
         {            
             if (self.pRemoteObject.GetEvRead(self.PortName, self.SelfURL))
                 self.raise_RemoteDataReceived(source, null);
@@ -49,10 +50,13 @@ namespace RemotePortServers
             WellKnownClientTypeEntry remoteTypeEntry;
             self = this;
             SelfURL = objectUrl;
-            clientChannel = new TcpChannel();
+            // An empty channel name lets each port register a channel of its own; the client type
+            // is registered once for the process.
+            clientChannel = new TcpChannel(new Hashtable { { "name", "" } }, null, null);
             ChannelServices.RegisterChannel(clientChannel, false);
             remoteTypeEntry = new WellKnownClientTypeEntry(typeof(RemoteObject), objectUrl);
-            RemotingConfiguration.RegisterWellKnownClientType(remoteTypeEntry);
+            if (RemotingConfiguration.IsWellKnownClientType(typeof(RemoteObject)) == null)
+                RemotingConfiguration.RegisterWellKnownClientType(remoteTypeEntry);
             String myString;
             System.Runtime.Remoting.Messaging.IMessageSink messageSink = clientChannel.CreateMessageSink(objectUrl, null, out myString);
             this.pRemoteObject = new RemoteObject();
@@ -159,6 +163,8 @@ namespace RemotePortServers
                     aTimer.Enabled = false;
                     ChannelServices.UnregisterChannel(clientChannel);
                 }
+                if (disposing && _IsTransparentMedium)
+                    mediumInterface.Dispose();
             }
             finally
             {
@@ -226,6 +232,9 @@ namespace RemotePortServers
         {
             if (_IsRemote) { }
             else
+            if (this._IsTransparentMedium)
+                mediumInterface.DiscardOutBuffer();
+            else
                 DiscardOutBuffer();
         }
         #endregion
@@ -237,6 +246,8 @@ namespace RemotePortServers
             {
                 if ((offset + count) >= buffer.Length)
                     count = buffer.Length - offset;
+                if (count > coronis_received_data.Count)
+                    count = coronis_received_data.Count;
                 for (int i = 0; i < count; i++)
                     buffer[offset + i] = coronis_received_data.Dequeue();                                
                 return count;
@@ -276,7 +287,7 @@ namespace RemotePortServers
                         auxBuffer = new byte[count];
                     else
                         auxBuffer = new byte[buffer.Length - offset];
-                    Array.Copy(buffer, offset, auxBuffer, 0, count);
+                    Array.Copy(buffer, offset, auxBuffer, 0, auxBuffer.Length);
                     pRemoteObject.RemoteWrite(PortName, SelfURL, auxBuffer);
                 }
                 else
@@ -398,7 +409,7 @@ namespace RemotePortServers
                 pBuffer = new byte[count];
             else
                 pBuffer = new byte[buffer.Length - offset];
-            Array.Copy(buffer, offset, pBuffer, 0, count);
+            Array.Copy(buffer, offset, pBuffer, 0, pBuffer.Length);
             byte[] _frame;
             byte[] aux; ;
             byte[] pData;
@@ -537,30 +548,52 @@ namespace RemotePortServers
         public void mediumInterface_coronis_wait_ack(object sender, SerialDataReceivedEventArgs e)
         {
             coronisDataReady.WaitOne();
-            Int32 count = mediumInterface.BytesToRead;
-            byte[] aux = new byte[count];
-            mediumInterface.Read(aux, 0, count);
-            Array.Resize(ref coronis_received, coronis_received.Length + count);
-            Array.Copy(aux, 0, coronis_received, coronis_received.Length - count,count);            
-            while (mediumInterface_CoronisFrameCompleted())
+            try
             {
-                if (coronis_pending_ack > 0 && coronis_received[3] == 0x6)
+                Int32 count = mediumInterface.BytesToRead;
+                byte[] aux = new byte[count];
+                mediumInterface.Read(aux, 0, count);
+                Array.Resize(ref coronis_received, coronis_received.Length + count);
+                Array.Copy(aux, 0, coronis_received, coronis_received.Length - count,count);            
+                while (mediumInterface_CoronisFrameCompleted())
                 {
-                    CoronisClearFrame();
-                    coronis_wait.Reset();
-                    coronis_wait.WaitOne(5, true);
-                    coronis_pending_ack--;
-                    coronis_wait_ack.Set();
-                }
-                else
-                {
-                    if (coronis_pending_responses.Count == 0)
+                    if (coronis_pending_ack > 0 && coronis_received[3] == 0x6)
                     {
-                        if (coronis_received.Length > 13)
+                        CoronisClearFrame();
+                        coronis_wait.Reset();
+                        coronis_wait.WaitOne(5, true);
+                        coronis_pending_ack--;
+                        coronis_wait_ack.Set();
+                    }
+                    else
+                    {
+                        if (coronis_pending_responses.Count == 0)
                         {
-                            if (coronis_received[3] == 0x30 || coronis_received[3] == 0x34)
+                            if (coronis_received.Length > 13)
                             {
-                                coronis_remote_address = new byte[6];
+                                if (coronis_received[3] == 0x30 || coronis_received[3] == 0x34)
+                                {
+                                    coronis_remote_address = new byte[6];
+                                    Array.Copy(coronis_received, 4, coronis_remote_address, 0, coronis_remote_address.Length);
+                                    for (int i = 0; i < (coronis_received[2] - (coronis_remote_address.Length + 4)); i++)
+                                        coronis_received_data.Enqueue(coronis_received[coronis_remote_address.Length + 4 + i]);
+                                    CoronisClearFrame();
+                                    coronis_wait.Reset();
+                                    coronis_wait.WaitOne(5, true);
+                                    byte[] _frame = coronisFrame(0x06, new byte[0], new byte[0]);
+                                    mediumInterface.Write(_frame, 0, _frame.Length);
+                                    coronis_wait.Reset();
+                                    coronis_wait.WaitOne(5, true);
+                                    SerialDataReceivedEventArgs EventArgs = null;
+                                    RemoteSerialPort pThis = self;
+                                    pThis.raise_RemoteDataReceived(pThis, EventArgs);
+                                    continue;
+                                }
+                            }
+                            if (coronis_received[3] == 0x35 && coronis_received[2] > 10 && coronis_received[10] <= 3
+                                && (coronis_received[10] * 6 + 11) <= coronis_received[2])
+                            {
+                                coronis_remote_address = new byte[coronis_received[10] * 6 + 7];
                                 Array.Copy(coronis_received, 4, coronis_remote_address, 0, coronis_remote_address.Length);
                                 for (int i = 0; i < (coronis_received[2] - (coronis_remote_address.Length + 4)); i++)
                                     coronis_received_data.Enqueue(coronis_received[coronis_remote_address.Length + 4 + i]);
@@ -574,71 +607,55 @@ namespace RemotePortServers
                                 SerialDataReceivedEventArgs EventArgs = null;
                                 RemoteSerialPort pThis = self;
                                 pThis.raise_RemoteDataReceived(pThis, EventArgs);
-                                continue;
+                            }
+                            else
+                            {
+                                if (coronis_received[3] != 0x06 && coronis_received[3] != 0x15 && coronis_received[3] != 0x00)
+                                {
+                                    coronis_wait.Reset();
+                                    coronis_wait.WaitOne(5, true);
+                                    byte[] _frame = coronisFrame(0x06, new byte[0], new byte[0]);
+                                    mediumInterface.Write(_frame, 0, _frame.Length);
+                                    coronis_wait.Reset();
+                                    coronis_wait.WaitOne(5, true);
+                                }
+                                CoronisClearFrame();
                             }
                         }
-                        if (coronis_received[3] == 0x35 && coronis_received[2] > 10 && coronis_received[10] <= 3
-                            && (coronis_received[10] * 6 + 11) <= coronis_received[2])
-                        {
-                            coronis_remote_address = new byte[coronis_received[10] * 6 + 7];
-                            Array.Copy(coronis_received, 4, coronis_remote_address, 0, coronis_remote_address.Length);
-                            for (int i = 0; i < (coronis_received[2] - (coronis_remote_address.Length + 4)); i++)
-                                coronis_received_data.Enqueue(coronis_received[coronis_remote_address.Length + 4 + i]);
-                            CoronisClearFrame();
-                            coronis_wait.Reset();
-                            coronis_wait.WaitOne(5, true);
-                            byte[] _frame = coronisFrame(0x06, new byte[0], new byte[0]);
-                            mediumInterface.Write(_frame, 0, _frame.Length);
-                            coronis_wait.Reset();
-                            coronis_wait.WaitOne(5, true);
-                            SerialDataReceivedEventArgs EventArgs = null;
-                            RemoteSerialPort pThis = self;
-                            pThis.raise_RemoteDataReceived(pThis, EventArgs);
-                        }
                         else
-                        {
-                            if (coronis_received[3] != 0x06 && coronis_received[3] != 0x15 && coronis_received[3] != 0x00)
+                            if (coronis_received[3] == coronis_pending_responses.Peek())
                             {
+                                coronis_pending_responses.Dequeue();
+                                CoronisClearFrame();
                                 coronis_wait.Reset();
                                 coronis_wait.WaitOne(5, true);
-                                byte[] _frame = coronisFrame(0x06, new byte[0], new byte[0]);
+                                byte[] _frame = coronisFrame(0x06, new byte[0], new byte[0]);                            
                                 mediumInterface.Write(_frame, 0, _frame.Length);
                                 coronis_wait.Reset();
                                 coronis_wait.WaitOne(5, true);
+                                if (coronis_pending_responses.Count == 0)
+                                    coronis_pending_responses_timeout.Set();
                             }
-                            CoronisClearFrame();
-                        }
+                            else
+                            {
+                                if (coronis_received[3] != 0x06 && coronis_received[3] != 0x15 && coronis_received[3] != 0x00)
+                                {
+                                    coronis_wait.Reset();
+                                    coronis_wait.WaitOne(5, true);
+                                    byte[] _frame = coronisFrame(0x06, new byte[0], new byte[0]);
+                                    mediumInterface.Write(_frame, 0, _frame.Length);
+                                    coronis_wait.Reset();
+                                    coronis_wait.WaitOne(5, true);
+                                }
+                                CoronisClearFrame();
+                            }
                     }
-                    else
-                        if (coronis_received[3] == coronis_pending_responses.Peek())
-                        {
-                            coronis_pending_responses.Dequeue();
-                            CoronisClearFrame();
-                            coronis_wait.Reset();
-                            coronis_wait.WaitOne(5, true);
-                            byte[] _frame = coronisFrame(0x06, new byte[0], new byte[0]);                            
-                            mediumInterface.Write(_frame, 0, _frame.Length);
-                            coronis_wait.Reset();
-                            coronis_wait.WaitOne(5, true);
-                            if (coronis_pending_responses.Count == 0)
-                                coronis_pending_responses_timeout.Set();
-                        }
-                        else
-                        {
-                            if (coronis_received[3] != 0x06 && coronis_received[3] != 0x15 && coronis_received[3] != 0x00)
-                            {
-                                coronis_wait.Reset();
-                                coronis_wait.WaitOne(5, true);
-                                byte[] _frame = coronisFrame(0x06, new byte[0], new byte[0]);
-                                mediumInterface.Write(_frame, 0, _frame.Length);
-                                coronis_wait.Reset();
-                                coronis_wait.WaitOne(5, true);
-                            }
-                            CoronisClearFrame();
-                        }
                 }
             }
-            coronisDataReady.Release();
+            finally
+            {
+                coronisDataReady.Release();
+            }
         }
 
         public Boolean mediumInterface_CoronisSendFrame(Int32 retries, byte[] frame)
@@ -646,10 +663,12 @@ namespace RemotePortServers
             Boolean wait = false;
             do
             {
+                coronisDataReady.WaitOne();
                 mediumInterface.DiscardInBuffer();
                 coronis_received = new Byte[0];
                 coronis_wait_ack.Reset();
                 coronis_pending_ack = 1;
+                coronisDataReady.Release();
                 mediumInterface.Write(frame, 0, frame.Length);
                 Int32 bytes_to_read=mediumInterface.BytesToRead;
                 wait = coronis_wait_ack.WaitOne(1600, true);

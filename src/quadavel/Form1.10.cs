@@ -196,12 +196,12 @@ namespace quadavel
                             // Starting the timer to save readings to text file every "x" time in ms.
                             checkBox7.Checked = true;
                             
-                           // The interval is given in ms in textBoxT2. Values of 250 or less fall
-                           // back to 1000 ms. For example, "500" gives 500 ms and "100" gives 1000
-                           // ms. Text that is not a number makes Int32.Parse throw here.
-                           if(Int32.Parse( "" + textBoxT2.Text) > 250)
+                           // The interval is given in ms in textBoxT2. Values of 250 or less, and
+                           // text that is not a number, fall back to 1000 ms. For example, "500"
+                           // gives 500 ms and "100" gives 1000 ms.
+                           if(Int32.TryParse("" + textBoxT2.Text, out int interval) && interval > 250)
                            {
-                               timer1.Interval = Int32.Parse("" + textBoxT2.Text);
+                               timer1.Interval = interval;
                            }
                             else
                            {
@@ -267,9 +267,9 @@ namespace quadavel
                        // The interval is read again on every complete reading, so editing
                        // textBoxT2 during a run takes effect from the next tick. The same 250 ms
                        // floor and 1000 ms default apply.
-                       if (Int32.Parse("" + textBoxT2.Text) > 250)
+                       if (Int32.TryParse("" + textBoxT2.Text, out int interval) && interval > 250)
                        {
-                           timer1.Interval = Int32.Parse("" + textBoxT2.Text);
+                           timer1.Interval = interval;
                        }
                        else
                        {

@@ -238,7 +238,14 @@ namespace quadavel
                         {
                             if ((num2 + i) < dataGridView_Q.ColumnCount)
                             {
-                                dataGridView_Q[num2 + i, num1].Value = Convert.ChangeType(textArray1[i], dataGridView_Q[num2 + i, num1].ValueType);
+                                try
+                                {
+                                    dataGridView_Q[num2 + i, num1].Value = Convert.ChangeType(textArray1[i], dataGridView_Q[num2 + i, num1].ValueType);
+                                }
+                                catch (FormatException)
+                                {
+                                    // Text that is not of the column's type leaves the cell as it was.
+                                }
                             }
                             else
                             {
@@ -279,7 +286,14 @@ namespace quadavel
                         {
                             if ((num2 + i) < dataGridView_Qt.ColumnCount)
                             {
-                                dataGridView_Qt[num2 + i, num1].Value = Convert.ChangeType(textArray1[i], dataGridView_Qt[num2 + i, num1].ValueType);
+                                try
+                                {
+                                    dataGridView_Qt[num2 + i, num1].Value = Convert.ChangeType(textArray1[i], dataGridView_Qt[num2 + i, num1].ValueType);
+                                }
+                                catch (FormatException)
+                                {
+                                    // Text that is not of the column's type leaves the cell as it was.
+                                }
                             }
                             else
                             {

@@ -56,7 +56,10 @@ namespace quadavel
 
         private void button2_Click(object sender, EventArgs e)
         {
-            mbus.SND_NKE();
+            if (mbus != null)
+                mbus.SND_NKE();
+            else
+                Write_Message_none(GetLabelStr("error","err9"), "Error_09");
         }
 
         #region label string 

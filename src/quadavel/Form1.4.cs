@@ -114,9 +114,10 @@ namespace quadavel
 							DIB23 = new byte[2] { 0xFF, 0xFC };
 							if(mbus.CheckDibVib(DIB22, DIB23, 0))
 							{
-								// The raw count is divided by 3600 and labelled in hours with two
-								// decimals; 7200 becomes "2.00 h" and 5400 becomes "1.50 h".
-								textActWorkingTime.Text = String.Format("{0:0.00} {1}", (mbus.Bin2Int(mbus.data) / 3600.0), "h");
+								// The last two VIF bits give the count's unit, seconds, minutes, hours
+								// or days. It is shown in hours with two decimals; 7200 s becomes
+								// "2.00 h" and 5400 s becomes "1.50 h".
+								textActWorkingTime.Text = String.Format("{0:0.00} {1}", (mbus.Bin2Int(mbus.data) * new double[] { 1 / 3600.0, 1 / 60.0, 1, 24 }[mbus.vif[0] & 0x03]), "h");
 							}
 							DIB24 = new byte[2] { 0x04, 0x24 };
 							DIB25 = new byte[2] { 0xFF, 0xFF };

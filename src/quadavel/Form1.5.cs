@@ -489,8 +489,8 @@ namespace quadavel
             while (true)
             {
                 // Before each new byte is appended, the previous last byte gets its 0x80 extension
-                // bit, but only when byte_count is above 1.
-                if (byte_count > 1) temp1[temp1.Length - 1] |= 0x80;
+                // bit.
+                temp1[temp1.Length - 1] |= 0x80;
                 DIB = (byte)(StorageNumber & 0x0F);
                 StorageNumber >>= 4;
                 DIB |= (byte)((Tariff & 0x03) << 4);

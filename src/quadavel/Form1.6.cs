@@ -229,11 +229,11 @@ namespace quadavel
 			byte[] TmpArr;		TmpArr = null;
 			if(DeviceCheck() == true)
 			{
-				bool result = true;
+				// Empty or non-numeric input is not written, and negative or over-16-bit values
+				// are cast to uint before Int16_Bin.
+				bool result = int.TryParse("" + textBoxFLOW_PIO_INC.Text, out int increment);
 
-				// int.Parse throws on empty or non-numeric input, and negative or over-16-bit
-				// values are cast to uint before Int16_Bin.
-				TmpArr = mbus.Int16_Bin((uint)(int.Parse("" + textBoxFLOW_PIO_INC.Text)));
+				TmpArr = mbus.Int16_Bin((uint)increment);
 
 				if(result == true)
 				{
@@ -873,145 +873,140 @@ namespace quadavel
 			byte Bit30any_application;
 			byte Bit31general_application;
 			bool Rtn = false;
-			if(mbus.SND_UD(subcode))
+			if(mbus.SND_UD(subcode) && mbus.REQ_UD2())
 			{
-				if(mbus.REQ_UD2())
+				if(mbus.FindFirstDibVib())
 				{
-					if(mbus.FindFirstDibVib())
+					do
 					{
-						do
+						Parametras = new byte[2];
+						Parametras[0] = 0x04; Parametras[1] = 0x6D;
+						kWs = new byte[2];
+						kWs[0] = 0xFF; kWs[1] = 0xFC;
+						if(mbus.CheckDibVib(Parametras, kWs, 0x00)==true)
 						{
-							Parametras = new byte[2];
-							Parametras[0] = 0x04; Parametras[1] = 0x6D;
-							kWs = new byte[2];
-							kWs[0] = 0xFF; kWs[1] = 0xFC;
-							if(mbus.CheckDibVib(Parametras, kWs, 0x00)==true)
-							{
-								textBoxData_Laikas.Text = GetValue();
-							}
-							
-							Parametras3 = new byte[2];
-							Parametras3[0] = 0x84; Parametras3[1] = 0x10;		// 84h 10h
-							kWsh = new byte[2];
-							kWsh[0] = 0xFF; kWsh[1] = 0xFF;
-							if(mbus.CheckDibVib(Parametras3, kWsh, 0x00)==true)
-							{
-								textActTariff1.Text = GetValue();
-							}
+							textBoxData_Laikas.Text = GetValue();
+						}
+						
+						Parametras3 = new byte[2];
+						Parametras3[0] = 0x84; Parametras3[1] = 0x10;		// 84h 10h
+						kWsh = new byte[2];
+						kWsh[0] = 0xFF; kWsh[1] = 0xFF;
+						if(mbus.CheckDibVib(Parametras3, kWsh, 0x00)==true)
+						{
+							textActTariff1.Text = GetValue();
+						}
 
-							rspFlowUnit = new byte[2];
-							rspFlowUnit[0] = 0x84; rspFlowUnit[1] = 0x20;		// 84h 20h
-							rspPowerUnit= new byte[2];
-							rspPowerUnit[0] = 0xFF; rspPowerUnit[1] = 0xFF;
-							if(mbus.CheckDibVib(rspFlowUnit, rspPowerUnit, 0x00)==true)
-							{
-								textActTariff2.Text = GetValue();
-							}							
-							PTrdata= new byte[3];
-							PTrdata[0] = 0x34; PTrdata[1] = 0xFD; PTrdata[2] = 0x17;
-							Kodas = new byte[3];
-							Kodas[0] = 0xFF; Kodas[1] = 0xFF; Kodas[2] = 0xFF;
-							// Error code record is at least 4 bytes in mbus.data; bytes 0..3 map
-							// bit by bit, LSB first, onto checkBoxP_1..P_30. Example: data[0]=0x05
-							// ticks P_1 and P_3.
-							if(mbus.CheckDibVib(PTrdata, Kodas, 0x00)==true)
-							{
-								textActErrorCode.Text = GetValue();
-								Bit10VOltage = ((mbus.data[0]&0x01) ==0x00)?(byte)0:(byte)1; checkBoxP_1.Checked = (Bit10VOltage==1);
-								Bit11ZeroFlow = ((mbus.data[0]&0x02) ==0x00)?(byte)0:(byte)1; checkBoxP_2.Checked = (Bit11ZeroFlow==1);
-								Bit12Sensor_1 = ((mbus.data[0]&0x04) ==0x00)?(byte)0:(byte)1; checkBoxP_3.Checked = (Bit12Sensor_1==1);
-								Bit13Sensor2 = ((mbus.data[0]&0x08) ==0x00)?(byte)0:(byte)1; checkBoxP_4.Checked = (Bit13Sensor2==1);
-								Bit14NoFlow = ((mbus.data[0]&0x10) ==0x00)?(byte)0:(byte)1; checkBoxP_5.Checked = (Bit14NoFlow==1);
-								Bit15Flow = ((mbus.data[0]&0x20) ==0x00)?(byte)0:(byte)1; checkBoxP_6.Checked = (Bit15Flow==1);
-								Bit16TempDif = ((mbus.data[0]&0x40) ==0x00)?(byte)0:(byte)1; checkBoxP_7.Checked = (Bit16TempDif==1);
-								Bit17LowBatVolt = ((mbus.data[0]&0x80) ==0x00)?(byte)0:(byte)1; checkBoxP_8.Checked = (Bit17LowBatVolt==1);
-								Bit18NotUsed = ((mbus.data[1]&0x01) ==0x00)?(byte)0:(byte)1; checkBoxP_9.Checked = (Bit18NotUsed==1);
-								Bit19NotUsed = ((mbus.data[1]&0x02) ==0x00)?(byte)0:(byte)1; checkBoxP_10.Checked = (Bit19NotUsed==1);
-								Bit20supply_ = ((mbus.data[1]&0x04) ==0x00)?(byte)0:(byte)1; checkBoxP_11.Checked = (Bit20supply_==1);
-								Bit21cmd_error = ((mbus.data[1]&0x08) ==0x00)?(byte)0:(byte)1; checkBoxP_12.Checked = (Bit21cmd_error==1);
-								Bit22buffer_overrun = ((mbus.data[1]&0x10) ==0x00)?(byte)0:(byte)1; checkBoxP_13.Checked = (Bit22buffer_overrun==1);
-								Bit23mode_select_query = ((mbus.data[1]&0x20) ==0x00)?(byte)0:(byte)1; checkBoxP_14.Checked = (Bit23mode_select_query==1);
-								Bit24framing_error = ((mbus.data[1]&0x40) ==0x00)?(byte)0:(byte)1; checkBoxP_15.Checked = (Bit24framing_error==1);
-								Bit25NotUsed = ((mbus.data[1]&0x80) ==0x00)?(byte)0:(byte)1; checkBoxP_16.Checked = (Bit25NotUsed==1);
-								Bit26EEPR_error_CRC = ((mbus.data[2]&0x01) ==0x00)?(byte)0:(byte)1; checkBoxP_17.Checked = (Bit26EEPR_error_CRC==1);
-								Bit27time_ut2 = ((mbus.data[2]&0x02) ==0x00)?(byte)0:(byte)1; checkBoxP_18.Checked = (Bit27time_ut2==1);
-								Bit28permanent_error = ((mbus.data[2]&0x04) ==0x00)?(byte)0:(byte)1; checkBoxP_19.Checked = (Bit28permanent_error==1);
-								Bit29CRC_error_stat_EEPROM = ((mbus.data[2]&0x08) ==0x00)?(byte)0:(byte)1; checkBoxP_20.Checked = (Bit29CRC_error_stat_EEPROM==1);
-								Bit30any_application = ((mbus.data[2]&0x10) ==0x00)?(byte)0:(byte)1; checkBoxP_21.Checked = (Bit30any_application==1);
-								Bit31general_application = ((mbus.data[2]&0x20) ==0x00)?(byte)0:(byte)1; checkBoxP_22.Checked = (Bit31general_application==1);
-								Bit31general_application = ((mbus.data[2]&0x40) ==0x00)?(byte)0:(byte)1; checkBoxP_23.Checked = (Bit31general_application==1);
-								Bit31general_application = ((mbus.data[2]&0x80) ==0x00)?(byte)0:(byte)1; checkBoxP_24.Checked = (Bit31general_application==1);
-								Bit31general_application = ((mbus.data[3]&0x01) ==0x00)?(byte)0:(byte)1; checkBoxP_25.Checked = (Bit31general_application==1);
-								Bit31general_application = ((mbus.data[3]&0x02) ==0x00)?(byte)0:(byte)1; checkBoxP_26.Checked = (Bit31general_application==1);
-								Bit31general_application = ((mbus.data[3]&0x04) ==0x00)?(byte)0:(byte)1; checkBoxP_27.Checked = (Bit31general_application==1);
-								Bit31general_application = ((mbus.data[3]&0x08) ==0x00)?(byte)0:(byte)1; checkBoxP_28.Checked = (Bit31general_application==1);
-								Bit31general_application = ((mbus.data[3]&0x10) ==0x00)?(byte)0:(byte)1; checkBoxP_29.Checked = (Bit31general_application==1);
-								Bit31general_application = ((mbus.data[3]&0x20) ==0x00)?(byte)0:(byte)1; checkBoxP_30.Checked = (Bit31general_application==1);
-							}
-							
-							Temp1 = new byte[2];
-							Temp1[0] = 0x05; Temp1[1] = 0x5B;
-							Temp1mask= new byte[2];
-							Temp1mask[0] = 0xFF; Temp1mask[1] = 0xFC;
-							if(mbus.CheckDibVib(Temp1, Temp1mask, 0x00)==true)
-							{
-								textActTemperature1.Text = GetValue();
-							}
-							Temp2 = new byte[2];
-							Temp2[0] = 0x05; Temp2[1] = 0x5F;
-							Temp2mask = new byte[2];
-							Temp2mask[0] = 0xFF; Temp2mask[1] = 0xFC;
-							if(mbus.CheckDibVib(Temp2, Temp2mask, 0x00)==true)
-							{
-								textActTemperature2.Text = GetValue() + " " + GetUnit();
-							}
-							Temp3 = new byte[2];
-							Temp3[0] = 0x05; Temp3[1] = 0x63;
-							Temp3mask = new byte[2];
-							Temp3mask[0] = 0xFF; Temp3mask[1] = 0xFC;
-							if(mbus.CheckDibVib(Temp3, Temp3mask, 0x00)==true)
-							{
-								textActTempDiff.Text = GetValue() + " " + GetUnit();
-							}
-							Flow = new byte[2];
-							Flow[0] = 0x05; Flow[1] = 0x3E;
-							Flowmask = new byte[2];
-							Flowmask[0] = 0xFF; Flowmask[1] = 0xF8;
-							if(mbus.CheckDibVib(Flow, Flowmask, 0x00)==true)
-							{
-								textActFlow.Text =  GetValue() + " " + GetUnit();
-							}
-							
-							Power = new byte[2];
-							Power[0] = 0x05; Power[1] = 0x2E;
-							Powermask= new byte[2];
-							Powermask[0] = 0x3F; Powermask[1] = 0xFF;
-							if(mbus.CheckDibVib(Power, Powermask, 0x00)==true)
-							{
-								textActPower.Text =  GetValue() + " " + GetUnit();
-							}
-						}while (mbus.FindNextDibVib());
-						textActDeviceID.Text = mbus.Bin2Hex(mbus.rspDeviceID);
-						textActMBusAddr.Text = mbus.Bin2Hex(mbus.rspBusAddress);
-					}
-
-					Read_OK = true;
-					Rtn = true;
+						rspFlowUnit = new byte[2];
+						rspFlowUnit[0] = 0x84; rspFlowUnit[1] = 0x20;		// 84h 20h
+						rspPowerUnit= new byte[2];
+						rspPowerUnit[0] = 0xFF; rspPowerUnit[1] = 0xFF;
+						if(mbus.CheckDibVib(rspFlowUnit, rspPowerUnit, 0x00)==true)
+						{
+							textActTariff2.Text = GetValue();
+						}							
+						PTrdata= new byte[3];
+						PTrdata[0] = 0x34; PTrdata[1] = 0xFD; PTrdata[2] = 0x17;
+						Kodas = new byte[3];
+						Kodas[0] = 0xFF; Kodas[1] = 0xFF; Kodas[2] = 0xFF;
+						// Error code record is at least 4 bytes in mbus.data; bytes 0..3 map
+						// bit by bit, LSB first, onto checkBoxP_1..P_30. Example: data[0]=0x05
+						// ticks P_1 and P_3.
+						if(mbus.CheckDibVib(PTrdata, Kodas, 0x00)==true)
+						{
+							textActErrorCode.Text = GetValue();
+							Bit10VOltage = ((mbus.data[0]&0x01) ==0x00)?(byte)0:(byte)1; checkBoxP_1.Checked = (Bit10VOltage==1);
+							Bit11ZeroFlow = ((mbus.data[0]&0x02) ==0x00)?(byte)0:(byte)1; checkBoxP_2.Checked = (Bit11ZeroFlow==1);
+							Bit12Sensor_1 = ((mbus.data[0]&0x04) ==0x00)?(byte)0:(byte)1; checkBoxP_3.Checked = (Bit12Sensor_1==1);
+							Bit13Sensor2 = ((mbus.data[0]&0x08) ==0x00)?(byte)0:(byte)1; checkBoxP_4.Checked = (Bit13Sensor2==1);
+							Bit14NoFlow = ((mbus.data[0]&0x10) ==0x00)?(byte)0:(byte)1; checkBoxP_5.Checked = (Bit14NoFlow==1);
+							Bit15Flow = ((mbus.data[0]&0x20) ==0x00)?(byte)0:(byte)1; checkBoxP_6.Checked = (Bit15Flow==1);
+							Bit16TempDif = ((mbus.data[0]&0x40) ==0x00)?(byte)0:(byte)1; checkBoxP_7.Checked = (Bit16TempDif==1);
+							Bit17LowBatVolt = ((mbus.data[0]&0x80) ==0x00)?(byte)0:(byte)1; checkBoxP_8.Checked = (Bit17LowBatVolt==1);
+							Bit18NotUsed = ((mbus.data[1]&0x01) ==0x00)?(byte)0:(byte)1; checkBoxP_9.Checked = (Bit18NotUsed==1);
+							Bit19NotUsed = ((mbus.data[1]&0x02) ==0x00)?(byte)0:(byte)1; checkBoxP_10.Checked = (Bit19NotUsed==1);
+							Bit20supply_ = ((mbus.data[1]&0x04) ==0x00)?(byte)0:(byte)1; checkBoxP_11.Checked = (Bit20supply_==1);
+							Bit21cmd_error = ((mbus.data[1]&0x08) ==0x00)?(byte)0:(byte)1; checkBoxP_12.Checked = (Bit21cmd_error==1);
+							Bit22buffer_overrun = ((mbus.data[1]&0x10) ==0x00)?(byte)0:(byte)1; checkBoxP_13.Checked = (Bit22buffer_overrun==1);
+							Bit23mode_select_query = ((mbus.data[1]&0x20) ==0x00)?(byte)0:(byte)1; checkBoxP_14.Checked = (Bit23mode_select_query==1);
+							Bit24framing_error = ((mbus.data[1]&0x40) ==0x00)?(byte)0:(byte)1; checkBoxP_15.Checked = (Bit24framing_error==1);
+							Bit25NotUsed = ((mbus.data[1]&0x80) ==0x00)?(byte)0:(byte)1; checkBoxP_16.Checked = (Bit25NotUsed==1);
+							Bit26EEPR_error_CRC = ((mbus.data[2]&0x01) ==0x00)?(byte)0:(byte)1; checkBoxP_17.Checked = (Bit26EEPR_error_CRC==1);
+							Bit27time_ut2 = ((mbus.data[2]&0x02) ==0x00)?(byte)0:(byte)1; checkBoxP_18.Checked = (Bit27time_ut2==1);
+							Bit28permanent_error = ((mbus.data[2]&0x04) ==0x00)?(byte)0:(byte)1; checkBoxP_19.Checked = (Bit28permanent_error==1);
+							Bit29CRC_error_stat_EEPROM = ((mbus.data[2]&0x08) ==0x00)?(byte)0:(byte)1; checkBoxP_20.Checked = (Bit29CRC_error_stat_EEPROM==1);
+							Bit30any_application = ((mbus.data[2]&0x10) ==0x00)?(byte)0:(byte)1; checkBoxP_21.Checked = (Bit30any_application==1);
+							Bit31general_application = ((mbus.data[2]&0x20) ==0x00)?(byte)0:(byte)1; checkBoxP_22.Checked = (Bit31general_application==1);
+							Bit31general_application = ((mbus.data[2]&0x40) ==0x00)?(byte)0:(byte)1; checkBoxP_23.Checked = (Bit31general_application==1);
+							Bit31general_application = ((mbus.data[2]&0x80) ==0x00)?(byte)0:(byte)1; checkBoxP_24.Checked = (Bit31general_application==1);
+							Bit31general_application = ((mbus.data[3]&0x01) ==0x00)?(byte)0:(byte)1; checkBoxP_25.Checked = (Bit31general_application==1);
+							Bit31general_application = ((mbus.data[3]&0x02) ==0x00)?(byte)0:(byte)1; checkBoxP_26.Checked = (Bit31general_application==1);
+							Bit31general_application = ((mbus.data[3]&0x04) ==0x00)?(byte)0:(byte)1; checkBoxP_27.Checked = (Bit31general_application==1);
+							Bit31general_application = ((mbus.data[3]&0x08) ==0x00)?(byte)0:(byte)1; checkBoxP_28.Checked = (Bit31general_application==1);
+							Bit31general_application = ((mbus.data[3]&0x10) ==0x00)?(byte)0:(byte)1; checkBoxP_29.Checked = (Bit31general_application==1);
+							Bit31general_application = ((mbus.data[3]&0x20) ==0x00)?(byte)0:(byte)1; checkBoxP_30.Checked = (Bit31general_application==1);
+						}
+						
+						Temp1 = new byte[2];
+						Temp1[0] = 0x05; Temp1[1] = 0x5B;
+						Temp1mask= new byte[2];
+						Temp1mask[0] = 0xFF; Temp1mask[1] = 0xFC;
+						if(mbus.CheckDibVib(Temp1, Temp1mask, 0x00)==true)
+						{
+							textActTemperature1.Text = GetValue();
+						}
+						Temp2 = new byte[2];
+						Temp2[0] = 0x05; Temp2[1] = 0x5F;
+						Temp2mask = new byte[2];
+						Temp2mask[0] = 0xFF; Temp2mask[1] = 0xFC;
+						if(mbus.CheckDibVib(Temp2, Temp2mask, 0x00)==true)
+						{
+							textActTemperature2.Text = GetValue() + " " + GetUnit();
+						}
+						Temp3 = new byte[2];
+						Temp3[0] = 0x05; Temp3[1] = 0x63;
+						Temp3mask = new byte[2];
+						Temp3mask[0] = 0xFF; Temp3mask[1] = 0xFC;
+						if(mbus.CheckDibVib(Temp3, Temp3mask, 0x00)==true)
+						{
+							textActTempDiff.Text = GetValue() + " " + GetUnit();
+						}
+						Flow = new byte[2];
+						Flow[0] = 0x05; Flow[1] = 0x3E;
+						Flowmask = new byte[2];
+						Flowmask[0] = 0xFF; Flowmask[1] = 0xF8;
+						if(mbus.CheckDibVib(Flow, Flowmask, 0x00)==true)
+						{
+							textActFlow.Text =  GetValue() + " " + GetUnit();
+						}
+						
+						Power = new byte[2];
+						Power[0] = 0x05; Power[1] = 0x2E;
+						Powermask= new byte[2];
+						Powermask[0] = 0x3F; Powermask[1] = 0xFF;
+						if(mbus.CheckDibVib(Power, Powermask, 0x00)==true)
+						{
+							textActPower.Text =  GetValue() + " " + GetUnit();
+						}
+					}while (mbus.FindNextDibVib());
+					textActDeviceID.Text = mbus.Bin2Hex(mbus.rspDeviceID);
+					textActMBusAddr.Text = mbus.Bin2Hex(mbus.rspBusAddress);
 				}
-				else
+
+				Read_OK = true;
+				Rtn = true;
+			}
+			else
+			{
+				// A failed send or a missed reply fails the read. After 4 of them the device is
+				// marked disconnected, and the count passing 4 ends the retry recursion in
+				// Read_Current_Date.
+				Nenuskaito++;
+				Read_OK = false;
+				if(Nenuskaito > 4)
 				{
-					// After 4 missed replies the device is marked disconnected, which also ends
-					// the retry recursion in Read_Current_Date.
-					if(Nenuskaito < 4)
-					{
-						Nenuskaito++;
-						Read_OK = false;
-					}
-					else
-					{
-						device_connected = false;
-						Write_Message_none(GetLabelStr("error", "err11"), "Error_11");
-					}
+					device_connected = false;
+					Write_Message_none(GetLabelStr("error", "err11"), "Error_11");
 				}
 			}
 

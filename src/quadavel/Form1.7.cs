@@ -360,10 +360,10 @@ namespace quadavel
             if (checkBoxDeviceCheck.Checked)
             {
                 System.Threading.Thread.Sleep(125);
-                // While checkBoxDeviceCheck stays checked, this recurses with no exit other than
-                // unchecking it. No UI messages are handled between calls, so the box cannot be
-                // unchecked during the loop.
-                buttonArchiveReadDate_Click(sender, e);
+                // While checkBoxDeviceCheck stays checked, the next read is posted to the message
+                // loop, so the window's messages are handled between reads and the box can be
+                // unchecked.
+                BeginInvoke(new EventHandler(buttonArchiveReadDate_Click), sender, e);
             }
         }
         private void Update_amicEraseTimout()

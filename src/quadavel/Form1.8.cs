@@ -504,9 +504,8 @@ namespace quadavel
                 {
                     this.writeFlowcoefficient();
                     // The status label is used as a signal between steps. writeFlowcoefficient
-                    // sets it to "writing coefficients", which does not equal "writing F
-                    // coefficients", so this branch depends on doFlowCalc changing the label.
-                    if (this.toolStripStatusLabel1.Text == "writing F coefficients")
+                    // sets it to "writing coefficients" once it has the coefficients.
+                    if (this.toolStripStatusLabel1.Text == "writing coefficients")
                     {
                         this.buttonFlowSet_Click(sender, e);
                     }
@@ -526,10 +525,8 @@ namespace quadavel
         private void writeFlowcoefficient()
         {
             this.toolStripStatusLabel1.Text = "";
-            // This is a reference comparison with "". It is true only when the cell holds that
-            // exact interned empty string, and is otherwise true for almost any value, including
-            // null.
-            if (this.checkBoxCalibration.Checked && (this.dataGridViewCor.Rows[1].Cells[0].Value != (object) ""))
+            // An empty cell, "" or null, means the correction grid holds no coefficients.
+            if (this.checkBoxCalibration.Checked && (Convert.ToString(this.dataGridViewCor.Rows[1].Cells[0].Value) != ""))
             {
                 int num;
                 // Exactly 16 calibration rows are copied, so both grids must have at least 16

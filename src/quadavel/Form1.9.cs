@@ -34,143 +34,147 @@ namespace quadavel
             myExcel2 = new Excel.Application();
 
             myExcel2.Visible = false;
-
-            // The template workbook lives in the working directory, and its name comes from
-            // arrayExelFileDate[2]. The template is saved over in place and then copied to the
-            // archive.
-            fname2 = String.Concat(System.IO.Directory.GetCurrentDirectory(), @"\") + arrayExelFileDate[2];
-
-            myWorkBook2 = myExcel2.Workbooks.Open(fname2, null, false, 5, "", "", false, Excel.XlPlatform.xlWindows, "", true, false, null, true, false, false);
-            mySheet2 = (Excel.Worksheet)myWorkBook2.ActiveSheet;
-
-            // The leading apostrophe makes the spreadsheet store the text as a string. Leading
-            // zeros in the serial number and CRC values then survive, and a hex-looking value is
-            // not turned into a number.
-            mySheet2.Cells[2, "B"] = String.Format("'{0}", String.Concat("", textBoxDeviceFabNr.Text));
-            mySheet2.Cells[2, "C"] = String.Format("'{0}", String.Concat("", textBoxFlowCRC.Text));
-            mySheet2.Cells[3, "C"] = String.Format("'{0}", String.Concat("", textBoxActFlowCRC.Text));
-            mySheet2.Cells[2, "D"] = String.Format("{0}", "FLOW_CRC");
-            mySheet2.Cells[3, "D"] = String.Format("{0}", "ACT_FLOW_CRC");
-
-            mySheet2.Cells[5, "C"] = String.Format("'{0}", String.Concat("", textBoxTempCRC.Text));
-            mySheet2.Cells[6, "C"] = String.Format("'{0}", String.Concat("", textBoxActTempCRC.Text));
-            mySheet2.Cells[5, "D"] = String.Format("{0}", "Temp_CRC");
-            mySheet2.Cells[6, "D"] = String.Format("{0}", "ACT_Temp_CRC");
-
-            // Every checkbox section writes "-" when unchecked, so each archive has every cell
-            // filled and no values are left over from the template's last use.
-            if (checkBox6.Checked)
+            try
             {
-                mySheet2.Cells[4, "B"] = String.Format("{0}", String.Concat("", textBoxQf.Text));
-                mySheet2.Cells[5, "B"] = String.Format("{0}", String.Concat("", textBoxQfT.Text));
-                mySheet2.Cells[6, "B"] = String.Format("{0}", String.Concat("", textBoxQz.Text));
-                mySheet2.Cells[7, "B"] = String.Format("{0}", String.Concat("", textBoxQzT.Text));
-                mySheet2.Cells[9, "B"] = String.Format("{0}", String.Concat("", textBoxRE.Text));
-                mySheet2.Cells[10, "B"] = String.Format("{0}", String.Concat("", textBoxRET.Text));
-                mySheet2.Cells[12, "B"] = String.Format("{0}", String.Concat("", textBoxN.Text));
-                mySheet2.Cells[13, "B"] = String.Format("{0}", String.Concat("", textBoxdTo.Text));
-            }
-            else
-            {
-                mySheet2.Cells[4, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[5, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[6, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[7, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[9, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[10, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[12, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[13, "B"] = String.Format("{0}", "-");
-            }
+                // The template workbook lives in the working directory, and its name comes from
+                // arrayExelFileDate[2]. The template is saved over in place and then copied to the
+                // archive.
+                fname2 = String.Concat(System.IO.Directory.GetCurrentDirectory(), @"\") + arrayExelFileDate[2];
 
+                myWorkBook2 = myExcel2.Workbooks.Open(fname2, null, false, 5, "", "", false, Excel.XlPlatform.xlWindows, "", true, false, null, true, false, false);
+                mySheet2 = (Excel.Worksheet)myWorkBook2.ActiveSheet;
 
+                // The leading apostrophe makes the spreadsheet store the text as a string. Leading
+                // zeros in the serial number and CRC values then survive, and a hex-looking value is
+                // not turned into a number.
+                mySheet2.Cells[2, "B"] = String.Format("'{0}", String.Concat("", textBoxDeviceFabNr.Text));
+                mySheet2.Cells[2, "C"] = String.Format("'{0}", String.Concat("", textBoxFlowCRC.Text));
+                mySheet2.Cells[3, "C"] = String.Format("'{0}", String.Concat("", textBoxActFlowCRC.Text));
+                mySheet2.Cells[2, "D"] = String.Format("{0}", "FLOW_CRC");
+                mySheet2.Cells[3, "D"] = String.Format("{0}", "ACT_FLOW_CRC");
 
-            // The TestRow loop only drives the temperature table. The Qt and Q writes inside it
-            // repeat the same cells four times, so only the last pass matters.
-            for (TestRow = 1; TestRow < 5; TestRow++)
-            {
-                for (row = 1; row < 4; row++)
+                mySheet2.Cells[5, "C"] = String.Format("'{0}", String.Concat("", textBoxTempCRC.Text));
+                mySheet2.Cells[6, "C"] = String.Format("'{0}", String.Concat("", textBoxActTempCRC.Text));
+                mySheet2.Cells[5, "D"] = String.Format("{0}", "Temp_CRC");
+                mySheet2.Cells[6, "D"] = String.Format("{0}", "ACT_Temp_CRC");
+
+                // Every checkbox section writes "-" when unchecked, so each archive has every cell
+                // filled and no values are left over from the template's last use.
+                if (checkBox6.Checked)
                 {
-                    for (col = 1; col < 17; col++)
+                    mySheet2.Cells[4, "B"] = String.Format("{0}", String.Concat("", textBoxQf.Text));
+                    mySheet2.Cells[5, "B"] = String.Format("{0}", String.Concat("", textBoxQfT.Text));
+                    mySheet2.Cells[6, "B"] = String.Format("{0}", String.Concat("", textBoxQz.Text));
+                    mySheet2.Cells[7, "B"] = String.Format("{0}", String.Concat("", textBoxQzT.Text));
+                    mySheet2.Cells[9, "B"] = String.Format("{0}", String.Concat("", textBoxRE.Text));
+                    mySheet2.Cells[10, "B"] = String.Format("{0}", String.Concat("", textBoxRET.Text));
+                    mySheet2.Cells[12, "B"] = String.Format("{0}", String.Concat("", textBoxN.Text));
+                    mySheet2.Cells[13, "B"] = String.Format("{0}", String.Concat("", textBoxdTo.Text));
+                }
+                else
+                {
+                    mySheet2.Cells[4, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[5, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[6, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[7, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[9, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[10, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[12, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[13, "B"] = String.Format("{0}", "-");
+                }
+
+
+
+                // The TestRow loop only drives the temperature table. The Qt and Q writes inside it
+                // repeat the same cells four times, so only the last pass matters.
+                for (TestRow = 1; TestRow < 5; TestRow++)
+                {
+                    for (row = 1; row < 4; row++)
                     {
-                        if (checkBox2.Checked)
+                        for (col = 1; col < 17; col++)
                         {
-                            // Grid row index is col-1, so this reads rows 0..15 of dataGridView_Qt
-                            // and cells 0..2. The grid needs at least 16 rows and 3 columns or the
-                            // indexer throws. The sheet block is rows 16..31, columns B..D.
-                            mySheet2.Cells[col + 15, row + 1] = String.Concat("", dataGridView_Qt.Rows[col - 1].Cells[row - 1].Value);
-                        }
-                        else
-                        {
-                            mySheet2.Cells[col + 15, row + 1] = String.Format("{0}", "-");
-                        }
-                        if (checkBox3.Checked)
-                        {
-                            // The Q table sits 18 rows below the Qt table, at sheet rows 34..49,
-                            // which leaves a gap of two rows. LoadCalibration reads back with the
-                            // same +18 offset, so both must change together.
-                            mySheet2.Cells[col + 15 + 18, row + 1] = String.Concat("", dataGridView_Q.Rows[col - 1].Cells[row - 1].Value);
-                        }
-                        else
-                        {
-                            mySheet2.Cells[col + 15 + 18, row + 1] = String.Format("{0}", "-");
-                        }
-                        if (checkBox4.Checked)
-                        {
-                            // The temperature table uses TestRow rather than col, so sheet rows
-                            // 65..68 take grid rows 0..3. Each cell is rewritten 16 times by the
-                            // col loop with the same value.
-                            mySheet2.Cells[TestRow + 64, row + 1] = String.Concat("", tempDataGridView.Rows[TestRow - 1].Cells[row - 1].Value);
-                        }
-                        else
-                        {
-                            mySheet2.Cells[TestRow + 64, row + 1] = String.Format("{0}", "-");
+                            if (checkBox2.Checked)
+                            {
+                                // Grid row index is col-1, so this reads rows 0..15 of dataGridView_Qt
+                                // and cells 0..2. The grid needs at least 16 rows and 3 columns or the
+                                // indexer throws. The sheet block is rows 16..31, columns B..D.
+                                mySheet2.Cells[col + 15, row + 1] = String.Concat("", dataGridView_Qt.Rows[col - 1].Cells[row - 1].Value);
+                            }
+                            else
+                            {
+                                mySheet2.Cells[col + 15, row + 1] = String.Format("{0}", "-");
+                            }
+                            if (checkBox3.Checked)
+                            {
+                                // The Q table sits 18 rows below the Qt table, at sheet rows 34..49,
+                                // which leaves a gap of two rows. LoadCalibration reads back with the
+                                // same +18 offset, so both must change together.
+                                mySheet2.Cells[col + 15 + 18, row + 1] = String.Concat("", dataGridView_Q.Rows[col - 1].Cells[row - 1].Value);
+                            }
+                            else
+                            {
+                                mySheet2.Cells[col + 15 + 18, row + 1] = String.Format("{0}", "-");
+                            }
+                            if (checkBox4.Checked)
+                            {
+                                // The temperature table uses TestRow rather than col, so sheet rows
+                                // 65..68 take grid rows 0..3. Each cell is rewritten 16 times by the
+                                // col loop with the same value.
+                                mySheet2.Cells[TestRow + 64, row + 1] = String.Concat("", tempDataGridView.Rows[TestRow - 1].Cells[row - 1].Value);
+                            }
+                            else
+                            {
+                                mySheet2.Cells[TestRow + 64, row + 1] = String.Format("{0}", "-");
+                            }
                         }
                     }
                 }
-            }
-            // Sheet rows 57 and 63..64 are left alone. They act as spacers between this block, the
-            // Q table and the temperature table.
-            if (checkBox5.Checked)
-            {
-                mySheet2.Cells[53, "B"] = String.Format("{0}", String.Concat("", textBoxR1lo.Text));
-                mySheet2.Cells[54, "B"] = String.Format("{0}", String.Concat("", textBoxR1hi.Text));
-                mySheet2.Cells[55, "B"] = String.Format("{0}", String.Concat("", textBoxR2lo.Text));
-                mySheet2.Cells[56, "B"] = String.Format("{0}", String.Concat("", textBoxR2hi.Text));
-                mySheet2.Cells[58, "B"] = String.Format("{0}", String.Concat("", textBoxT_DIFF_START.Text));
-                mySheet2.Cells[59, "B"] = String.Format("{0}", String.Concat("", textBoxT_DIFF_MIN.Text));
-                mySheet2.Cells[60, "B"] = String.Format("{0}", String.Concat("", textBoxT_DIFF_MAX.Text));
-                mySheet2.Cells[61, "B"] = String.Format("{0}", String.Concat("", textBoxTEMP_MIN.Text));
-                mySheet2.Cells[62, "B"] = String.Format("{0}", String.Concat("", textBoxTEMP_MAX.Text));
-            }
-            else
-            {
-                mySheet2.Cells[53, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[54, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[55, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[56, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[58, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[59, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[60, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[61, "B"] = String.Format("{0}", "-");
-                mySheet2.Cells[62, "B"] = String.Format("{0}", "-");
-            }
+                // Sheet rows 57 and 63..64 are left alone. They act as spacers between this block, the
+                // Q table and the temperature table.
+                if (checkBox5.Checked)
+                {
+                    mySheet2.Cells[53, "B"] = String.Format("{0}", String.Concat("", textBoxR1lo.Text));
+                    mySheet2.Cells[54, "B"] = String.Format("{0}", String.Concat("", textBoxR1hi.Text));
+                    mySheet2.Cells[55, "B"] = String.Format("{0}", String.Concat("", textBoxR2lo.Text));
+                    mySheet2.Cells[56, "B"] = String.Format("{0}", String.Concat("", textBoxR2hi.Text));
+                    mySheet2.Cells[58, "B"] = String.Format("{0}", String.Concat("", textBoxT_DIFF_START.Text));
+                    mySheet2.Cells[59, "B"] = String.Format("{0}", String.Concat("", textBoxT_DIFF_MIN.Text));
+                    mySheet2.Cells[60, "B"] = String.Format("{0}", String.Concat("", textBoxT_DIFF_MAX.Text));
+                    mySheet2.Cells[61, "B"] = String.Format("{0}", String.Concat("", textBoxTEMP_MIN.Text));
+                    mySheet2.Cells[62, "B"] = String.Format("{0}", String.Concat("", textBoxTEMP_MAX.Text));
+                }
+                else
+                {
+                    mySheet2.Cells[53, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[54, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[55, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[56, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[58, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[59, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[60, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[61, "B"] = String.Format("{0}", "-");
+                    mySheet2.Cells[62, "B"] = String.Format("{0}", "-");
+                }
 
 
          
-            // An empty serial number still gives an archive name, "00000000.xls". Loading only
-            // looks for the name typed in the box, so such a file is found only if the box holds
-            // "00000000".
-            if (textBoxDeviceFabNr.Text == "")
-                FabNr = "00000000";
-            else
-                FabNr = textBoxDeviceFabNr.Text;
-            // Save writes the filled template back first. SaveCopyAs then stores the per-device
-            // archive copy in Calibration_Archive, a folder the save path needs to exist.
-            myWorkBook2.Save();
-            myWorkBook2.SaveCopyAs(String.Concat("", String.Format("{0}{1}.xls", System.IO.Directory.GetCurrentDirectory() + "\\Calibration_Archive\\", FabNr)));
-            // Quit closes the hidden spreadsheet instance. If any step above throws, Quit is never
-            // reached.
-            myExcel2.Quit();
+                // An empty serial number still gives an archive name, "00000000.xls". Loading only
+                // looks for the name typed in the box, so such a file is found only if the box holds
+                // "00000000".
+                if (textBoxDeviceFabNr.Text == "")
+                    FabNr = "00000000";
+                else
+                    FabNr = textBoxDeviceFabNr.Text;
+                // Save writes the filled template back first. SaveCopyAs then stores the per-device
+                // archive copy in Calibration_Archive, a folder the save path needs to exist.
+                myWorkBook2.Save();
+                myWorkBook2.SaveCopyAs(String.Concat("", String.Format("{0}{1}.xls", System.IO.Directory.GetCurrentDirectory() + "\\Calibration_Archive\\", FabNr)));
+            }
+            finally
+            {
+                // Quit closes the hidden spreadsheet instance, also when a step above throws.
+                myExcel2.Quit();
+            }
         }
 
 
@@ -220,87 +224,91 @@ namespace quadavel
             myExcel2 = new Excel.Application();
 
             myExcel2.Visible = false;
-
-            fname2 = System.IO.Directory.GetCurrentDirectory() + "\\Calibration_Archive\\" + textBoxDeviceFabNr.Text + ".xls";
-
-            myWorkBook2 = myExcel2.Workbooks.Open(fname2, null, false, 5, "", "", false, Excel.XlPlatform.xlWindows, "", true, false, null, true, false, false);
-            mySheet2 = (Excel.Worksheet)myWorkBook2.ActiveSheet;
-
-
-            if (checkBox6.Checked)
+            try
             {
-                load = (Excel.Range)mySheet2.Cells[4, "B"];
-                // The cast to String needs the cell to hold text. Values saved with String.Format
-                // come back as text. A cell the user edited into a plain number would make the
-                // cast throw.
-                textBoxQf.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[5, "B"];
-                textBoxQfT.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[6, "B"];
-                textBoxQz.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[7, "B"];
-                textBoxQzT.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[9, "B"];
-                textBoxRE.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[10, "B"];
-                textBoxRET.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[12, "B"];
-                textBoxN.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[13, "B"];
-                textBoxdTo.Text = (String)load.Value2;
-            }
-            for (TestRow = 1; TestRow < 5; TestRow++)
-            {
-                for (row = 1; row < 4; row++)
+                fname2 = System.IO.Directory.GetCurrentDirectory() + "\\Calibration_Archive\\" + textBoxDeviceFabNr.Text + ".xls";
+
+                myWorkBook2 = myExcel2.Workbooks.Open(fname2, null, false, 5, "", "", false, Excel.XlPlatform.xlWindows, "", true, false, null, true, false, false);
+                mySheet2 = (Excel.Worksheet)myWorkBook2.ActiveSheet;
+
+
+                if (checkBox6.Checked)
                 {
-                    for (col = 1; col < 17; col++)
+                    load = (Excel.Range)mySheet2.Cells[4, "B"];
+                    // Values saved with String.Format come back as text, and a cell the user edited
+                    // into a plain number comes back as that number's text.
+                    textBoxQf.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[5, "B"];
+                    textBoxQfT.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[6, "B"];
+                    textBoxQz.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[7, "B"];
+                    textBoxQzT.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[9, "B"];
+                    textBoxRE.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[10, "B"];
+                    textBoxRET.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[12, "B"];
+                    textBoxN.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[13, "B"];
+                    textBoxdTo.Text = Convert.ToString(load.Value2);
+                }
+                for (TestRow = 1; TestRow < 5; TestRow++)
+                {
+                    for (row = 1; row < 4; row++)
                     {
-                        if (checkBox2.Checked)
+                        for (col = 1; col < 17; col++)
                         {
-                            load = (Excel.Range)mySheet2.Cells[col + 15, row + 1];
-                            // A "-" placeholder from a save with this section unchecked loads as
-                            // the literal "-".
-                            dataGridView_Qt.Rows[col - 1].Cells[row - 1].Value = (String)load.Value2;
-                        }
-                        if (checkBox3.Checked)
-                        {
-                            load = (Excel.Range)mySheet2.Cells[col + 15 + 18, row + 1];
-                            dataGridView_Q.Rows[col - 1].Cells[row - 1].Value = (String)load.Value2;
-                        }
-                        if (checkBox4.Checked)
-                        {
-                            load = (Excel.Range)mySheet2.Cells[TestRow + 64, row + 1];
-                            tempDataGridView.Rows[TestRow - 1].Cells[row - 1].Value = (String)load.Value2;
+                            if (checkBox2.Checked)
+                            {
+                                load = (Excel.Range)mySheet2.Cells[col + 15, row + 1];
+                                // A "-" placeholder from a save with this section unchecked loads as
+                                // the literal "-".
+                                dataGridView_Qt.Rows[col - 1].Cells[row - 1].Value = Convert.ToString(load.Value2);
+                            }
+                            if (checkBox3.Checked)
+                            {
+                                load = (Excel.Range)mySheet2.Cells[col + 15 + 18, row + 1];
+                                dataGridView_Q.Rows[col - 1].Cells[row - 1].Value = Convert.ToString(load.Value2);
+                            }
+                            if (checkBox4.Checked)
+                            {
+                                load = (Excel.Range)mySheet2.Cells[TestRow + 64, row + 1];
+                                tempDataGridView.Rows[TestRow - 1].Cells[row - 1].Value = Convert.ToString(load.Value2);
+                            }
                         }
                     }
                 }
-            }
-            if (checkBox5.Checked)
-            {
-                load = (Excel.Range)mySheet2.Cells[53, "B"];
-                textBoxR1lo.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[54, "B"];
-                textBoxR1hi.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[55, "B"];
-                textBoxR2lo.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[56, "B"];
-                textBoxR2hi.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[58, "B"];
-                textBoxT_DIFF_START.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[59, "B"];
-                textBoxT_DIFF_MIN.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[60, "B"];
-                textBoxT_DIFF_MAX.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[61, "B"];
-                textBoxTEMP_MIN.Text = (String)load.Value2;
-                load = (Excel.Range)mySheet2.Cells[62, "B"];
-                textBoxTEMP_MAX.Text = (String)load.Value2;
-            }
+                if (checkBox5.Checked)
+                {
+                    load = (Excel.Range)mySheet2.Cells[53, "B"];
+                    textBoxR1lo.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[54, "B"];
+                    textBoxR1hi.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[55, "B"];
+                    textBoxR2lo.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[56, "B"];
+                    textBoxR2hi.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[58, "B"];
+                    textBoxT_DIFF_START.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[59, "B"];
+                    textBoxT_DIFF_MIN.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[60, "B"];
+                    textBoxT_DIFF_MAX.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[61, "B"];
+                    textBoxTEMP_MIN.Text = Convert.ToString(load.Value2);
+                    load = (Excel.Range)mySheet2.Cells[62, "B"];
+                    textBoxTEMP_MAX.Text = Convert.ToString(load.Value2);
+                }
 
-            // The opened archive is saved again after reading, so its file is rewritten on every
-            // load.
-            myWorkBook2.Save();
-            myExcel2.Quit();
+                // The opened archive is saved again after reading, so its file is rewritten on every
+                // load.
+                myWorkBook2.Save();
+            }
+            finally
+            {
+                myExcel2.Quit();
+            }
         }
 
 

@@ -242,7 +242,7 @@ namespace quadavel
                             text = string.Format("{0}", x + 1) + SL;
                             for (int y = 0; y < this.dataGridView1.ColumnCount; y += 1)
                             {
-                                text = text + string.Format("{0}", this.dataGridView1.Rows[x].Cells[y].Value.ToString()) + SL;
+                                text = text + string.Format("{0}", this.dataGridView1.Rows[x].Cells[y].Value) + SL;
                             }
 
                             Writer.WriteLine(text);
@@ -526,7 +526,7 @@ namespace quadavel
                     break;
             }
 
-            if (int.Parse(textBoxRecOffset.Text) > 0 && readoffset > 0)
+            if (readoffset > 0 && int.Parse(textBoxRecOffset.Text) > 0)
             {
                 readoffset = readoffset;
             }

@@ -1883,6 +1883,10 @@ namespace quadavel
                 // Short idle gap before sending. At 2400 baud, 33000 / 2400 + 10 = 23 ms.
                 System.Threading.Thread.Sleep(33000 / serialPort.BaudRate + 10);
 
+                // Bytes left from an earlier exchange are dropped before the write, so the echo
+                // and the reply to this frame are kept.
+                serialPort.RemoteDiscardInBuffer();
+
                 // The loopback buffer is set before writing so the echo of this frame can be
                 // stripped as it arrives.
                 tx_frame_loopback = frame;
@@ -1895,7 +1899,6 @@ namespace quadavel
                 rx_state = rx_state_t.RX_STATE_SINGLE_CHAR;
 
                 serialReceived.Reset();
-                serialPort.RemoteDiscardInBuffer();
                 if (serialPort.IsRemote)
                 {
                     ret = serialReceived.WaitOne(interface_timeout, true);
@@ -1941,6 +1944,8 @@ namespace quadavel
             {
                 System.Threading.Thread.Sleep(33000 / serialPort.BaudRate + 10);
 
+                serialPort.RemoteDiscardInBuffer();
+
                 tx_frame_loopback = frame;
                 tx_loopback_index = 0;
 
@@ -1949,7 +1954,6 @@ namespace quadavel
                 rx_state = rx_state_t.RX_STATE_LONG_FRAME;
 
                 serialReceived.Reset();
-                serialPort.RemoteDiscardInBuffer();
                 if (serialPort.IsRemote)
                 {
                     ret = serialReceived.WaitOne(interface_timeout, true);
@@ -2684,7 +2688,7 @@ namespace quadavel
                 {
                     // DIF bit 6 holds the lowest storage-number bit. It is shifted out just below
                     // so the DIFE loop sees the rest.
-                    if ((__dibvib[pos] & 0x40) == ((dif & 0x40)))
+                    if ((__dibvib[pos] & 0x40) == ((dif & 0x01) << 6))
                     {
                         ret = true;
                     }
@@ -2786,7 +2790,8 @@ namespace quadavel
                     int mask_pos;
                     mask_pos = 0;
 
-                    while ((pos < __dibvib.Length && mask_pos < vib.Length))
+                    // The first byte that does not match ends the comparison.
+                    while ((ret && pos < __dibvib.Length && mask_pos < vib.Length))
                     {
                         // 0x7E in the wanted VIB matches any remaining VIF bytes.
                         if (vib[mask_pos] == 0x7E)
@@ -3149,8 +3154,8 @@ namespace quadavel
 
 
                 // The data length comes from the low DIF nibble minus 1. Nibbles 1..4 give 1..4
-                // bytes, 5 gives 4, 6 gives 5, 7 gives 6, 8 gives none, 9..C give 1..4, D gives a
-                // length byte, and E gives 6. Nibbles 0 and F take no data.
+                // bytes, 5 gives 4, 6 gives 6, 7 gives 8, 8 gives none, 9..C give 1..4, D gives a
+                // length byte and that many bytes, and E gives 6. Nibbles 0 and F take no data.
                 reset = (rx_frame[dif_pos] & 0x0f);
                 reset--;
 
@@ -3177,10 +3182,10 @@ namespace quadavel
                         find_index += 4;
                         break;
                     case 0x05:
-                        find_index += 5;
+                        find_index += 6;
                         break;
                     case 0x06:
-                        find_index += 6;
+                        find_index += 8;
                         break;
                     case 0x07:
                         break;
@@ -3188,7 +3193,7 @@ namespace quadavel
                         {
                             // For the variable-length case, the length byte at next_pos is taken
                             // as the data size and must be below 0xBF. Data is copied starting at
-                            // that length byte.
+                            // that length byte, so it holds the length byte and the data after it.
                             if (rx_frame[next_pos] < 0xbf)
                             {
                                 ret = true;
@@ -3198,7 +3203,7 @@ namespace quadavel
                                 ret = false;
                             }
 
-                            find_index += rx_frame[next_pos];
+                            find_index += rx_frame[next_pos] + 1;
                             break;
                         }
                     case 0x0d:

@@ -200,6 +200,14 @@ namespace quadavel.Tests
                 Assert.Equal(13, Columns(w).Length);
                 Assert.Equal(heat, Column(w, "Heating Energy, kWh"));
 
+                w.Type("textBoxRecOffset", "2");   // an explicit storage number: the read starts at entry 2
+                Assert.Equal(new[] { w.Label("error", "err6") }, ReadArchive(w, 1, "Heating registers"));
+                Assert.Equal(heat.Skip(1), Column(w, "Heating Energy, kWh"));
+                w.Type("textBoxRecOffset", "");   // the current values take no offset
+                Assert.Equal(new[] { w.Label("error", "err6") }, ReadArchive(w, 0, "Heating registers"));
+                Assert.Equal(new[] { "12345.678" }, Column(w, "Heating Energy, kWh"));
+                w.Type("textBoxRecOffset", "0");
+
                 w.Get<ComboBox>("comboArchive").SelectedIndex = 1;
                 Assert.Empty(w.Click("buttonRead"));
                 Assert.Equal("Cancel", w.Get<Button>("buttonRead").Text);
@@ -217,6 +225,7 @@ namespace quadavel.Tests
                 w.OpenPort();
                 w.Tab("tabPage_04");
                 ReadArchive(w, 2, w.Label("archive", "arch1"), "Heating registers", "Tarrif 1 registers");
+                w.Get<DataGridView>("dataGridView1").Rows[1].Cells[2].Value = null;   // a record missing from an entry
                 List<string[]> rows = Rows(w);
                 string[] columns = Columns(w);
                 string sl = CultureInfo.CurrentCulture.TextInfo.ListSeparator;

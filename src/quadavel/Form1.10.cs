@@ -593,6 +593,9 @@ namespace quadavel
             {
                 if (mbus.REQ_UD2())
                 {
+                    // A reply without the record compares as a mismatch, not against the value
+                    // left from an earlier call.
+                    checkTexbox = null;
                     if (mbus.FindFirstDibVib())
                     {
                         do
@@ -603,9 +606,6 @@ namespace quadavel
                             vib = new byte[(int)(2)];
                             vib[0] = 255;
                             vib[1] = 252;
-                            // checkTexbox is a field and is only set on a match, so a reply
-                            // without this record compares against the value left from an earlier
-                            // call.
                             if (mbus.CheckDibVib(dib, vib, 0x00)) { checkTexbox = GetValue(); }
                             datasubcode = mbus.dibvib;
                             datasubcode = mbus.data;

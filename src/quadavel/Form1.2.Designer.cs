@@ -118,6 +118,7 @@ namespace quadavel
                     {
                         serialPort.Items.Add(RegistryKey.GetValue(ValueNames[i]));
                     }
+                    RegistryKey.Close();
                 }
 
                 serialPort.Sorted = true;
@@ -233,7 +234,7 @@ namespace quadavel
                     {
                         char[] chArray2 = new char[] { '\t' };
                         string[] textArray1 = text1.Split(chArray2);
-                        text1.Remove(text1.Length - 1, 1);
+                        textArray1[textArray1.Length - 1] = textArray1[textArray1.Length - 1].TrimEnd('\r');
                         for (int i = 0; i < textArray1.GetLength(0); i = i + 1)
                         {
                             if ((num2 + i) < dataGridView_Q.ColumnCount)
@@ -281,7 +282,7 @@ namespace quadavel
                     {
                         char[] chArray2 = new char[] { '\t' };
                         string[] textArray1 = text1.Split(chArray2);
-                        text1.Remove(text1.Length - 1, 1);
+                        textArray1[textArray1.Length - 1] = textArray1[textArray1.Length - 1].TrimEnd('\r');
                         for (int i = 0; i < textArray1.GetLength(0); i = i + 1)
                         {
                             if ((num2 + i) < dataGridView_Qt.ColumnCount)
@@ -591,7 +592,7 @@ namespace quadavel
                                 {
                                     object[] objectArray13 = new object[] { "0.001 Wh", "0.01 Wh", "0.1 Wh", "0.001 kWh", "0.01 kWh", "0.1 kWh", "0.001 MWh", "0.01 MWh" };
                                     pio_vif1.Items.AddRange(objectArray13);
-                                    pio_vif1.SelectedIndex = 3;
+                                    pio_vif1.SelectedIndex = 6;
                                     pio_vif1.Enabled = true;
                                     PulseValuetextBox1.Enabled = true;
                                     PulseCfgRadioButton1out_heating.Checked = true;

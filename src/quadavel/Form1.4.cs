@@ -197,7 +197,7 @@ namespace quadavel
 								textActFlow.Text = GetValue() + " " + GetUnit();
 							}
 							DIBIN13 = new byte[2] { 0x05, 0x2E };
-							DIBIN14 = new byte[2] { 0x3F, 0xFF };
+							DIBIN14 = new byte[2] { 0xFF, 0xFF };
 							if(mbus.CheckDibVib(DIBIN13, DIBIN14, 0))
 							{
 								textActPower.Text = GetValue() + " " + GetUnit();

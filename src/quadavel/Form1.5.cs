@@ -356,10 +356,10 @@ namespace quadavel
             else tarrif[0] &= 0xFD;	//rho
 
             if (!radioButtonAbs.Checked) tarrif[0] |= 0x04;
-            else tarrif[0] &= 0xF7;
+            else tarrif[0] &= 0xFB;
 
             if (!radioButtonUp_Down.Checked) tarrif[0] |= 0x08;
-            else tarrif[0] &= 0xFB;
+            else tarrif[0] &= 0xF7;
 
             if (radioButtonFlowSim.Checked) tarrif[0] |= 0x10;
             else tarrif[0] &= 0xEF;

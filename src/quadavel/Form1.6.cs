@@ -983,7 +983,7 @@ namespace quadavel
 						Power = new byte[2];
 						Power[0] = 0x05; Power[1] = 0x2E;
 						Powermask= new byte[2];
-						Powermask[0] = 0x3F; Powermask[1] = 0xFF;
+						Powermask[0] = 0xFF; Powermask[1] = 0xFF;
 						if(mbus.CheckDibVib(Power, Powermask, 0x00)==true)
 						{
 							textActPower.Text =  GetValue() + " " + GetUnit();

@@ -47,35 +47,40 @@ namespace quadavel
             c1 = null;
             xlApp = new Excel.Application();
             xlApp.Visible = false;
-
-            str = (Directory.GetCurrentDirectory() + "\\") + arrayExelFileDate[0];
-            xlWorkBook = xlApp.Workbooks.Open(str, null, false, 5, "", "", false, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "", true, false, null, true, false, false);
-            xlWorkSheet = (Excel.Worksheet)xlWorkBook.ActiveSheet;
-            // Cells A7, A8, A14 and A15 take the old date, the new date, the archive date and the
-            // tick-65 date. The sheet's formulas in A9 and A16 depend on these cells.
-            xlWorkSheet.Cells[7, "A"] = ("" + String.Format("{0}", Data_Laikas));
-            xlWorkSheet.Cells[8, "A"] = ("" + String.Format("{0}", textBoxData_Laikas.Text));
-            xlWorkSheet.Cells[14, "A"] = ("" + String.Format("{0}", ArchiveRead));
-            xlWorkSheet.Cells[15, "A"] = ("" + String.Format("{0}", Data_Laikas2));
-            c1 = (Excel.Range)xlWorkSheet.Cells[9, "A"];
-            Int32 exelChoseHour = Int32.Parse(String.Format("{0}", "" + c1.Value2));
-            c1 = (Excel.Range)xlWorkSheet.Cells[16, "A"];
-            Int32 exelChoseHour2 = Int32.Parse(String.Format("{0}", "" + c1.Value2));
-            // Returns true only when both result cells, A9 and A16, read back as exactly 1 after
-            // the inputs are written. Excel recalculates formulas between the writes and the
-            // reads. An empty or non-integer cell throws in Int32.Parse.
-            if ((exelChoseHour == 1) && (exelChoseHour2 == 1))
+            try
             {
-                OK = true;
+                str = (Directory.GetCurrentDirectory() + "\\") + arrayExelFileDate[0];
+                xlWorkBook = xlApp.Workbooks.Open(str, null, false, 5, "", "", false, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "", true, false, null, true, false, false);
+                xlWorkSheet = (Excel.Worksheet)xlWorkBook.ActiveSheet;
+                // Cells A7, A8, A14 and A15 take the old date, the new date, the archive date and the
+                // tick-65 date. The sheet's formulas in A9 and A16 depend on these cells.
+                xlWorkSheet.Cells[7, "A"] = ("" + String.Format("{0}", Data_Laikas));
+                xlWorkSheet.Cells[8, "A"] = ("" + String.Format("{0}", textBoxData_Laikas.Text));
+                xlWorkSheet.Cells[14, "A"] = ("" + String.Format("{0}", ArchiveRead));
+                xlWorkSheet.Cells[15, "A"] = ("" + String.Format("{0}", Data_Laikas2));
+                c1 = (Excel.Range)xlWorkSheet.Cells[9, "A"];
+                Int32 exelChoseHour = Int32.Parse(String.Format("{0}", "" + c1.Value2));
+                c1 = (Excel.Range)xlWorkSheet.Cells[16, "A"];
+                Int32 exelChoseHour2 = Int32.Parse(String.Format("{0}", "" + c1.Value2));
+                // Returns true only when both result cells, A9 and A16, read back as exactly 1 after
+                // the inputs are written. Excel recalculates formulas between the writes and the
+                // reads. An empty or non-integer cell throws in Int32.Parse.
+                if ((exelChoseHour == 1) && (exelChoseHour2 == 1))
+                {
+                    OK = true;
+                }
+                else
+                {
+                    OK = false;
+                }
+                // The workbook is saved before Quit, so the values written here remain in the file
+                // for the next call.
+                xlWorkBook.Save();
             }
-            else
+            finally
             {
-                OK = false;
+                xlApp.Quit();
             }
-            // The workbook is saved before Quit, so the values written here remain in the file for
-            // the next call.
-            xlWorkBook.Save();
-            xlApp.Quit();
             return OK;
         }
         private void timerDate_Tick(object sender, System.EventArgs e)
@@ -546,39 +551,45 @@ namespace quadavel
             //run Excel in the background
             xlApp = new Excel.Application();
             xlApp.Visible = false;
-            str = (Directory.GetCurrentDirectory() + "\\") + arrayExelFileTariff[comboBoxTariff.SelectedIndex];
-            xlWorkBook = xlApp.Workbooks.Open(str, null, false, 5, "", "", false, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "", true, false, null, true, false, false);
-            xlWorkSheet = (Excel.Worksheet)xlWorkBook.ActiveSheet;
-            c1 = (Excel.Range)xlWorkSheet.Cells[1, "A"];
-            n1 = ((string)(c1.Value2));
-            // A1 holds the row count and A2 the cycle count, both read as strings. A numeric Excel
-            // cell is not a string, so the cast throws. The row data starts at sheet row 4.
-            textBoxRowsNr.Text = string.Format("{0}", int.Parse(n1) - 1);
-            c1 = (Excel.Range)xlWorkSheet.Cells[2, "A"];
-            n2 = ((string)(c1.Value2));
-            textBoxCicleSk.Text = n2;
-            dataGridView2.ColumnCount = int.Parse(("" + n2)) + 1;
-            // RowCount is set to 1 first so existing rows are cleared before the grid is resized
-            // for the new sheet.
-            dataGridView2.RowCount = 1;
-            dataGridView2.RowCount = int.Parse(("" + n1)) + 1;
-            dataGridView2.Columns[0].Width = 30;
-            for (Int32 i = 1; i < dataGridView2.ColumnCount; i++)
+            try
             {
-                dataGridView2.Columns[i].Width = 70;
-            }
-            for (Int16 j2 = 1; j2 < dataGridView2.ColumnCount; j2++)
-            {
-                for (Int32 x2 = 0; x2 < Int32.Parse(("" + n1)); x2++)
+                str = (Directory.GetCurrentDirectory() + "\\") + arrayExelFileTariff[comboBoxTariff.SelectedIndex];
+                xlWorkBook = xlApp.Workbooks.Open(str, null, false, 5, "", "", false, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "", true, false, null, true, false, false);
+                xlWorkSheet = (Excel.Worksheet)xlWorkBook.ActiveSheet;
+                c1 = (Excel.Range)xlWorkSheet.Cells[1, "A"];
+                n1 = ((string)(c1.Value2));
+                // A1 holds the row count and A2 the cycle count, both read as strings. A numeric Excel
+                // cell is not a string, so the cast throws. The row data starts at sheet row 4.
+                textBoxRowsNr.Text = string.Format("{0}", int.Parse(n1) - 1);
+                c1 = (Excel.Range)xlWorkSheet.Cells[2, "A"];
+                n2 = ((string)(c1.Value2));
+                textBoxCicleSk.Text = n2;
+                dataGridView2.ColumnCount = int.Parse(("" + n2)) + 1;
+                // RowCount is set to 1 first so existing rows are cleared before the grid is resized
+                // for the new sheet.
+                dataGridView2.RowCount = 1;
+                dataGridView2.RowCount = int.Parse(("" + n1)) + 1;
+                dataGridView2.Columns[0].Width = 30;
+                for (Int32 i = 1; i < dataGridView2.ColumnCount; i++)
                 {
-                    // Grid column j2-1 comes from sheet column j2+1, so grid column 0 maps to
-                    // sheet column B. Grid row x2 maps to sheet row x2+4.
-                    c1 = (Excel.Range)xlWorkSheet.Cells[x2 + 4, j2 + 1];
-                    dataGridView2.Rows[x2].Cells[j2 - 1].Value = (string)c1.Value2;
+                    dataGridView2.Columns[i].Width = 70;
                 }
+                for (Int16 j2 = 1; j2 < dataGridView2.ColumnCount; j2++)
+                {
+                    for (Int32 x2 = 0; x2 < Int32.Parse(("" + n1)); x2++)
+                    {
+                        // Grid column j2-1 comes from sheet column j2+1, so grid column 0 maps to
+                        // sheet column B. Grid row x2 maps to sheet row x2+4.
+                        c1 = (Excel.Range)xlWorkSheet.Cells[x2 + 4, j2 + 1];
+                        dataGridView2.Rows[x2].Cells[j2 - 1].Value = (string)c1.Value2;
+                    }
+                }
+                xlWorkBook.Save();
             }
-            xlWorkBook.Save();
-            xlApp.Quit();
+            finally
+            {
+                xlApp.Quit();
+            }
             toolStripStatusLabel1.Text = "Ready";
         }
         private void buttonLoadDG2_Click(object sender, EventArgs e)

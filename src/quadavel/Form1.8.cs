@@ -284,34 +284,40 @@ namespace quadavel
             int row;
             o = new Microsoft.Office.Interop.Excel.Application();
             o.Visible = false;
-            // The workbook path is the working directory plus the file name from the tariff combo
-            // box. This relies on arrayExelFileTariff being filled in the same order as the combo
-            // box items.
-            filename = Directory.GetCurrentDirectory() + @"\" + this.arrayExelFileTariff[this.comboBoxTariff.SelectedIndex];
-            workbook = o.Workbooks.Open(filename, null, false, 5, "", "", false, XlPlatform.xlWindows, "", true, false, null, true, false, false);
-            worksheet = (Worksheet) workbook.ActiveSheet;
-            row = this.dataGridView2.CurrentRow.Index;
-            // The loop runs from 1 up to ColumnCount-16, so it stays within the grid when reading
-            // Cells[index+14].
-            for (index = 1; index < (this.dataGridView2.ColumnCount - 15); ++index)
+            try
             {
-                // Concatenating with "" stores the cell as text, and turns a null value into an
-                // empty string.
-                worksheet.Cells[row + 4, index + 0x10] = string.Concat(new object[] { "", this.dataGridView2.Rows[row].Cells[index + 14].Value });
+                // The workbook path is the working directory plus the file name from the tariff combo
+                // box. This relies on arrayExelFileTariff being filled in the same order as the combo
+                // box items.
+                filename = Directory.GetCurrentDirectory() + @"\" + this.arrayExelFileTariff[this.comboBoxTariff.SelectedIndex];
+                workbook = o.Workbooks.Open(filename, null, false, 5, "", "", false, XlPlatform.xlWindows, "", true, false, null, true, false, false);
+                worksheet = (Worksheet) workbook.ActiveSheet;
+                row = this.dataGridView2.CurrentRow.Index;
+                // The loop runs from 1 up to ColumnCount-16, so it stays within the grid when reading
+                // Cells[index+14].
+                for (index = 1; index < (this.dataGridView2.ColumnCount - 15); ++index)
+                {
+                    // Concatenating with "" stores the cell as text, and turns a null value into an
+                    // empty string.
+                    worksheet.Cells[row + 4, index + 0x10] = string.Concat(new object[] { "", this.dataGridView2.Rows[row].Cells[index + 14].Value });
+                }
+                // This pause gives Excel time to recalculate before the result cell is read back.
+                Thread.Sleep(200);
+                if (this.checkBoxErrStop.Checked == true)
+                {
+                    // Column 47 (AU) is read as the sheet's pass/fail result. The cast to bool fails
+                    // if that cell does not hold a boolean.
+                    range = (Range) worksheet.Cells[row + 4, 0x2f];
+                    this.timer_result = (bool) range.Value2;
+                }
+                workbook.Save();
             }
-            // This pause gives Excel time to recalculate before the result cell is read back.
-            Thread.Sleep(200);
-            if (this.checkBoxErrStop.Checked == true)
+            finally
             {
-                // Column 47 (AU) is read as the sheet's pass/fail result. The cast to bool fails
-                // if that cell does not hold a boolean.
-                range = (Range) worksheet.Cells[row + 4, 0x2f];
-                this.timer_result = (bool) range.Value2;
+                // Quit does not release the COM objects, so the Excel process may stay alive until
+                // they are garbage collected.
+                o.Quit();
             }
-            workbook.Save();
-            // Quit does not release the COM objects, so the Excel process may stay alive until
-            // they are garbage collected.
-            o.Quit();
         }
 
         private void buttonStopDataGrid_Click(object sender, EventArgs e)

@@ -803,60 +803,67 @@ namespace quadavel
             s5 = null;
             s1 = null;
             tr1 = new StreamReader(Directory.GetCurrentDirectory() + "\\msp430f449_V3.42A.map");
-            s = tr1.ReadLine();
-            s11 = tr1.ReadLine();
-            s10 = tr1.ReadLine();
-            s12 = tr1.ReadLine();
-            s7 = tr1.ReadLine();
-            // The fifth line must be at least 47 characters long, or Substring throws. Characters
-            // 29..46 hold the link time, which is stored and shown as the window title.
-            s9 = s7.Substring(29, 18);
-            s7 = s7.Substring(0, 29);
-            if ((s == "################################################################################") && (s11 == "#                                                                              #") && (s10 == "#      IAR Universal Linker V4.60C/386                                         #") && (s12 == "#                                                                              #") && (s7 == "#           Link time     =  "))
+            try
             {
-
-                Module1.WritePrivateProfileString("config", "linker", "IAR Universal Linker V4.60C/386", Directory.GetCurrentDirectory() + "\\add_file\\"+CURRENT_INI);
-                Module1.WritePrivateProfileString("config", "time", s9, Directory.GetCurrentDirectory() + "\\add_file\\"+CURRENT_INI);
-                this.Text = s9;
-                while (true)
+                s = tr1.ReadLine();
+                s11 = tr1.ReadLine();
+                s10 = tr1.ReadLine();
+                s12 = tr1.ReadLine();
+                s7 = tr1.ReadLine();
+                // The fifth line must be at least 47 characters long, or Substring throws; the
+                // reader is closed either way. Characters 29..46 hold the link time, which is
+                // stored and shown as the window title.
+                s9 = s7.Substring(29, 18);
+                s7 = s7.Substring(0, 29);
+                if ((s == "################################################################################") && (s11 == "#                                                                              #") && (s10 == "#      IAR Universal Linker V4.60C/386                                         #") && (s12 == "#                                                                              #") && (s7 == "#           Link time     =  "))
                 {
-                    s3 = tr1.ReadLine();
-                    if (s3 == null)
-                    {
-                        break;
-                    }
-                    // Symbol lines are exactly 50 characters long: two blanks, a 43-character name
-                    // padded with spaces, a 4-character address at 45, and a blank at 49. Other
-                    // lines are ignored.
-                    if (s3.Length == 50)
-                    {
-                        s5 = s3.Substring(0, 2);
-                        s4 = s3.Substring(49, 1);
-                        s1 = s3.Substring(2, 43);
-                        // Trailing spaces are trimmed from the name. An all-blank name becomes
-                        // empty and is skipped below.
-                        while (s1.Substring(s1.Length - 1, 1) == " ")
-                        {
-                            s1 = s1.Substring(0, s1.Length - 1);
-                            if (s1.Length == 0)
-                            {
-                                break;
-                            }
-                        }
-                        s13 = s3.Substring(45, 4);
-                        // Heap and stack size entries are excluded. Every other symbol gets its
-                        // own section with an address key, and a later duplicate name overwrites
-                        // the earlier one.
-                        if ((s5 == "  ") && (s4 == " ") && (s1.Length > 0) && (s1 != "_HEAP_SIZE") && (s1 != "_STACK_SIZE"))
-                        {
-                            Module1.WritePrivateProfileString(s1, "address", s13, Directory.GetCurrentDirectory() + "\\add_file\\" + CURRENT_INI);
-                        }
 
+                    Module1.WritePrivateProfileString("config", "linker", "IAR Universal Linker V4.60C/386", Directory.GetCurrentDirectory() + "\\add_file\\"+CURRENT_INI);
+                    Module1.WritePrivateProfileString("config", "time", s9, Directory.GetCurrentDirectory() + "\\add_file\\"+CURRENT_INI);
+                    this.Text = s9;
+                    while (true)
+                    {
+                        s3 = tr1.ReadLine();
+                        if (s3 == null)
+                        {
+                            break;
+                        }
+                        // Symbol lines are exactly 50 characters long: two blanks, a 43-character name
+                        // padded with spaces, a 4-character address at 45, and a blank at 49. Other
+                        // lines are ignored.
+                        if (s3.Length == 50)
+                        {
+                            s5 = s3.Substring(0, 2);
+                            s4 = s3.Substring(49, 1);
+                            s1 = s3.Substring(2, 43);
+                            // Trailing spaces are trimmed from the name. An all-blank name becomes
+                            // empty and is skipped below.
+                            while (s1.Substring(s1.Length - 1, 1) == " ")
+                            {
+                                s1 = s1.Substring(0, s1.Length - 1);
+                                if (s1.Length == 0)
+                                {
+                                    break;
+                                }
+                            }
+                            s13 = s3.Substring(45, 4);
+                            // Heap and stack size entries are excluded. Every other symbol gets its
+                            // own section with an address key, and a later duplicate name overwrites
+                            // the earlier one.
+                            if ((s5 == "  ") && (s4 == " ") && (s1.Length > 0) && (s1 != "_HEAP_SIZE") && (s1 != "_STACK_SIZE"))
+                            {
+                                Module1.WritePrivateProfileString(s1, "address", s13, Directory.GetCurrentDirectory() + "\\add_file\\" + CURRENT_INI);
+                            }
+
+                        }
                     }
+                    MessageBox.Show(Directory.GetCurrentDirectory() + "\\add_file\\" + CURRENT_INI, "Info", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
-                MessageBox.Show(Directory.GetCurrentDirectory() + "\\add_file\\" + CURRENT_INI, "Info", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            tr1.Close();
+            finally
+            {
+                tr1.Close();
+            }
         }
 
         /// <summary>

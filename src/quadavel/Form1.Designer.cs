@@ -117,7 +117,8 @@ namespace quadavel
                     }
                     else
                     {
-                        Write_Message_Error(GetLabelStr("error", "err22"), "Error_22");
+                        // The meter acknowledged the write, and no read-back is asked for.
+                        Write_Message_none(GetLabelStr("error", "err21"), "Error_21");
                     }
                 }
                 else
@@ -209,98 +210,108 @@ namespace quadavel
                     //CSV
                     string Name = string.Format("{0}", _with1.FileName);
                     StreamWriter Writer = new StreamWriter(Name);
-
-                    StringBuilder Building = new StringBuilder();
-
-                    Building.Append("Number" + SL);
-                    for (int i = 0; i < this.dataGridView1.ColumnCount; i += 1)
+                    try
                     {
-                        Building.Append("\"" + string.Format("{0}", this.dataGridView1.Columns[i].HeaderText) + "\"" + SL);
-                    }
+                        StringBuilder Building = new StringBuilder();
 
-                    Writer.WriteLine(Building.ToString());
-
-                    for (int x = 0; x < this.dataGridView1.RowCount; x += 1)
-                    {
-                        try
+                        Building.Append("Number" + SL);
+                        for (int i = 0; i < this.dataGridView1.ColumnCount; i += 1)
                         {
-                            text = string.Format("{0}", this.dataGridView1.Rows[x].Cells[0].Value.ToString());
+                            Building.Append("\"" + string.Format("{0}", this.dataGridView1.Columns[i].HeaderText) + "\"" + SL);
                         }
 
-                        catch (Exception ex)
-                        {
-                            if (ex != null)
-                                text = "";
-                        }
+                        Writer.WriteLine(Building.ToString());
 
-                        if (text == "")
+                        for (int x = 0; x < this.dataGridView1.RowCount; x += 1)
                         {
-                            x = this.dataGridView1.RowCount;
-                        }
-                        else
-                        {
-                            text = string.Format("{0}", x + 1) + SL;
-                            for (int y = 0; y < this.dataGridView1.ColumnCount; y += 1)
+                            try
                             {
-                                text = text + string.Format("{0}", this.dataGridView1.Rows[x].Cells[y].Value) + SL;
+                                text = string.Format("{0}", this.dataGridView1.Rows[x].Cells[0].Value.ToString());
                             }
 
-                            Writer.WriteLine(text);
+                            catch (Exception ex)
+                            {
+                                if (ex != null)
+                                    text = "";
+                            }
+
+                            if (text == "")
+                            {
+                                x = this.dataGridView1.RowCount;
+                            }
+                            else
+                            {
+                                text = string.Format("{0}", x + 1) + SL;
+                                for (int y = 0; y < this.dataGridView1.ColumnCount; y += 1)
+                                {
+                                    text = text + string.Format("{0}", this.dataGridView1.Rows[x].Cells[y].Value) + SL;
+                                }
+
+                                Writer.WriteLine(text);
+                            }
                         }
                     }
-
-                    Writer.Close();
+                    finally
+                    {
+                        Writer.Close();
+                    }
                 }
                 else
                 {
                     //XML
                     writer = new XmlTextWriter(_with1.FileName, System.Text.Encoding.ASCII);
-                    writer.WriteStartDocument(true);
-                    writer.WriteStartElement("Archive");
-                    csv = 0;
-                    char[] arr = { ',', ';' };
-                    while (csv < this.dataGridView1.RowCount)
+                    try
                     {
-                        writer.WriteStartElement("Record");
-                        for (r = 0; r < this.dataGridView1.ColumnCount; r += 1)
+                        writer.WriteStartDocument(true);
+                        writer.WriteStartElement("Archive");
+                        csv = 0;
+                        char[] arr = { ',', ';' };
+                        while (csv < this.dataGridView1.RowCount)
                         {
-                            text = "" + this.dataGridView1.Columns[r].Name;
-                            var strunitmass = text.Split(arr);
-                            if (strunitmass.Length > 0)
+                            writer.WriteStartElement("Record");
+                            for (r = 0; r < this.dataGridView1.ColumnCount; r += 1)
                             {
-                                text = strunitmass[0];
-                                text = text.Replace(" ", "_");
-                                text = text.Replace(".", "_");
-                                text = text.Replace(",", "_");
-                                text = text.Replace(";", "_");
-                                if (char.IsDigit(text[0]))
+                                text = "" + this.dataGridView1.Columns[r].Name;
+                                var strunitmass = text.Split(arr);
+                                if (strunitmass.Length > 0)
                                 {
-                                    text = "_" + text;
+                                    text = strunitmass[0];
+                                    text = text.Replace(" ", "_");
+                                    text = text.Replace(".", "_");
+                                    text = text.Replace(",", "_");
+                                    text = text.Replace(";", "_");
+                                    if (char.IsDigit(text[0]))
+                                    {
+                                        text = "_" + text;
+                                    }
+                                    writer.WriteStartElement(text);
+                                    if (strunitmass.Length == 2)
+                                    {
+                                        writer.WriteAttributeString("unit", strunitmass[1]);
+                                    }
+                                    writer.WriteString("" + this.dataGridView1.Rows[csv].Cells[r].Value);
+                                    writer.WriteEndElement();
                                 }
-                                writer.WriteStartElement(text);
-                                if (strunitmass.Length == 2)
-                                {
-                                    writer.WriteAttributeString("unit", strunitmass[1]);
-                                }
-                                writer.WriteString("" + this.dataGridView1.Rows[csv].Cells[r].Value);
-                                writer.WriteEndElement();
+                            }
+                            writer.WriteEndElement();
+                            csv += 1;
+                            if (csv >= this.dataGridView1.RowCount)
+                            {
+                                break;
+                            }
+                            if ("" + this.dataGridView1.Rows[csv].Cells[0].Value == "")
+                            {
+                                break;
                             }
                         }
                         writer.WriteEndElement();
-                        csv += 1;
-                        if (csv >= this.dataGridView1.RowCount)
-                        {
-                            break;
-                        }
-                        if ("" + this.dataGridView1.Rows[csv].Cells[0].Value == "")
-                        {
-                            break;
-                        }
+                        writer.WriteEndDocument();
+                        writer.Flush();
                     }
-                    writer.WriteEndElement();
-                    writer.WriteEndDocument();
-                    writer.Flush();
-                    writer.Close();
+                    finally
+                    {
+                        writer.Close();
+                    }
                 }
             }
         }

@@ -1887,18 +1887,16 @@ namespace quadavel
                 // and the reply to this frame are kept.
                 serialPort.RemoteDiscardInBuffer();
 
-                // The loopback buffer is set before writing so the echo of this frame can be
-                // stripped as it arrives.
+                // The loopback buffer, the parser state and the reply event are set before
+                // writing, so the echo of this frame and a fast reply are handled as they arrive.
                 tx_frame_loopback = frame;
                 tx_loopback_index = 0;
 
-                serialPort.RemoteWrite(frame, 0, frame.Length);
-
-                // The parser state is set after the write, so bytes arriving before that are
-                // parsed in the old state.
                 rx_state = rx_state_t.RX_STATE_SINGLE_CHAR;
 
                 serialReceived.Reset();
+
+                serialPort.RemoteWrite(frame, 0, frame.Length);
                 if (serialPort.IsRemote)
                 {
                     ret = serialReceived.WaitOne(interface_timeout, true);
@@ -1949,11 +1947,11 @@ namespace quadavel
                 tx_frame_loopback = frame;
                 tx_loopback_index = 0;
 
-                serialPort.RemoteWrite(frame, 0, frame.Length);
-
                 rx_state = rx_state_t.RX_STATE_LONG_FRAME;
 
                 serialReceived.Reset();
+
+                serialPort.RemoteWrite(frame, 0, frame.Length);
                 if (serialPort.IsRemote)
                 {
                     ret = serialReceived.WaitOne(interface_timeout, true);
@@ -3413,13 +3411,14 @@ namespace quadavel
 
 
         /// <summary>
-        /// Only the disposing path closes the port. There is no finalizer, so an instance that is
-        /// never disposed keeps the port open.
+        /// Only the disposing path closes the port, and an instance from the designer constructor
+        /// has none. There is no finalizer, so an instance that is never disposed keeps the port
+        /// open.
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
 
-            if (disposing)
+            if (disposing && serialPort != null)
             {
                 huq();
             }

@@ -11,6 +11,9 @@ using System.Threading;
 
 namespace RemotePortServers
 {
+    public delegate void RemoteDataReceivedHandler(object sender, System.IO.Ports.SerialDataReceivedEventArgs e);
+    internal delegate void mediumInterfaceWriteHandler(object sender, byte[] buffer, int offset, int count);
+
     public class RemoteSerialPort : SerialPort
     {
         //utilizados em todas as opções

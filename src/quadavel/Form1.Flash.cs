@@ -10,13 +10,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 #endregion
 
-namespace RemotePortServers
-{
-	public delegate void RemoteDataReceivedHandler(object sender, System.IO.Ports.SerialDataReceivedEventArgs e);
-	internal delegate void mediumInterfaceWriteHandler(object sender, byte[] buffer, int offset, int count);
-}
-
- 
 namespace quadavel
 {
 	internal delegate void NameCntAddHandler(int count);

@@ -115,12 +115,12 @@ namespace RemotePortServers
 
         private event mediumInterfaceWriteHandler mediumInterface_Write;
 
-        protected void raise_mediumInterface_Write(System.Object value0, byte[] value1, Int32 value2, Int32 value3)
+        protected void raise_mediumInterface_Write(System.Object sender, byte[] buffer, Int32 offset, Int32 count)
         {
             mediumInterfaceWriteHandler handler;
             handler = mediumInterface_Write;
             if (handler != null)
-                handler(value0, value1, value2, value3);
+                handler(sender, buffer, offset, count);
         }
 
         #endregion
@@ -314,7 +314,7 @@ namespace RemotePortServers
         #endregion
         #region MiscData
 
-        public Boolean get_IsRemoteOpen
+        public Boolean IsRemoteOpen
         {
             get 
             {
@@ -338,12 +338,12 @@ namespace RemotePortServers
 
 
         #region Data Received Handler
-        protected void raise_RemoteDataReceived(System.Object value0, SerialDataReceivedEventArgs value1)
+        protected void raise_RemoteDataReceived(System.Object sender, SerialDataReceivedEventArgs e)
         {
             RemoteDataReceivedHandler handler;
             handler = RemoteDataReceived;
             if (handler != null)
-                handler(value0, value1);
+                handler(sender, e);
         }
 
         #endregion
@@ -496,7 +496,7 @@ namespace RemotePortServers
                     Index++;
                     if (Index < coronis_received.Length)
                     {
-                        check &= ((coronis_received[Index]) >= (Int16)4);
+                        check &= ((coronis_received[Index]) >= 4);
                         check &= ((coronis_received[Index]) <= (coronis_received.Length - 3));
                         if (check)
                         {
@@ -535,7 +535,7 @@ namespace RemotePortServers
             Index++;
             if (Index >= coronis_received.Length)
                 return false;
-            check &= ((coronis_received[Index]) >= (Int16)4);
+            check &= ((coronis_received[Index]) >= 4);
             check &= ((coronis_received[Index]) <= (coronis_received.Length - 3));
             if (!check)
                 return false;
@@ -587,9 +587,7 @@ namespace RemotePortServers
                                     mediumInterface.Write(_frame, 0, _frame.Length);
                                     coronis_wait.Reset();
                                     coronis_wait.WaitOne(5, true);
-                                    SerialDataReceivedEventArgs EventArgs = null;
-                                    RemoteSerialPort pThis = self;
-                                    pThis.raise_RemoteDataReceived(pThis, EventArgs);
+                                    self.raise_RemoteDataReceived(self, null);
                                     continue;
                                 }
                             }
@@ -607,9 +605,7 @@ namespace RemotePortServers
                                 mediumInterface.Write(_frame, 0, _frame.Length);
                                 coronis_wait.Reset();
                                 coronis_wait.WaitOne(5, true);
-                                SerialDataReceivedEventArgs EventArgs = null;
-                                RemoteSerialPort pThis = self;
-                                pThis.raise_RemoteDataReceived(pThis, EventArgs);
+                                self.raise_RemoteDataReceived(self, null);
                             }
                             else
                             {

@@ -313,7 +313,7 @@ namespace quadavel
         /// <summary>
         /// Closes the remote port and disposes it. This is called only from Dispose(true).
         /// </summary>
-        void huq()
+        void ClosePort()
         {
             serialPort.RemoteClose();
             serialPort.Dispose();
@@ -3420,7 +3420,7 @@ namespace quadavel
 
             if (disposing && serialPort != null)
             {
-                huq();
+                ClosePort();
             }
         }
 

@@ -960,16 +960,16 @@ namespace quadavel
             mins = 0;
 
             while (i < date.Length &&
-                (string)"" + date[i] != "0" &&
-                (string)"" + date[i] != "1" &&
-                (string)"" + date[i] != "2" &&
-                (string)"" + date[i] != "3" &&
-                (string)"" + date[i] != "4" &&
-                (string)"" + date[i] != "5" &&
-                (string)"" + date[i] != "6" &&
-                (string)"" + date[i] != "7" &&
-                (string)"" + date[i] != "8" &&
-                (string)"" + date[i] != "9")
+                "" + date[i] != "0" &&
+                "" + date[i] != "1" &&
+                "" + date[i] != "2" &&
+                "" + date[i] != "3" &&
+                "" + date[i] != "4" &&
+                "" + date[i] != "5" &&
+                "" + date[i] != "6" &&
+                "" + date[i] != "7" &&
+                "" + date[i] != "8" &&
+                "" + date[i] != "9")
             {
                 i++;
             }
@@ -977,39 +977,39 @@ namespace quadavel
             // The first time is parsed only if at least 5 characters remain from its first digit.
             if (i + 4 < date.Length)
             {
-                if ((string)"" + date[i + 1] == ":")
+                if ("" + date[i + 1] == ":")
                 {
-                    mins = int.Parse((string)"" + date[i]) * 60;
+                    mins = int.Parse("" + date[i]) * 60;
                     i++;
                 }
                 else
                 {
-                    mins = int.Parse((string)"" + date[i] + date[i + 1]) * 60;
+                    mins = int.Parse("" + date[i] + date[i + 1]) * 60;
                     i += 2;
                 }
 
-                if ((string)"" + date[i] == ":")
+                if ("" + date[i] == ":")
                 {
                     i++;
                     // A single minute digit is assumed when the character after it is not a digit.
                     // Example: "8:5 -" adds 5 minutes, not 50.
-                    if ((string)"" + date[i + 1] != "0" &&
-                        (string)"" + date[i + 1] != "1" &&
-                        (string)"" + date[i + 1] != "2" &&
-                        (string)"" + date[i + 1] != "3" &&
-                        (string)"" + date[i + 1] != "4" &&
-                        (string)"" + date[i + 1] != "5" &&
-                        (string)"" + date[i + 1] != "6" &&
-                        (string)"" + date[i + 1] != "7" &&
-                        (string)"" + date[i + 1] != "8" &&
-                        (string)"" + date[i + 1] != "9")
+                    if ("" + date[i + 1] != "0" &&
+                        "" + date[i + 1] != "1" &&
+                        "" + date[i + 1] != "2" &&
+                        "" + date[i + 1] != "3" &&
+                        "" + date[i + 1] != "4" &&
+                        "" + date[i + 1] != "5" &&
+                        "" + date[i + 1] != "6" &&
+                        "" + date[i + 1] != "7" &&
+                        "" + date[i + 1] != "8" &&
+                        "" + date[i + 1] != "9")
                     {
-                        mins += int.Parse((string)"" + date[i]);
+                        mins += int.Parse("" + date[i]);
                         i++;
                     }
                     else
                     {
-                        mins += int.Parse((string)"" + date[i] + date[i + 1]);
+                        mins += int.Parse("" + date[i] + date[i + 1]);
                         i += 2;
                     }
                 }
@@ -1024,16 +1024,16 @@ namespace quadavel
             mins = 0;
 
             while (i < date.Length &&
-                (string)"" + date[i] != "0" &&
-                (string)"" + date[i] != "1" &&
-                (string)"" + date[i] != "2" &&
-                (string)"" + date[i] != "3" &&
-                (string)"" + date[i] != "4" &&
-                (string)"" + date[i] != "5" &&
-                (string)"" + date[i] != "6" &&
-                (string)"" + date[i] != "7" &&
-                (string)"" + date[i] != "8" &&
-                (string)"" + date[i] != "9")
+                "" + date[i] != "0" &&
+                "" + date[i] != "1" &&
+                "" + date[i] != "2" &&
+                "" + date[i] != "3" &&
+                "" + date[i] != "4" &&
+                "" + date[i] != "5" &&
+                "" + date[i] != "6" &&
+                "" + date[i] != "7" &&
+                "" + date[i] != "8" &&
+                "" + date[i] != "9")
             {
                 i++;
             }
@@ -1043,39 +1043,39 @@ namespace quadavel
             if (i + 2 < date.Length)
             {
 
-                if ((string)"" + date[i + 1] == ":")
+                if ("" + date[i + 1] == ":")
                 {
-                    mins = int.Parse((string)"" + date[i]) * 60;
+                    mins = int.Parse("" + date[i]) * 60;
                     i++;
                 }
                 else
                 {
-                    mins = int.Parse((string)"" + date[i] + date[i + 1]) * 60;
+                    mins = int.Parse("" + date[i] + date[i + 1]) * 60;
                     i += 2;
                 }
 
 
                 if (i + 2 < date.Length &&
-                    (string)"" + date[i] == ":")
+                    "" + date[i] == ":")
                 {
                     i++;
-                    if ((string)"" + date[i + 1] != "0" &&
-                        (string)"" + date[i + 1] != "1" &&
-                        (string)"" + date[i + 1] != "2" &&
-                        (string)"" + date[i + 1] != "3" &&
-                        (string)"" + date[i + 1] != "4" &&
-                        (string)"" + date[i + 1] != "5" &&
-                        (string)"" + date[i + 1] != "6" &&
-                        (string)"" + date[i + 1] != "7" &&
-                        (string)"" + date[i + 1] != "8" &&
-                        (string)"" + date[i + 1] != "9")
+                    if ("" + date[i + 1] != "0" &&
+                        "" + date[i + 1] != "1" &&
+                        "" + date[i + 1] != "2" &&
+                        "" + date[i + 1] != "3" &&
+                        "" + date[i + 1] != "4" &&
+                        "" + date[i + 1] != "5" &&
+                        "" + date[i + 1] != "6" &&
+                        "" + date[i + 1] != "7" &&
+                        "" + date[i + 1] != "8" &&
+                        "" + date[i + 1] != "9")
                     {
-                        mins += int.Parse((string)"" + date[i]);
+                        mins += int.Parse("" + date[i]);
                         i++;
                     }
                     else if (i + 1 < date.Length)
                     {
-                        mins += int.Parse((string)"" + date[i] + date[i + 1]);
+                        mins += int.Parse("" + date[i] + date[i + 1]);
                     }
                 }
 
@@ -1263,31 +1263,31 @@ namespace quadavel
             {
                 // A field that does not parse becomes -1. The masks below turn it into all ones in
                 // that field, such as minute 63 or month 15, which Bin2DateTime prints as "__".
-                if (!Int16.TryParse((string)"" + DateTime[0] + DateTime[1], System.Globalization.NumberStyles.Integer, null, out year))
+                if (!Int16.TryParse("" + DateTime[0] + DateTime[1], System.Globalization.NumberStyles.Integer, null, out year))
                 {
                     year = -1;
                 }
 
 
-                if (!Int16.TryParse((string)"" + DateTime[3] + DateTime[4], System.Globalization.NumberStyles.Integer, null, out month))
+                if (!Int16.TryParse("" + DateTime[3] + DateTime[4], System.Globalization.NumberStyles.Integer, null, out month))
                 {
                     month = -1;
                 }
 
 
-                if (!Int16.TryParse((string)"" + DateTime[6] + DateTime[7], System.Globalization.NumberStyles.Integer, null, out day))
+                if (!Int16.TryParse("" + DateTime[6] + DateTime[7], System.Globalization.NumberStyles.Integer, null, out day))
                 {
                     day = -1;
                 }
 
 
-                if (!Int16.TryParse((string)"" + DateTime[9] + DateTime[10], System.Globalization.NumberStyles.Integer, null, out hour))
+                if (!Int16.TryParse("" + DateTime[9] + DateTime[10], System.Globalization.NumberStyles.Integer, null, out hour))
                 {
                     hour = -1;
                 }
 
 
-                if (!Int16.TryParse((string)"" + DateTime[12] + DateTime[13], System.Globalization.NumberStyles.Integer, null, out minute))
+                if (!Int16.TryParse("" + DateTime[12] + DateTime[13], System.Globalization.NumberStyles.Integer, null, out minute))
                 {
                     minute = -1;
                 }
@@ -1338,17 +1338,17 @@ namespace quadavel
                 Date[2] == local_blank[2] &&
                 Date[5] == local_blank[5])
             {
-                if (!Int16.TryParse((string)"" + Date[0] + Date[1], System.Globalization.NumberStyles.Integer, null, out year))
+                if (!Int16.TryParse("" + Date[0] + Date[1], System.Globalization.NumberStyles.Integer, null, out year))
                 {
                     year = -1;
                 }
 
-                if (!Int16.TryParse((string)"" + Date[3] + Date[4], System.Globalization.NumberStyles.Integer, null, out month))
+                if (!Int16.TryParse("" + Date[3] + Date[4], System.Globalization.NumberStyles.Integer, null, out month))
                 {
                     month = -1;
                 }
 
-                if (!Int16.TryParse((string)"" + Date[6] + Date[7], System.Globalization.NumberStyles.Integer, null, out day))
+                if (!Int16.TryParse("" + Date[6] + Date[7], System.Globalization.NumberStyles.Integer, null, out day))
                 {
                     day = -1;
                 }
@@ -1396,15 +1396,15 @@ namespace quadavel
 
                 // Characters are joined in reverse order. That does not change whether the pair
                 // parses, and the parsed values are not used.
-                ret &= Int16.TryParse((string)"" + DateTime[1] + DateTime[0], System.Globalization.NumberStyles.Integer, null, out year);
+                ret &= Int16.TryParse("" + DateTime[1] + DateTime[0], System.Globalization.NumberStyles.Integer, null, out year);
 
-                ret &= Int16.TryParse((string)"" + DateTime[4] + DateTime[3], System.Globalization.NumberStyles.Integer, null, out month);
+                ret &= Int16.TryParse("" + DateTime[4] + DateTime[3], System.Globalization.NumberStyles.Integer, null, out month);
 
-                ret &= Int16.TryParse((string)"" + DateTime[7] + DateTime[6], System.Globalization.NumberStyles.Integer, null, out day);
+                ret &= Int16.TryParse("" + DateTime[7] + DateTime[6], System.Globalization.NumberStyles.Integer, null, out day);
 
-                ret &= Int16.TryParse((string)"" + DateTime[10] + DateTime[9], System.Globalization.NumberStyles.Integer, null, out hour);
+                ret &= Int16.TryParse("" + DateTime[10] + DateTime[9], System.Globalization.NumberStyles.Integer, null, out hour);
 
-                ret &= Int16.TryParse((string)"" + DateTime[13] + DateTime[12], System.Globalization.NumberStyles.Integer, null, out minute);
+                ret &= Int16.TryParse("" + DateTime[13] + DateTime[12], System.Globalization.NumberStyles.Integer, null, out minute);
             }
 
 

@@ -2666,12 +2666,12 @@ namespace quadavel
 
 
         /// <summary>
-        /// Compares the current record's DIF and DIFE chain with the wanted storage number (dif),
-        /// tariff (this__dif), subunit (dife) and function (rsp_udd), then the VIF bytes with vib
+        /// Compares the current record's DIF and DIFE chain with the wanted storage number,
+        /// tariff, subunit and function (rsp_udd), then the VIF bytes with vib
         /// under mask. A negative selector skips that part. Every wanted bit must be used up by the
         /// DIFEs present.
         /// </summary>
-        public bool CurrentHeaderMatch(int dif, int this__dif, int dife, int rsp_udd, byte[] vib, byte[] mask)
+        public bool CurrentHeaderMatch(int storage_number, int tariff, int subunit, int rsp_udd, byte[] vib, byte[] mask)
         {
             bool ret;
 
@@ -2680,13 +2680,13 @@ namespace quadavel
             ret = true;
 
 
-            if (dif > -1)
+            if (storage_number > -1)
             {
                 if (ret)
                 {
                     // DIF bit 6 holds the lowest storage-number bit. It is shifted out just below
                     // so the DIFE loop sees the rest.
-                    if ((__dibvib[pos] & 0x40) == ((dif & 0x01) << 6))
+                    if ((__dibvib[pos] & 0x40) == ((storage_number & 0x01) << 6))
                     {
                         ret = true;
                     }
@@ -2699,7 +2699,7 @@ namespace quadavel
 
 
 
-            dif >>= 1;
+            storage_number >>= 1;
 
 
             if (ret)
@@ -2720,20 +2720,20 @@ namespace quadavel
 
 
             mask_dif = 0;
-            if (dif > -1)
+            if (storage_number > -1)
             {
                 mask_dif |= (0x0F);
             }
-            if (this__dif > -1)
+            if (tariff > -1)
             {
                 mask_dif |= (0x30);
             }
-            if (dife > -1)
+            if (subunit > -1)
             {
                 mask_dif |= (0x40);
             }
 
-            byte temp;
+            byte wanted_dife;
 
             while (pos + 1 < __dibvib.Length && (__dibvib[pos] & 0x80) != 0)
             {
@@ -2741,19 +2741,19 @@ namespace quadavel
 
                 // Each DIFE takes the next 4 storage bits, 2 tariff bits and 1 subunit bit, which
                 // matches the shifts here.
-                temp = (byte)(dif & 0x0f);
-                dif >>= 4;
+                wanted_dife = (byte)(storage_number & 0x0f);
+                storage_number >>= 4;
 
-                temp |= (byte)((this__dif & 0x03) << 4);
-                this__dif >>= 2;
+                wanted_dife |= (byte)((tariff & 0x03) << 4);
+                tariff >>= 2;
 
 
-                temp |= (byte)((dife & 0x01) << 6);
-                dife >>= 1;
+                wanted_dife |= (byte)((subunit & 0x01) << 6);
+                subunit >>= 1;
 
                 if (ret)
                 {
-                    if ((__dibvib[pos] & mask_dif) == (temp & mask_dif))
+                    if ((__dibvib[pos] & mask_dif) == (wanted_dife & mask_dif))
                     {
                         ret = true;
                     }
@@ -2770,7 +2770,7 @@ namespace quadavel
 
             // Leftover bits mean the wanted value needs more DIFEs than the record has, so it is
             // not a match. Selectors of -1 shift to -1 and still pass.
-            if ((ret) && dif <= 0 && this__dif <= 0 && dife <= 0)
+            if ((ret) && storage_number <= 0 && tariff <= 0 && subunit <= 0)
             {
                 ret = true;
             }

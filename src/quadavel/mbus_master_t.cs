@@ -1105,28 +1105,28 @@ namespace quadavel
             M = null;
             RR = null;
 
-            int tmp1, tmp2, tmp3, tmp4;
+            int minute_byte, hour_byte, day_byte, month_byte;
 
-            tmp1 = 0;
-            tmp2 = 0;
-            tmp3 = 0;
-            tmp4 = 0;
+            minute_byte = 0;
+            hour_byte = 0;
+            day_byte = 0;
+            month_byte = 0;
 
             if (data.Length > 0)
             {
-                tmp1 = data[0];
+                minute_byte = data[0];
             }
             if (data.Length > 1)
             {
-                tmp2 = data[1];
+                hour_byte = data[1];
             }
             if (data.Length > 2)
             {
-                tmp3 = data[2];
+                day_byte = data[2];
             }
             if (data.Length > 3)
             {
-                tmp4 = data[3];
+                month_byte = data[3];
             }
 
             int year;
@@ -1137,11 +1137,11 @@ namespace quadavel
 
             // Example: byte 2 = 0xA9 and byte 3 = 0x26 give year (0xA9 >> 5) | ((0x26 >> 1) &
             // 0x78) = 5 | 16 = 21, day 9 and month 6.
-            year = ((tmp3 >> 5) & 0x07) | ((tmp4 >> 1) & 0x78);
-            minute = (tmp1 & 0x3f);
-            hour = (tmp2 & 0x1f);
-            day = (tmp3 & 0x1f);
-            month = (tmp4 & 0x0f);
+            year = ((day_byte >> 5) & 0x07) | ((month_byte >> 1) & 0x78);
+            minute = (minute_byte & 0x3f);
+            hour = (hour_byte & 0x1f);
+            day = (day_byte & 0x1f);
+            month = (month_byte & 0x0f);
 
             ODD = string.Format("{0:00}", year);
             if (year > 99)
@@ -1183,7 +1183,7 @@ namespace quadavel
         /// </summary>
         public string Bin2Date(byte[] data)
         {
-            int tmp1, tmp2;
+            int day_byte, month_byte;
 
             string ODD, M, MM;
 
@@ -1191,26 +1191,26 @@ namespace quadavel
             M = null;
             MM = null;
 
-            tmp1 = 0;
-            tmp2 = 0;
+            day_byte = 0;
+            month_byte = 0;
 
             if (data.Length > 0)
             {
-                tmp1 = data[0];
+                day_byte = data[0];
             }
             if (data.Length > 1)
             {
-                tmp2 = data[1];
+                month_byte = data[1];
             }
 
             int year;
 
-            year = ((tmp1 >> 5) & 0x07) | ((tmp2 >> 1) & 0x78);
+            year = ((day_byte >> 5) & 0x07) | ((month_byte >> 1) & 0x78);
             int month;
             int day;
 
-            day = (tmp1 & 0x1f);
-            month = (tmp2 & 0x0f);
+            day = (day_byte & 0x1f);
+            month = (month_byte & 0x0f);
 
             ODD = string.Format("{0:00}", year);
             if (year > 99)

@@ -3114,7 +3114,7 @@ namespace quadavel
         public bool FindNextDibVib()
         {
             int dif_pos, difx_pos, next_pos;
-            int reset;
+            int length_code;
             bool ret;
 
 
@@ -3154,11 +3154,11 @@ namespace quadavel
                 // The data length comes from the low DIF nibble minus 1. Nibbles 1..4 give 1..4
                 // bytes, 5 gives 4, 6 gives 6, 7 gives 8, 8 gives none, 9..C give 1..4, D gives a
                 // length byte and that many bytes, and E gives 6. Nibbles 0 and F take no data.
-                reset = (rx_frame[dif_pos] & 0x0f);
-                reset--;
+                length_code = (rx_frame[dif_pos] & 0x0f);
+                length_code--;
 
 
-                switch (reset)
+                switch (length_code)
                 {
                     case 0x00:
                     case 0x08:

@@ -1785,14 +1785,14 @@ namespace quadavel
                     data = (byte)(data & ~0x20);
                     // The first call after SND_NKE sends FCB 0, and the next one sends 0x20.
                     // Example: 0x5B goes out as 0x5B, then 0x7B, then 0x5B again.
-                    data |= (byte)(local_req_fcb);
+                    data |= local_req_fcb;
                     local_req_fcb = (byte)(local_req_fcb & 0x20);
                     local_req_fcb ^= 0x20;
                 }
                 else if ((data & 0x0f) == 0x03)
                 {
                     data = (byte)(data & ~0x20);
-                    data |= (byte)(local_snd_fcb);
+                    data |= local_snd_fcb;
                     local_snd_fcb = (byte)(local_snd_fcb & 0x20);
                     local_snd_fcb ^= 0x20;
                 }
@@ -2857,7 +2857,7 @@ namespace quadavel
 
 
 
-            bool ignore_first_extension = ((__dibvib[dibvib_pos] & 0x80) != 0 ? true : false);
+            bool ignore_first_extension = ((__dibvib[dibvib_pos] & 0x80) != 0);
 
 
             while (((__dibvib[dibvib_pos] & 0x80) != 0) &&

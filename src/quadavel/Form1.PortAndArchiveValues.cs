@@ -152,7 +152,7 @@ namespace quadavel
                 
                 if (ss == "")
                 {
-                    int ixfgh = int.Parse("GGG");         
+                    int forceError = int.Parse("GGG");         
                 }
             }
             catch (Exception ex)
@@ -262,7 +262,7 @@ namespace quadavel
                     else
                         buttonOpenPort.Text = "Close Port";                    
                 }
-                else if ((naudoju_porta == true))
+                else if (naudoju_porta)
                 {
                     // Closes the link that the open branch created and drops it, so that DeviceCheck
                     // reports the closed port.
@@ -338,8 +338,8 @@ namespace quadavel
                         // the hex conversion only sets the array size.
                         buf = mbus.Hex2Bin(textNetAddr.Text);
                         byte naujas_adresas = 0;
-                        int rrr = int.Parse(textNetAddr.Text);
-                        naujas_adresas = (byte)rrr;                       
+                        int enteredAddress = int.Parse(textNetAddr.Text);
+                        naujas_adresas = (byte)enteredAddress;                       
                         buf[0] = naujas_adresas;
                         mbus.A_field = buf[0];
                     
@@ -485,9 +485,9 @@ namespace quadavel
         private void ReadArchiveValues(object c)
         {
             int i, j;
-            byte[][] pitch = null;
+            byte[][] pattern = null;
             byte[][] mask = null;
-            object[] ojn = null;
+            object[] countArgs = null;
             object[] pname = null;
             int count;
             object[] parr = null;
@@ -509,13 +509,13 @@ namespace quadavel
                     while (mbus.FindNextDibVib());
                 }
 
-                ojn = new object[1];
-                ojn[0] = count;
-                Invoke(OnNameCntAdd, ojn);
+                countArgs = new object[1];
+                countArgs[0] = count;
+                Invoke(OnNameCntAdd, countArgs);
 
-                // pitch[j] keeps the record bytes exactly as first read and mask[j] marks which
+                // pattern[j] keeps the record bytes exactly as first read and mask[j] marks which
                 // bits must match, so later reads can find the same record by position.
-                pitch = new byte[count][];
+                pattern = new byte[count][];
                 mask = new byte[count][];
 
                 j = 0;
@@ -523,7 +523,7 @@ namespace quadavel
                 {
                     do
                     {
-                        pitch[j] = mbus.dibvib;
+                        pattern[j] = mbus.dibvib;
                         mask[j] = new byte[mbus.dibvib.Length];
                         for (i = 0; i < mbus.dibvib.Length; i++)
                         {
@@ -533,13 +533,13 @@ namespace quadavel
                         // Bit 7 of a byte means another extension byte follows. When bit 7 of the
                         // first byte is set, bit 6 is cleared from its mask so that bit does not
                         // take part in matching.
-                        if ((pitch[j][0] & (0x1 << 7)) != 0)
+                        if ((pattern[j][0] & (0x1 << 7)) != 0)
                         {
                             mask[j][0] &= (0xBF);
                             // Extension bytes before the last keep only their high nibble in the
                             // mask. The byte that stops the loop keeps 0x70 (its bit 7 and low
                             // nibble are ignored), e.g. 0x8B is compared as 0x00.
-                            for (i = 1; (i < mbus.dibvib.Length && (pitch[j][i] & (0x1 << 7)) != 0); i++)
+                            for (i = 1; (i < mbus.dibvib.Length && (pattern[j][i] & (0x1 << 7)) != 0); i++)
                             {
                                 mask[j][i] &= 0xF0;
                             }                            
@@ -584,7 +584,7 @@ namespace quadavel
                             // matches more than one pattern is written into each of their columns.
                             for (i = 0; (i < count); i++)
                             {
-                                if (mbus.CheckDibVib(pitch[i], mask[i], 15))
+                                if (mbus.CheckDibVib(pattern[i], mask[i], 15))
                                 {
                                     parr = new object[3];
                                     parr[0] = GetValue();
@@ -696,7 +696,7 @@ namespace quadavel
                              break;
 
                          case 4:
-                             rval = "MJ";;
+                             rval = "MJ";
                              break;
 
                          case 5:
@@ -801,10 +801,8 @@ namespace quadavel
                     rval = AddPoint(rval, 1);
                     break;
                 case 6:
-                    rval = rval;
                     break;
                 case 7:
-                    rval = rval;
                     break;
             }                     
             return rval;

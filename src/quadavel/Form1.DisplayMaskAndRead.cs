@@ -20,36 +20,36 @@ namespace quadavel
             byte[] CurDisplayData_dsp = null;
             byte[] CurDisplayData_dsp_q = null;
 
-            byte[] temp1 = null;
+            byte[] readLength = null;
 
-            byte[] temp2 = null;
+            byte[] address = null;
             bool is_ok = true;
 
             if (DeviceCheck())
             {
                 // The one-byte argument 0x0C is passed with every read below. The three reads
                 // share it.
-                temp1 = mbus.Hex2Bin("0C");
+                readLength = mbus.Hex2Bin("0C");
 
-                temp2 = mbus.Hex2Bin("000010C0");
+                address = mbus.Hex2Bin("000010C0");
                 if (is_ok)
                 {
 
                     // Each read copies mbus.data right after GetManData, because the next read
                     // replaces mbus.data.
-                    is_ok = is_ok & mbus.DeviceRead(temp2, temp1);
+                    is_ok = is_ok & mbus.DeviceRead(address, readLength);
                     is_ok = is_ok & mbus.GetManData();
                     CurDisplayData_dsp = mbus.data;
 
-                    temp2 = mbus.Hex2Bin("000010A8");
-                    is_ok = is_ok & mbus.DeviceRead(temp2, temp1);
+                    address = mbus.Hex2Bin("000010A8");
+                    is_ok = is_ok & mbus.DeviceRead(address, readLength);
                     is_ok = is_ok & mbus.GetManData();
                     CurDisplayData_dsp_q = mbus.data;
 
                     // The second address is read a third time. Its success alone decides whether
                     // the check boxes are updated and which message is shown; the result in is_ok
                     // is not consulted for that.
-                    if (mbus.DeviceRead(temp2, temp1))
+                    if (mbus.DeviceRead(address, readLength))
                     {
                         // From here on, both arrays are indexed at bytes 0, 1, 4, 5, 6, 8, 9 and
                         // 10, so each returned block must be at least 11 bytes long. Bytes 2, 3
@@ -339,12 +339,8 @@ namespace quadavel
             byte[] tarrif = new byte[1];
             bool is_ok = true;
 
-            byte[] temp1 = null;
-
-            // tarrif refers to the same one-byte array as temp1 and starts at zero, so every bit
-            // that ends up set comes from the checks below.
-            temp1 = new byte[] { 0 };
-            tarrif = temp1;
+            // tarrif starts at zero, so every bit that ends up set comes from the checks below.
+            tarrif = new byte[] { 0 };
 
             // For the first four options, the bit is set when the named radio button is not
             // checked. Flow simulation works the other way round: its bit is set when its button
@@ -366,11 +362,11 @@ namespace quadavel
 
             // Each NOWA block is written only if it holds data. A failed first write skips the
             // second one, because is_ok is tested before it.
-            if (is_ok == true)
+            if (is_ok)
                 if (nowa1_vif.Length > 0)
                     is_ok = is_ok && mbus.DeviceWrite(nowa1_vif, mbus.Hex2Bin(GetAddressStr("NOWA1_VIF")));
 
-            if (is_ok == true)
+            if (is_ok)
                 if (nowa2_vif.Length > 0)
                     is_ok = is_ok && mbus.DeviceWrite(nowa2_vif, mbus.Hex2Bin(GetAddressStr("NOWA2_VIF")));
 

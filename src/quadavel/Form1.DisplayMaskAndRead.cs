@@ -447,15 +447,13 @@ namespace quadavel
         // ------------------------------------------------------------------
         private byte[] ArrayAppend(byte[] buffer, byte[] data)
         {
-            byte[] temp;
             // The old length is saved before the resize because it is the copy offset. For
             // example, appending 2 bytes to 3 gives a 5-byte array, with data copied to indexes 3
             // and 4.
-            int i = buffer.Length;
+            int oldLength = buffer.Length;
             Array.Resize<byte>(ref buffer, buffer.Length + data.Length);
-            Array.Copy(data, 0, buffer, i, data.Length);
-            temp = buffer;
-            return temp;
+            Array.Copy(data, 0, buffer, oldLength, data.Length);
+            return buffer;
         }
         #endregion
 
@@ -463,10 +461,9 @@ namespace quadavel
         // ------------------------------------------------------------------
         private byte[] GetDIB(int StorageNumber, int Tariff, int SubUnit, int Dif)
         {
-            byte[] temp1 = null;
-            byte DIB;
+            byte[] dib = null;
+            byte dife;
             int byte_count = 1;
-            byte[] temp2;
 
             // Passing -1 for a field forces a minimum length, counting the Dif byte: 2 bytes for
             // StorageNumber, 3 for Tariff or SubUnit. The later checks win, so Tariff or SubUnit
@@ -475,8 +472,8 @@ namespace quadavel
             if (Tariff == -1) byte_count = 3;
             if (SubUnit == -1) byte_count = 3;
 
-            temp1 = new byte[] { (byte)Dif };
-            if ((StorageNumber & 0x001) != 0) temp1[0] |= 0x40;
+            dib = new byte[] { (byte)Dif };
+            if ((StorageNumber & 0x001) != 0) dib[0] |= 0x40;
             // Only the bits above bit 0 remain for the extension bytes. For example, StorageNumber
             // 37 (binary 100101) puts 1 into 0x40 of the Dif byte and leaves 18. The first
             // extension byte then gets 2 in its low nibble and 1 is left for a second extension
@@ -486,26 +483,25 @@ namespace quadavel
             {
                 // Before each new byte is appended, the previous last byte gets its 0x80 extension
                 // bit.
-                temp1[temp1.Length - 1] |= 0x80;
-                DIB = (byte)(StorageNumber & 0x0F);
+                dib[dib.Length - 1] |= 0x80;
+                dife = (byte)(StorageNumber & 0x0F);
                 StorageNumber >>= 4;
-                DIB |= (byte)((Tariff & 0x03) << 4);
+                dife |= (byte)((Tariff & 0x03) << 4);
                 Tariff >>= 2;
-                DIB |= (byte)((SubUnit & 0x01) << 6);
+                dife |= (byte)((SubUnit & 0x01) << 6);
                 SubUnit >>= 1;
 
-                temp2 = new byte[] { DIB };
-                temp1 = (ArrayAppend(temp1, temp2));
+                dib = ArrayAppend(dib, new byte[] { dife });
                 // The loop keeps appending bytes until the minimum length is reached and no
                 // positive bits remain in any field. A -1 field stays -1 under arithmetic right
                 // shift, so it never counts as positive and cannot extend the loop on its own.
-                if (temp1.Length < byte_count) continue;
+                if (dib.Length < byte_count) continue;
                 if (StorageNumber > 0) continue;
                 if (Tariff > 0) continue;
                 if (SubUnit > 0) continue;
                 break;
             }
-            return temp1;
+            return dib;
         }
         #endregion
 
@@ -611,28 +607,25 @@ namespace quadavel
         // ------------------------------------------------------------------
         private void buttonSetBusAddress_Click(object sender, EventArgs e)
         {
-            byte[] temp1 = null;
+            byte[] frame = null;
             byte[] buffer;
-            byte[] temp2;
             buffer = null;
 
             OpenPort(sender, e);
             // The entered address must be a decimal number below 251.
             if (DeviceCheck() && mbus.IsDec(textActMBusAddr.Text) && (int.Parse(textActMBusAddr.Text) < 251))
             {
-                // temp2 is the same array as temp1. The byte at index 3 is replaced by the new
-                // address before the frame is sent.
-                temp1 = new byte[] { 0x51, 0x01, 0x7A, 0x08 };	// 51 01 7A 08 XX
-                temp2 = temp1;
-                temp2[3] = (byte)int.Parse(textActMBusAddr.Text);
-                if (mbus.SND_UD(temp2)) 	// Write Address 
+                // The byte at index 3 is replaced by the new address before the frame is sent.
+                frame = new byte[] { 0x51, 0x01, 0x7A, 0x08 };	// 51 01 7A 08 XX
+                frame[3] = (byte)int.Parse(textActMBusAddr.Text);
+                if (mbus.SND_UD(frame)) 	// Write Address 
                 {
                     // The stored network address follows the new bus address only while it is
                     // below 253. Values of 253 and up are kept as they are.
                     if (int.Parse(string.Format("{0}", textNetAddr.Text)) < 253)
                     {
                         textNetAddr.Text = textActMBusAddr.Text;
-                        mbus.A_field = temp2[3];
+                        mbus.A_field = frame[3];
                     }
                     // After the write, frame 50 00 is sent at the new address through
                     // CheckActualTime. Success is reported only if the device answers there.

@@ -859,96 +859,96 @@ namespace quadavel
             byte dif;
 
             rval = "";
-            byte[] pitch = new byte[2] { 0x00, 0x00 };
-            // Mask 0x70 with pitch 0 matches VIFs 0x00..0x0F, which are the Wh and J ranges
+            byte[] energyPattern = new byte[2] { 0x00, 0x00 };
+            // Mask 0x70 with pattern 0 matches VIFs 0x00..0x0F, which are the Wh and J ranges
             // GetEnergyUnit expects.
-            byte[] mask = new byte[2] { 0x00, 0x70 };
+            byte[] energyMask = new byte[2] { 0x00, 0x70 };
 
             // dif is read but never used in this method.
             dif = mbus.vif[0];
 
-            if (mbus.CheckDibVib(pitch, mask, 0xFF))
+            if (mbus.CheckDibVib(energyPattern, energyMask, 0xFF))
             {
                 rval = GetEnergyUnit();
             }
 		    else
 		    {
-			    byte[] pitch1 = new byte[2] { 0x00, 0x10 };
-                byte[] mask1 = new byte[2] { 0x00, 0x78 };
-                if (mbus.CheckDibVib(pitch1, mask1, 0xFF))
+			    byte[] volumePattern = new byte[2] { 0x00, 0x10 };
+                byte[] volumeMask = new byte[2] { 0x00, 0x78 };
+                if (mbus.CheckDibVib(volumePattern, volumeMask, 0xFF))
                 {
 				    rval = GetVolumeUnit();
 			    }                
 			    else
 			    {
-                    byte[] kay_1 = new byte[2] { 0x00, 0x5B };
-                    byte[] kay_2 = new byte[2] { 0x00, 0xFF };
-                    if (mbus.CheckDibVib(kay_1, kay_2, 0xFF))
+                    byte[] flowTempPattern = new byte[2] { 0x00, 0x5B };
+                    byte[] flowTempMask = new byte[2] { 0x00, 0xFF };
+                    if (mbus.CheckDibVib(flowTempPattern, flowTempMask, 0xFF))
                     {
 					    rval = "°C";
 				    }
 				    else
 				    {
-                        byte[] buf_1 = new byte[2] { 0x00, 0x5F };
-                        byte[] buf_2 = new byte[2] { 0x00, 0xFF };
-					    if (mbus.CheckDibVib(buf_1, buf_2, 0xFF))
+                        byte[] returnTempPattern = new byte[2] { 0x00, 0x5F };
+                        byte[] returnTempMask = new byte[2] { 0x00, 0xFF };
+					    if (mbus.CheckDibVib(returnTempPattern, returnTempMask, 0xFF))
 					    {
 						    rval = "°C";
 					    }
 					    else
 					    {
-                            byte[] arg_1 = new byte[2] { 0x00, 0x63 };
-                            byte[] arg_2 = new byte[2] { 0x00, 0xFF };                            
-                            if (mbus.CheckDibVib(arg_1, arg_2, 0xFF))
+                            byte[] tempDiffPattern = new byte[2] { 0x00, 0x63 };
+                            byte[] tempDiffMask = new byte[2] { 0x00, 0xFF };                            
+                            if (mbus.CheckDibVib(tempDiffPattern, tempDiffMask, 0xFF))
 						    {
 							    rval = "K";
 						    }
 						    else
 						    {
-                                byte[] st_1 = new byte[2] { 0x00, 0x3E };
-                                byte[] st_2 = new byte[2] { 0x00, 0xFF };
-							    if (mbus.CheckDibVib(st_1, st_2, 0xFF))
+                                byte[] flowPattern = new byte[2] { 0x00, 0x3E };
+                                byte[] flowMask = new byte[2] { 0x00, 0xFF };
+							    if (mbus.CheckDibVib(flowPattern, flowMask, 0xFF))
 							    {
 								    rval = "m3/h";
 							    }
 							    else
 							    {
-                                    byte[] dv_1 = new byte[3] {0x05, 0xBE, 0x40 };
-                                    byte[] dv_2 = new byte[3] {0x3F, 0xFF, 0xFF };                                    
-                                    if (mbus.CheckDibVib(dv_1, dv_2, 0xFF))
+                                    byte[] lowerFlowLimitPattern = new byte[3] {0x05, 0xBE, 0x40 };
+                                    byte[] lowerFlowLimitMask = new byte[3] {0x3F, 0xFF, 0xFF };                                    
+                                    if (mbus.CheckDibVib(lowerFlowLimitPattern, lowerFlowLimitMask, 0xFF))
 								    {
 									    rval = "m3/h";
 								    }
 								    else
 								    {
-                                        byte[] c1 = new byte[3] { 0x05, 0xBE, 0x48 };
-                                        byte[] c2 = new byte[3] { 0x3F, 0xFF, 0xFF };                                        
-                                        if (mbus.CheckDibVib(c1, c2, 0xFF))
+                                        byte[] upperFlowLimitPattern = new byte[3] { 0x05, 0xBE, 0x48 };
+                                        byte[] upperFlowLimitMask = new byte[3] { 0x3F, 0xFF, 0xFF };                                        
+                                        if (mbus.CheckDibVib(upperFlowLimitPattern, upperFlowLimitMask, 0xFF))
 									    {
 										    rval = "m3/h";
 									    }
 									    else
 									    {
-                                            byte[] d1 = new byte[2] { 0x00, 0x2E };
-                                            byte[] d2 = new byte[2] { 0x00, 0xFF };
-										    if (mbus.CheckDibVib(d1, d2, 0xFF))
+                                            byte[] powerPattern = new byte[2] { 0x00, 0x2E };
+                                            byte[] powerMask = new byte[2] { 0x00, 0xFF };
+										    if (mbus.CheckDibVib(powerPattern, powerMask, 0xFF))
 										    {
 											    rval = "kW";
 										    }
 										    else
 										    {
-                                                byte[] e1 = new byte[2] { 0x00, 0x6D };
-                                                byte[] e2 = new byte[2] { 0x00, 0xFF };                                                
-                                                if (mbus.CheckDibVib(e1, e2, 0xFF))
+                                                byte[] datePattern = new byte[2] { 0x00, 0x6D };
+                                                byte[] dateMask = new byte[2] { 0x00, 0xFF };                                                
+                                                if (mbus.CheckDibVib(datePattern, dateMask, 0xFF))
 											    {
 												    rval = "date";
 											    }
                                             
 											    else
 											    {
-                                                    byte[] al1 = new byte[3] { 0x00, 0x80, 0x6D };
-                                                    byte[] al2 = new byte[3] { 0x00, 0x80, 0xFF };
-                                                    if (mbus.CheckDibVib(al1, al2, 0xFF))
+                                                    byte[] extendedDatePattern = new byte[3] { 0x00, 0x80, 0x6D };
+                                                    byte[] extendedDateMask = new byte[3] { 0x00, 0x80, 0xFF };
+                                                    if (mbus.CheckDibVib(extendedDatePattern, extendedDateMask, 0xFF))
 												    {
 													    rval = "date";
 												    }
@@ -962,35 +962,35 @@ namespace quadavel
 													    }
 													    else
 													    {
-                                                            byte[] yc1 = new byte[2] { 0x04, 0x24 };
-                                                            byte[] yc2 = new byte[2] { 0x3F, 0xFF };
-														    if (mbus.CheckDibVib(yc1, yc2, 0xFF))
+                                                            byte[] errorFreeTimePattern = new byte[2] { 0x04, 0x24 };
+                                                            byte[] errorFreeTimeMask = new byte[2] { 0x3F, 0xFF };
+														    if (mbus.CheckDibVib(errorFreeTimePattern, errorFreeTimeMask, 0xFF))
 														    {
 															    rval = "h.";
 														    }
 														    else
 														    {
-                                                                byte[] a1 = new byte[3] { 0x04, 0xBE, 0x50 };
-                                                                byte[] a2 = new byte[3] { 0x3F, 0xFF, 0xFF };
-															    if (mbus.CheckDibVib(a1, a2, 0xFF))
+                                                                byte[] lowerLimitDurationPattern = new byte[3] { 0x04, 0xBE, 0x50 };
+                                                                byte[] lowerLimitDurationMask = new byte[3] { 0x3F, 0xFF, 0xFF };
+															    if (mbus.CheckDibVib(lowerLimitDurationPattern, lowerLimitDurationMask, 0xFF))
 															    {
 																    rval = "sec.";
 															    }
 															    else
 															    {
-                                                                    byte[] s1 = new byte[3] { 0x04, 0xBE, 0x58 };
-                                                                    byte[] s2 = new byte[3] { 0x3F, 0xFF, 0xFF };
-																    if (mbus.CheckDibVib(s1, s2, 0xFF))
+                                                                    byte[] upperLimitDurationPattern = new byte[3] { 0x04, 0xBE, 0x58 };
+                                                                    byte[] upperLimitDurationMask = new byte[3] { 0x3F, 0xFF, 0xFF };
+																    if (mbus.CheckDibVib(upperLimitDurationPattern, upperLimitDurationMask, 0xFF))
 																    {
 																	    rval = "sec.";
 																    }
 																    else
 																    {
-																        byte[] x0_1 = new byte[1] { 0x20 };
-																        byte[] x0_2 = new byte[1] { 0xFF };
+																        byte[] workingTimePattern = new byte[1] { 0x20 };
+																        byte[] workingTimeMask = new byte[1] { 0xFF };
 																	    // The last test looks at the current header, then a
 																	    // record matching nothing else is shown as "hex".
-																	    if (mbus.CurrentHeaderMatch(-1, -1, -1, 0x00, x0_1, x0_2))
+																	    if (mbus.CurrentHeaderMatch(-1, -1, -1, 0x00, workingTimePattern, workingTimeMask))
 																	    {
 																		    rval = "h.";
 																	    }

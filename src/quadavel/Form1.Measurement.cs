@@ -20,7 +20,7 @@ namespace quadavel
         [return: MarshalAs(UnmanagedType.U1)]
         private bool ReadActualValues4(byte[] subcode, [MarshalAs(UnmanagedType.U1)] bool ReqMessage)
         {
-            bool flag = false;
+            bool replied = false;
             if (this.mbus.SND_UD(subcode))
             {
                 if (this.mbus.REQ_UD2())
@@ -120,19 +120,19 @@ namespace quadavel
                         this.textActDeviceID.Text = this.mbus.Bin2Hex(this.mbus.rspDeviceID);
                         // This pause of 125 ms comes before the next bus request.
                         Thread.Sleep(0x7d);
-                        byte[] col = this.mbus.Hex2Bin("04");
+                        byte[] length = this.mbus.Hex2Bin("04");
                         // The read address is looked up by name. The result is written only if
                         // both the read and the data extraction succeed, so a failure leaves the
                         // earlier cell value in place.
-                        byte[] cmd = this.mbus.Hex2Bin(this.GetAddressStr("panic_code"));
-                        if (this.mbus.DeviceRead(cmd, col) && this.mbus.GetManData())
+                        byte[] address = this.mbus.Hex2Bin(this.GetAddressStr("panic_code"));
+                        if (this.mbus.DeviceRead(address, length) && this.mbus.GetManData())
                         {
                             // Column offset 39 is the raw hex dump of the read data for this
                             // variant. Variant 5 uses offset 40.
                             this.dataGridView2.CurrentRow.Cells[this.dataGridView2.CurrentCell.ColumnIndex + 0x27].Value = this.mbus.Bin2Hex(this.mbus.data);
                         }
                     }
-                    flag = true;
+                    replied = true;
                 }
                 else if (this.Nenuskaito < 4)
                 {
@@ -147,8 +147,7 @@ namespace quadavel
                     this.Write_Message_none(this.GetLabelStr("error", "err11"), "Error_11");
                 }
             }
-            bool flag2 = flag;
-            return flag2;
+            return replied;
         }
 
         /// <summary>
@@ -158,7 +157,7 @@ namespace quadavel
         [return: MarshalAs(UnmanagedType.U1)]
         private bool ReadActualValues5(byte[] subcode, [MarshalAs(UnmanagedType.U1)] bool ReqMessage)
         {
-            bool flag = false;
+            bool replied = false;
             if (this.mbus.SND_UD(subcode))
             {
                 if (this.mbus.REQ_UD2())
@@ -243,14 +242,14 @@ namespace quadavel
                         while (this.mbus.FindNextDibVib());
                         this.textActDeviceID.Text = this.mbus.Bin2Hex(this.mbus.rspDeviceID);
                         Thread.Sleep(0x7d);
-                        byte[] col = this.mbus.Hex2Bin("04");
-                        byte[] cmd = this.mbus.Hex2Bin(this.GetAddressStr("panic_code"));
-                        if (this.mbus.DeviceRead(cmd, col) && this.mbus.GetManData())
+                        byte[] length = this.mbus.Hex2Bin("04");
+                        byte[] address = this.mbus.Hex2Bin(this.GetAddressStr("panic_code"));
+                        if (this.mbus.DeviceRead(address, length) && this.mbus.GetManData())
                         {
                             this.dataGridView2.CurrentRow.Cells[this.dataGridView2.CurrentCell.ColumnIndex + 40].Value = this.mbus.Bin2Hex(this.mbus.data);
                         }
                     }
-                    flag = true;
+                    replied = true;
                 }
                 else if (this.Nenuskaito < 4)
                 {
@@ -262,8 +261,7 @@ namespace quadavel
                     this.Write_Message_none(this.GetLabelStr("error", "err11"), "Error_11");
                 }
             }
-            bool flag2 = flag;
-            return flag2;
+            return replied;
         }
 
         /// <summary>

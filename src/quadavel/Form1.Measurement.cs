@@ -271,7 +271,7 @@ namespace quadavel
         /// </summary>
         private void MeasurementSave()
         {
-            Microsoft.Office.Interop.Excel.Application o;
+            Microsoft.Office.Interop.Excel.Application application;
             Worksheet worksheet;
             Workbook workbook;
             Range range;
@@ -280,15 +280,15 @@ namespace quadavel
             // loop counter.
             sbyte index;
             int row;
-            o = new Microsoft.Office.Interop.Excel.Application();
-            o.Visible = false;
+            application = new Microsoft.Office.Interop.Excel.Application();
+            application.Visible = false;
             try
             {
                 // The workbook path is the working directory plus the file name from the tariff combo
                 // box. This relies on arrayExelFileTariff being filled in the same order as the combo
                 // box items.
                 filename = Directory.GetCurrentDirectory() + @"\" + this.arrayExelFileTariff[this.comboBoxTariff.SelectedIndex];
-                workbook = o.Workbooks.Open(filename, null, false, 5, "", "", false, XlPlatform.xlWindows, "", true, false, null, true, false, false);
+                workbook = application.Workbooks.Open(filename, null, false, 5, "", "", false, XlPlatform.xlWindows, "", true, false, null, true, false, false);
                 worksheet = (Worksheet) workbook.ActiveSheet;
                 row = this.dataGridView2.CurrentRow.Index;
                 // The loop runs from 1 up to ColumnCount-16, so it stays within the grid when reading
@@ -314,7 +314,7 @@ namespace quadavel
             {
                 // Quit does not release the COM objects, so the Excel process may stay alive until
                 // they are garbage collected.
-                o.Quit();
+                application.Quit();
             }
         }
 
@@ -462,7 +462,6 @@ namespace quadavel
         /// </summary>
         private void ReadConfig_Click()
         {
-            bool flag = true;
             if (this.checkBoxCalibration.Checked)
             {
                 this.checkBox6.Checked = true;
@@ -476,7 +475,7 @@ namespace quadavel
                 this.checkBox3.Checked = false;
             }
             // When groupBox16 is visible, two more blocks are forced on.
-            if (this.groupBox16.Visible == flag)
+            if (this.groupBox16.Visible)
             {
                 this.checkBox4.Checked = true;
                 this.checkBox5.Checked = true;
@@ -532,17 +531,17 @@ namespace quadavel
             // An empty cell, "" or null, means the correction grid holds no coefficients.
             if (this.checkBoxCalibration.Checked && (Convert.ToString(this.dataGridViewCor.Rows[1].Cells[0].Value) != ""))
             {
-                int num;
+                int row;
                 // Exactly 16 calibration rows are copied, so both grids must have at least 16
                 // rows.
-                for (num = 0; num < 0x10; num++)
+                for (row = 0; row < 0x10; row++)
                 {
                     // float.Parse uses the current culture, so the decimal separator in the cells
                     // must match the system locale.
-                    this.dataGridView_Q.Rows[num].Cells[3].Value = string.Format("{0:0.0000}", float.Parse(this.dataGridViewCor.Rows[num].Cells[0].Value.ToString()));
+                    this.dataGridView_Q.Rows[row].Cells[3].Value = string.Format("{0:0.0000}", float.Parse(this.dataGridViewCor.Rows[row].Cells[0].Value.ToString()));
                     // Column 4 receives the sum of the two correction columns, rounded to 2
                     // decimals. For example, 1.234 and 0.5 give "1.73".
-                    this.dataGridView_Q.Rows[num].Cells[4].Value = string.Format("{0:0.00}", (float) (float.Parse(this.dataGridViewCor.Rows[num].Cells[1].Value.ToString()) + float.Parse(this.dataGridViewCor.Rows[num].Cells[2].Value.ToString())));
+                    this.dataGridView_Q.Rows[row].Cells[4].Value = string.Format("{0:0.00}", float.Parse(this.dataGridViewCor.Rows[row].Cells[1].Value.ToString()) + float.Parse(this.dataGridViewCor.Rows[row].Cells[2].Value.ToString()));
                 }
                 Thread.Sleep(200);
                 this.doFlowCalc(this.dataGridView_Q);

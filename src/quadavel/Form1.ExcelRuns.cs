@@ -85,7 +85,6 @@ namespace quadavel
         }
         private void timerDate_Tick(object sender, System.EventArgs e)
         {
-            bool TapdTrue = true;
             // The timer is stopped during the tick so the blocking serial and Excel work cannot
             // run into the next tick. It is restarted at the end only while timer_result is true.
             timerDate.Enabled = false;
@@ -111,7 +110,7 @@ namespace quadavel
             // cycles use Data_Check.
             if (intTimerCounterData == Laikas)
             {
-                if (textBoxCicle.Text == "0" || checkBoxWrite.Checked == TapdTrue)
+                if (textBoxCicle.Text == "0" || checkBoxWrite.Checked)
                 {
                     Data_Check0(sender, e);
                 }
@@ -123,12 +122,12 @@ namespace quadavel
             // The UART timeout is refreshed every uartUpdate0 ticks. With uartUpdate0 = 200, this
             // happens at ticks 200, 400 and so on. DateChange_Test_go resets uartUpdate to 200 at
             // each cycle start, since the tick counter also restarts.
-            if (intTimerCounterData == uartUpdate && checkBoxUartTimeout.Checked == TapdTrue)
+            if (intTimerCounterData == uartUpdate && checkBoxUartTimeout.Checked)
             {
                 Update_uart_timeout();
                 uartUpdate = (uartUpdate + uartUpdate0);
             }
-            if (timer_result == TapdTrue)
+            if (timer_result)
             {
                 timerDate.Enabled = true;
             }
@@ -139,11 +138,10 @@ namespace quadavel
         }
         private void DateChange_Test_go()
         {
-            bool TapdTrue = true;
             toolStripStatusLabel1.Text = "";
             intTimerCounterData = 0;
             uartUpdate = uartUpdate0;
-            if (checkBoxUartTimeout.Checked == TapdTrue)
+            if (checkBoxUartTimeout.Checked)
             {
               Update_uart_timeout();
             }
@@ -373,10 +371,9 @@ namespace quadavel
         }
         private void Update_amicEraseTimout()
         {
-			bool TapdTrue = true;
             if (DeviceCheck())
             {
-                if (checkBoxAmic.Checked == TapdTrue)
+                if (checkBoxAmic.Checked)
                 {
                     // The text is parsed as a signed int and then cast to uint, so negative input
                     // wraps. For example, -1 becomes 4294967295.
@@ -513,12 +510,11 @@ namespace quadavel
         }
         private void MbusCredits_Check()
         {
-			bool TapdTrue = true;
-            if (checkBoxMbusCr.Checked == TapdTrue)
+            if (checkBoxMbusCr.Checked)
             {
                 Update_MbusCredits();
             }
-            if (checkBoxOptikCr.Checked == TapdTrue)
+            if (checkBoxOptikCr.Checked)
             {
                 Update_OpticCredits();
             }
@@ -658,23 +654,22 @@ namespace quadavel
         }
         private void TariffTypeChose()
         {
-            bool TapdTrue = true;
             // Columns are read relative to the current cell, which TariffTestGo sets to column 0.
             // Offsets +1 to +8 in the row are taken as the eight tariff-type flags, where any
             // nonzero integer checks that option. A blank or non-numeric cell throws in
             // Int32.Parse.
-            radioButtonTar1_1.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 1].Value.ToString()) != 0) ? TapdTrue : false;
-            radioButtonTar1_2.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 2].Value.ToString()) != 0) ? TapdTrue : false;
-            radioButtonTar1_3.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 3].Value.ToString()) != 0) ? TapdTrue : false;
-            radioButtonTar1_4.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 4].Value.ToString()) != 0) ? TapdTrue : false;
-            radioButtonTar1_5.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 5].Value.ToString()) != 0) ? TapdTrue : false;
-            radioButtonTar1_6.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 6].Value.ToString()) != 0) ? TapdTrue : false;
-            radioButtonTar2_1.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 7].Value.ToString()) != 0) ? TapdTrue : false;
-            radioButtonTar2_2.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 8].Value.ToString()) != 0) ? TapdTrue : false;
+            radioButtonTar1_1.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 1].Value.ToString()) != 0);
+            radioButtonTar1_2.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 2].Value.ToString()) != 0);
+            radioButtonTar1_3.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 3].Value.ToString()) != 0);
+            radioButtonTar1_4.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 4].Value.ToString()) != 0);
+            radioButtonTar1_5.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 5].Value.ToString()) != 0);
+            radioButtonTar1_6.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 6].Value.ToString()) != 0);
+            radioButtonTar2_1.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 7].Value.ToString()) != 0);
+            radioButtonTar2_2.Checked = (Int32.Parse(dataGridView2.CurrentRow.Cells[dataGridView2.CurrentCell.ColumnIndex + 8].Value.ToString()) != 0);
             System.Threading.Thread.Sleep(125);
             // Tariffs are enabled before the selection is applied. The pauses separate the serial
             // work triggered by these UI changes.
-            if (checkBoxTarEn.Checked != TapdTrue)
+            if (!checkBoxTarEn.Checked)
             {
                 checkBoxTarEn.Checked = true;
             }
@@ -743,7 +738,6 @@ namespace quadavel
         }
         private void timerTariff_Tick(object sender, EventArgs e)
         {
-           bool TapdTrue = true;
            // The timer is stopped during the tick for the same reason, and restarted at the end
            // only while timer_result stays true. Any step that clears timer_result, such as a
            // failed device write, ends the test.
@@ -797,7 +791,7 @@ namespace quadavel
                     Tariff_Test_Finish();
                 }
            }
-           if (timer_result == TapdTrue)
+           if (timer_result)
            {
                 timerTariff.Enabled = true;
            }

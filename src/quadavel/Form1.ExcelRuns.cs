@@ -393,21 +393,21 @@ namespace quadavel
         }
         private void Read_amicEraseTimout()
         {
-            byte[] command,data,address;
+            byte[] length,panicCodeAddress,address;
             // "xx" marks a read that did not complete. Each box is overwritten only when its own
             // read succeeds.
             textBoxPanic.Text = "xx";
             textBoxAmic.Text = "xx";
-            command = mbus.Hex2Bin("04"); 
+            length = mbus.Hex2Bin("04"); 
             address =  mbus.Hex2Bin(GetAddressStr("amicEraseTimout"));
-            data = mbus.Hex2Bin(GetAddressStr("panic_code"));
+            panicCodeAddress = mbus.Hex2Bin(GetAddressStr("panic_code"));
             System.Threading.Thread.Sleep(125);
-            if (this.mbus.DeviceRead(address, command) && mbus.GetManData())
+            if (this.mbus.DeviceRead(address, length) && mbus.GetManData())
             {
                 textBoxAmic.Text = "" + mbus.Bin2Int(mbus.data);
             }
             System.Threading.Thread.Sleep(125);
-            if (this.mbus.DeviceRead(data, command) && mbus.GetManData())
+            if (this.mbus.DeviceRead(panicCodeAddress, length) && mbus.GetManData())
             {
                textBoxPanic.Text = mbus.Bin2Hex(mbus.data);
             }
@@ -426,11 +426,11 @@ namespace quadavel
         private void Read_MbusCredits()
         {
             int divider = 0;
-            byte[] data,command;
+            byte[] data,length;
             byte[] address;
             textBoxOpticCreditsRead.Text = "";
             textBoxMbusCreditsRead.Text = "";
-            command = mbus.Hex2Bin("08");
+            length = mbus.Hex2Bin("08");
             address = mbus.Hex2Bin("00000208");
             data = new byte[4];
             // The divider is halved for each step up in the baud-rate list, from 128 at index 0 to
@@ -468,7 +468,7 @@ namespace quadavel
             // The reply must carry exactly 8 bytes. The first 4 are the optic credits and the next
             // 4 the M-Bus credits, and each is converted and scaled separately. Any other length
             // leaves both boxes empty.
-            if (this.mbus.DeviceRead(address, command) && mbus.GetManData() && mbus.data.Length == 8)
+            if (this.mbus.DeviceRead(address, length) && mbus.GetManData() && mbus.data.Length == 8)
             {
                 Array.Copy(mbus.data, 0, data, 0, 4);
                 textBoxOpticCreditsRead.Text = "" + (mbus.Bin2Int(data) / divider);

@@ -335,8 +335,7 @@ namespace quadavel
             }
             // When col is not 0, no columns are added and the statement comes out malformed. Only
             // col 0 is ever passed.
-            string Str1 = (((strSQL + descr + ") ") + values) + ")"); ;
-            return Str1;
+            return (((strSQL + descr + ") ") + values) + ")");
         }
 
         private void OpenPort(object sender, EventArgs e)
@@ -542,8 +541,8 @@ namespace quadavel
             xlWorkSheet = null;
             c1 = null;
             string str;
-            string n1 = null;
-            string n2 = null;
+            string rowCount = null;
+            string cycleCount = null;
             //run Excel in the background
             xlApp = new Excel.Application();
             xlApp.Visible = false;
@@ -553,18 +552,18 @@ namespace quadavel
                 xlWorkBook = xlApp.Workbooks.Open(str, null, false, 5, "", "", false, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "", true, false, null, true, false, false);
                 xlWorkSheet = (Excel.Worksheet)xlWorkBook.ActiveSheet;
                 c1 = (Excel.Range)xlWorkSheet.Cells[1, "A"];
-                n1 = ((string)(c1.Value2));
+                rowCount = ((string)(c1.Value2));
                 // A1 holds the row count and A2 the cycle count, both read as strings. A numeric Excel
                 // cell is not a string, so the cast throws. The row data starts at sheet row 4.
-                textBoxRowsNr.Text = string.Format("{0}", int.Parse(n1) - 1);
+                textBoxRowsNr.Text = string.Format("{0}", int.Parse(rowCount) - 1);
                 c1 = (Excel.Range)xlWorkSheet.Cells[2, "A"];
-                n2 = ((string)(c1.Value2));
-                textBoxCicleSk.Text = n2;
-                dataGridView2.ColumnCount = int.Parse(("" + n2)) + 1;
+                cycleCount = ((string)(c1.Value2));
+                textBoxCicleSk.Text = cycleCount;
+                dataGridView2.ColumnCount = int.Parse(("" + cycleCount)) + 1;
                 // RowCount is set to 1 first so existing rows are cleared before the grid is resized
                 // for the new sheet.
                 dataGridView2.RowCount = 1;
-                dataGridView2.RowCount = int.Parse(("" + n1)) + 1;
+                dataGridView2.RowCount = int.Parse(("" + rowCount)) + 1;
                 dataGridView2.Columns[0].Width = 30;
                 for (Int32 i = 1; i < dataGridView2.ColumnCount; i++)
                 {
@@ -572,7 +571,7 @@ namespace quadavel
                 }
                 for (Int16 j2 = 1; j2 < dataGridView2.ColumnCount; j2++)
                 {
-                    for (Int32 x2 = 0; x2 < Int32.Parse(("" + n1)); x2++)
+                    for (Int32 x2 = 0; x2 < Int32.Parse(("" + rowCount)); x2++)
                     {
                         // Grid column j2-1 comes from sheet column j2+1, so grid column 0 maps to
                         // sheet column B. Grid row x2 maps to sheet row x2+4.

@@ -311,21 +311,21 @@ namespace quadavel
 		}
 		private void button27_Click(object sender, System.EventArgs e)
 		{
-			ushort crc;		
+			ushort NewCfg;		
 			byte[] cfg3_sim_cfg;	byte[] cfg3_sim_tmp;	cfg3_sim_tmp = null;
-			crc = 0;
+			NewCfg = 0;
 			// Builds the config word at 0x1054 from scratch: bits 0..8 from the form, all higher
 			// bits zero, so this overwrites any flags the form does not show. Example: T2_T1 and
 			// HEAT_ONLY checked gives 0x0101.
-			if(radioButtonT2_T1.Checked == true) {crc |= 0x0001;}
-			if(radioButton_rhoT2.Checked == true) {crc |= 0x0002;}
-			if(radioButtonUseSign.Checked == true) {crc |= 0x0004;}
-			if(radioButtonDown_Up.Checked == true) {crc |= 0x0008;}
-			if(radioButtonFlowSim.Checked == true) {crc |= 0x0010;}
-			if(checkBox_CFG_QF_TOF.Checked == true) {crc |= 0x0020;}
-			if(checkBox_CFG_QZ_TOF.Checked == true) {crc |= 0x0040;}
-			if(checkBox_CFG_RE_CORR_TOF.Checked == true) {crc |= 0x0080;}
-			if(checkBoxCFG_HEAT_ONLY.Checked == true) {crc |= 0x0100;}
+			if(radioButtonT2_T1.Checked == true) {NewCfg |= 0x0001;}
+			if(radioButton_rhoT2.Checked == true) {NewCfg |= 0x0002;}
+			if(radioButtonUseSign.Checked == true) {NewCfg |= 0x0004;}
+			if(radioButtonDown_Up.Checked == true) {NewCfg |= 0x0008;}
+			if(radioButtonFlowSim.Checked == true) {NewCfg |= 0x0010;}
+			if(checkBox_CFG_QF_TOF.Checked == true) {NewCfg |= 0x0020;}
+			if(checkBox_CFG_QZ_TOF.Checked == true) {NewCfg |= 0x0040;}
+			if(checkBox_CFG_RE_CORR_TOF.Checked == true) {NewCfg |= 0x0080;}
+			if(checkBoxCFG_HEAT_ONLY.Checked == true) {NewCfg |= 0x0100;}
 			if(DeviceCheck() == true)
 			{
 				bool result = true;
@@ -333,8 +333,8 @@ namespace quadavel
 				cfg3_sim_tmp = new byte[2];
 				// Stored little-endian: low byte first, so 0x0101 goes out as 01 01 and 0x0120 as
 				// 20 01.
-				cfg3_sim_tmp[0] = (byte)((crc)&0x00ff);
-				cfg3_sim_tmp[1] = (byte)((crc>>8)&0x00ff);
+				cfg3_sim_tmp[0] = (byte)((NewCfg)&0x00ff);
+				cfg3_sim_tmp[1] = (byte)((NewCfg>>8)&0x00ff);
 				cfg3_sim_cfg = cfg3_sim_tmp;
 				
 				if(result == true)

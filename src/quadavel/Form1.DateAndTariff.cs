@@ -492,13 +492,13 @@ namespace quadavel
 				// address handling.
 				Mdata = new byte[7];
 
-				Mdata[0] = (byte)(0x51);
-				Mdata[1] = (byte)(0x04);
-				Mdata[2] = (byte)(0x20);
-				Mdata[3] = (byte)(0x00);
-				Mdata[4] = (byte)(0x00);
-				Mdata[5] = (byte)(0x00);
-				Mdata[6] = (byte)(0x00);
+				Mdata[0] = 0x51;
+				Mdata[1] = 0x04;
+				Mdata[2] = 0x20;
+				Mdata[3] = 0x00;
+				Mdata[4] = 0x00;
+				Mdata[5] = 0x00;
+				Mdata[6] = 0x00;
 				if(mbus.SND_UD(Mdata)==true)
 				{
 					Write_Message_none(GetLabelStr("error", "err6"), "Error_06");

@@ -833,11 +833,11 @@ namespace quadavel
 		bool ReadActualValues2(byte [] subcode, bool ReqMessage)
 		{
 			byte[] Parametras = null;
-			byte[] kWs = null;
+			byte[] Parametrasmask = null;
 			byte[] Parametras3 = null;
-			byte[] kWsh = null;
-			byte[] rspFlowUnit = null;
-			byte[] rspPowerUnit = null;
+			byte[] Parametras3mask = null;
+			byte[] Tariff2 = null;
+			byte[] Tariff2mask = null;
 			byte[] PTrdata = null; 
 			byte[] Kodas = null;
 			byte[] Temp1 = null;
@@ -881,27 +881,27 @@ namespace quadavel
 					{
 						Parametras = new byte[2];
 						Parametras[0] = 0x04; Parametras[1] = 0x6D;
-						kWs = new byte[2];
-						kWs[0] = 0xFF; kWs[1] = 0xFC;
-						if(mbus.CheckDibVib(Parametras, kWs, 0x00)==true)
+						Parametrasmask = new byte[2];
+						Parametrasmask[0] = 0xFF; Parametrasmask[1] = 0xFC;
+						if(mbus.CheckDibVib(Parametras, Parametrasmask, 0x00)==true)
 						{
 							textBoxData_Laikas.Text = GetValue();
 						}
 						
 						Parametras3 = new byte[2];
 						Parametras3[0] = 0x84; Parametras3[1] = 0x10;		// 84h 10h
-						kWsh = new byte[2];
-						kWsh[0] = 0xFF; kWsh[1] = 0xFF;
-						if(mbus.CheckDibVib(Parametras3, kWsh, 0x00)==true)
+						Parametras3mask = new byte[2];
+						Parametras3mask[0] = 0xFF; Parametras3mask[1] = 0xFF;
+						if(mbus.CheckDibVib(Parametras3, Parametras3mask, 0x00)==true)
 						{
 							textActTariff1.Text = GetValue();
 						}
 
-						rspFlowUnit = new byte[2];
-						rspFlowUnit[0] = 0x84; rspFlowUnit[1] = 0x20;		// 84h 20h
-						rspPowerUnit= new byte[2];
-						rspPowerUnit[0] = 0xFF; rspPowerUnit[1] = 0xFF;
-						if(mbus.CheckDibVib(rspFlowUnit, rspPowerUnit, 0x00)==true)
+						Tariff2 = new byte[2];
+						Tariff2[0] = 0x84; Tariff2[1] = 0x20;		// 84h 20h
+						Tariff2mask= new byte[2];
+						Tariff2mask[0] = 0xFF; Tariff2mask[1] = 0xFF;
+						if(mbus.CheckDibVib(Tariff2, Tariff2mask, 0x00)==true)
 						{
 							textActTariff2.Text = GetValue();
 						}							

@@ -679,12 +679,11 @@ namespace quadavel
 
 		private void buttonNow_Click(object sender, System.EventArgs e)
 		{
-			bool flagas = true;
 			DateTime localDate = DateTime.Now;
 			// This text is compared against the meter date in Data_Check, so its format must match
 			// what the meter read produces.
 			textActDateTime.Text = localDate.ToString("yy-MM-dd HH:mm");
-			if(checkBoxWrDate.Checked == flagas)
+			if(checkBoxWrDate.Checked)
 			{
 				OpenPort(sender, e);
 				buttonSetDateAndTime_Click(sender, e);
@@ -776,7 +775,6 @@ namespace quadavel
 		/// </summary>
 		private void Read_Current_Date()
 		{
-			bool flagas = true;
 			byte[] subcode = null;
 			byte[] subcode2  = null;
 			if(DeviceCheck() == true)
@@ -787,7 +785,7 @@ namespace quadavel
 				subcode[0] = 0x50;
 				subcode[1] = 0x50;
 				// The second request (subcode 50 alone) runs only if the first one got a reply.
-				if((ReadActualValues2(subcode, false) == true)&&(Read_OK == flagas))
+				if((ReadActualValues2(subcode, false) == true)&&(Read_OK))
 				{
 					System.Threading.Thread.Sleep(125);
 					subcode2 = new byte[1];
@@ -795,10 +793,10 @@ namespace quadavel
 					ReadActualValues2(subcode2, true);
 				}
 
-				if(Read_OK == flagas)
+				if(Read_OK)
 				{
 					Read_amicEraseTimout();
-					if(checkBoxCredits2.Checked == flagas)
+					if(checkBoxCredits2.Checked)
 					{
 						MbusCredits_Check();
 						textBoxMbusCredit2.Text = textBoxMbusCreditsRead.Text;
@@ -1060,7 +1058,6 @@ namespace quadavel
 
 		private void Data_Check(object sender, System.EventArgs e)
 		{
-			bool flagas = true;
 			Read_Current_Date();
 			// Checking the short-timer box forces the result branch on every tick, whatever the
 			// dates are.
@@ -1086,7 +1083,7 @@ namespace quadavel
 				{
 					Sql_Click();
 					timer_result = false;
-					if(checkBoxMessageBoxOff.Checked == flagas)
+					if(checkBoxMessageBoxOff.Checked)
 					{
 						buttonStart_Click(sender,e);
 					}

@@ -319,8 +319,6 @@ namespace quadavel
         /// </summary>
         private void comboBoxTriger1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool my_choice = true;
-
             if (comboBoxTriger1.SelectedIndex == 5)
             {
 
@@ -388,7 +386,7 @@ namespace quadavel
             {
                 // When the trigger leaves the L1/L2 modes while input is still selected, the
                 // output falls back to volume.
-                if (PulseCfgRadioButton1in.Checked == my_choice)
+                if (PulseCfgRadioButton1in.Checked)
                 {
                     PulseCfgRadioButton1out_volume.Checked = true;
                 }
@@ -406,8 +404,6 @@ namespace quadavel
         /// </summary>
         private void comboBoxTriger2_SelectedIndexChanged(object sender, EventArgs e)
         {
-
-            bool my_choice = true;
 
             if (comboBoxTriger2.SelectedIndex == 5)
             {
@@ -452,7 +448,7 @@ namespace quadavel
             }
             else
             {
-                if (PulseCfgRadioButton2in.Checked == my_choice)
+                if (PulseCfgRadioButton2in.Checked)
                 {
                     PulseCfgRadioButton2out_volume.Checked = true;
                 }
@@ -743,10 +739,9 @@ namespace quadavel
 
         private void buttonManufacturerReset_Click(object sender, EventArgs e)
         {
-            byte[] tmp_manf, data;
+            byte[] tmp_manf;
 
             tmp_manf = null;
-            data = null;
 
 
             if (DeviceCheck())
@@ -758,9 +753,7 @@ namespace quadavel
                 // then judges the outcome.
                 tmp_manf[0] = 0x50; tmp_manf[1] = 0xB0;
 
-                data = tmp_manf;
-
-                mbus.SND_UD(data);
+                mbus.SND_UD(tmp_manf);
 
                 if (Check_Manufacture_resset())
                 {

@@ -24,7 +24,7 @@ namespace quadavel
             // The device ID always takes exactly 4 bytes. Shorter input is padded with zeros at
             // the end and longer input is cut to its first 4 bytes. For example, if Hex2Bin
             // returns 2 bytes, bytes 2 and 3 stay 0.
-            deviceID = new byte[(int)(4)];
+            deviceID = new byte[4];
             deviceID[0] = 0;
             deviceID[1] = 0;
             deviceID[2] = 0;
@@ -39,7 +39,7 @@ namespace quadavel
             raw_medium = mbus.Hex2Bin(textBoxDEV_MEDIUM.Text);
             // The medium always takes exactly one byte. Only the first converted byte is kept, and
             // empty input leaves it 0.
-            medium = new byte[(int)(1)];
+            medium = new byte[1];
             medium[0] = 0;
             for (count = 0; count < raw_medium.Length && count < 1; count++)
             {
@@ -90,7 +90,7 @@ namespace quadavel
            {
                // This 13-byte frame is sent exactly as written, and the records searched for below
                // are matched against the response to it.
-               sndNke = new byte[(int)(13)];
+               sndNke = new byte[13];
                sndNke[0] = 81;// 0x51
                sndNke[1] = 8;
                sndNke[2] = 255;
@@ -330,7 +330,7 @@ namespace quadavel
         }
 
         private void Langue_SelectedIndexChanged()
-        { Exception exc = null;
+        {
             try
             {
                 // The ini path is built from the current working directory, not from the program's
@@ -347,15 +347,11 @@ namespace quadavel
                 }
                 else { int error_count = int.Parse("ttt"); }
             }//try end
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any failure while switching language, including a missing config.ini, ends here
                 // and shows error err3.
-                exc = ex;// save to exc instead of break.
-                if (exc != null)
-                {
-                    Write_Message_none(GetLabelStr("error", "err3"), "Error_03");
-                }
+                Write_Message_none(GetLabelStr("error", "err3"), "Error_03");
             }
         }
 
@@ -600,10 +596,10 @@ namespace quadavel
                     {
                         do
                         {
-                            dib = new byte[(int)(2)];
+                            dib = new byte[2];
                             dib[0] = 4;
                             dib[1] = 109;
-                            vib = new byte[(int)(2)];
+                            vib = new byte[2];
                             vib[0] = 255;
                             vib[1] = 252;
                             if (mbus.CheckDibVib(dib, vib, 0x00)) { checkTexbox = GetValue(); }

@@ -109,14 +109,14 @@ namespace quadavel
 
                // These start at 0, so a record that never matches leaves 0 in place. Only the vl
                // == 5 check keeps such a reading from being shown.
-               Int32 Val128, Val78;
-               Val128 = 0;
-               Val78 = 0;              
+               Int32 tariff1, tariff2;
+               tariff1 = 0;
+               tariff2 = 0;              
                
-               float temp1, temp2, td;
+               float temperature1, temperature2, td;
                int Vol = 0;
-               temp1 = 0;
-               temp2 = 0;
+               temperature1 = 0;
+               temperature2 = 0;
                td = 0;
                int vl = 0;              
 
@@ -144,11 +144,11 @@ namespace quadavel
                {
                    do
                    {
-                       if (mbus.CheckDibVib(Tempset, MaskData_5b8, 0xFF)) { vl += 1; temp1 = mbus.Bin2Float(mbus.data); };                       
-                       if (mbus.CheckDibVib(Tempt2set, MaskData_5b8_1, 0xFF)) { vl += 1; temp2 = mbus.Bin2Float(mbus.data); };                       
+                       if (mbus.CheckDibVib(Tempset, MaskData_5b8, 0xFF)) { vl += 1; temperature1 = mbus.Bin2Float(mbus.data); };                       
+                       if (mbus.CheckDibVib(Tempt2set, MaskData_5b8_1, 0xFF)) { vl += 1; temperature2 = mbus.Bin2Float(mbus.data); };                       
                        if (mbus.CheckDibVib(TempTdset, MaskData_5b8_2, 0xFF)) { vl += 1; td = mbus.Bin2Float(mbus.data); };                       
-                       if (mbus.CheckDibVib(Tariff1set, MaskData_3, 0xFF)) { vl += 1; Val128 = mbus.Bin2Int(mbus.data); };                       
-                       if (mbus.CheckDibVib(Tariff2set, MaskData_32, 0xFF)) { vl += 1; Val78 = mbus.Bin2Int(mbus.data); };
+                       if (mbus.CheckDibVib(Tariff1set, MaskData_3, 0xFF)) { vl += 1; tariff1 = mbus.Bin2Int(mbus.data); };                       
+                       if (mbus.CheckDibVib(Tariff2set, MaskData_32, 0xFF)) { vl += 1; tariff2 = mbus.Bin2Int(mbus.data); };
                    } while (mbus.FindNextDibVib());
                }
                           // Nothing is shown or logged unless exactly five matches were counted. A
@@ -158,18 +158,18 @@ namespace quadavel
                               // The volume is the second tariff counter minus the first. For
                               // example, 1200 - 1000 gives 200, and a smaller second counter gives
                               // a negative value.
-                              Vol = Val78 - Val128;
+                              Vol = tariff2 - tariff1;
 
                         // Every new run restarts the row number at 1, and Tof_Logas continues
                         // counting from it.
                         Tof_index = 1;
                         toolStripStatusLabel1.Text = string.Format("{0}", Tof_index);
                         
-                        textActTariff1.Text = string.Format("{0}", Val128);
-                        textActTariff2.Text = string.Format("{0}", Val78);
+                        textActTariff1.Text = string.Format("{0}", tariff1);
+                        textActTariff2.Text = string.Format("{0}", tariff2);
                         textActVolume.Text = string.Format("{0}", Vol);
-                        textActTemperature1.Text = string.Format("{0:0.000}", temp1);
-                        textActTemperature2.Text = string.Format("{0:0.000}", temp2);
+                        textActTemperature1.Text = string.Format("{0:0.000}", temperature1);
+                        textActTemperature2.Text = string.Format("{0:0.000}", temperature2);
                         textActTempDiff.Text = string.Format("{0:0.000}", td);                        
 
                         //TOF:
@@ -189,8 +189,8 @@ namespace quadavel
                                             "T_dw" + "\t" + "deltaT" + "\t" + "TempSensor1" + "\t" + 
                                             "TempSensor2" + "\t" + "TempDif" + "\n");
 
-                            sw.WriteLine(Tof_index + "\t" + Val128 + "\t" +
-                                         Val78 + "\t" + Vol + "\t" + temp1 + "\t" + temp2 + "\t" + td + "\n");
+                            sw.WriteLine(Tof_index + "\t" + tariff1 + "\t" +
+                                         tariff2 + "\t" + Vol + "\t" + temperature1 + "\t" + temperature2 + "\t" + td + "\n");
                             sw.Close();
 
                             // Starting the timer to save readings to text file every "x" time in ms.
@@ -225,13 +225,13 @@ namespace quadavel
            {
                if (mbus.REQ_UD2())
                {
-                   Int32 Vai, Vae;
-                   Vae = 0;
-                   Vai = 0;
+                   Int32 tariff2, tariff1;
+                   tariff1 = 0;
+                   tariff2 = 0;
                    Int32 iVol = 0;
-                   float aTemp, dTemp, dT;
-                   aTemp = 0;
-                   dTemp = 0;
+                   float temperature1, temperature2, dT;
+                   temperature1 = 0;
+                   temperature2 = 0;
                    dT = 0;
                    int cnt = 0;
 
@@ -254,11 +254,11 @@ namespace quadavel
                    {
                        do
                        {
-                           if (mbus.CheckDibVib(Tempset, MaskData_5b8, 0xFF)) { cnt += 1; aTemp = mbus.Bin2Float(mbus.data); };                           
-                           if (mbus.CheckDibVib(Tempt2set, MaskData_5b8_1, 0xFF)) { cnt += 1; dTemp = mbus.Bin2Float(mbus.data); };                           
+                           if (mbus.CheckDibVib(Tempset, MaskData_5b8, 0xFF)) { cnt += 1; temperature1 = mbus.Bin2Float(mbus.data); };                           
+                           if (mbus.CheckDibVib(Tempt2set, MaskData_5b8_1, 0xFF)) { cnt += 1; temperature2 = mbus.Bin2Float(mbus.data); };                           
                            if (mbus.CheckDibVib(TempTdset, MaskData_5b8_2, 0xFF)) { cnt += 1; dT = mbus.Bin2Float(mbus.data); };                           
-                           if (mbus.CheckDibVib(Tariff1set, MaskData_3, 0xFF)) { cnt += 1; Vae = mbus.Bin2Int(mbus.data); };
-                           if (mbus.CheckDibVib(Tariff2set, MaskData_32, 0xFF)) { cnt += 1; Vai = mbus.Bin2Int(mbus.data); };
+                           if (mbus.CheckDibVib(Tariff1set, MaskData_3, 0xFF)) { cnt += 1; tariff1 = mbus.Bin2Int(mbus.data); };
+                           if (mbus.CheckDibVib(Tariff2set, MaskData_32, 0xFF)) { cnt += 1; tariff2 = mbus.Bin2Int(mbus.data); };
                        } while (mbus.FindNextDibVib());
                    }
                    
@@ -276,23 +276,23 @@ namespace quadavel
                            timer1.Interval = 1000; // every 1 second
                        }
                       int Vol;
-                      Vol = Vai - Vae;
+                      Vol = tariff2 - tariff1;
 
                        // The row number only advances on complete readings, so incomplete ticks
                        // leave no gaps in the numbering.
                        Tof_index = Tof_index + 1;
                        toolStripStatusLabel1.Text = string.Format("{0}", Tof_index);
 
-                       textActTariff1.Text = string.Format("{0}", Vae);
-                       textActTariff2.Text = string.Format("{0}", Vai);
+                       textActTariff1.Text = string.Format("{0}", tariff1);
+                       textActTariff2.Text = string.Format("{0}", tariff2);
                        textActVolume.Text = string.Format("{0}", Vol);
-                       textActTemperature1.Text = string.Format("{0:0.000}", aTemp);
-                       textActTemperature2.Text = string.Format("{0:0.000}", dTemp);
+                       textActTemperature1.Text = string.Format("{0:0.000}", temperature1);
+                       textActTemperature2.Text = string.Format("{0:0.000}", temperature2);
                        textActTempDiff.Text = string.Format("{0:0.000}", dT);
                        // The row is appended to the file named when the run started. This relies
                        // on txt_filename still holding that name.
                        StreamWriter sw = File.AppendText(txt_filename);
-                       sw.WriteLine(Tof_index + "\t" + Vae + "\t" + Vai + "\t" + Vol + "\t" + aTemp + "\t" + dTemp + "\t" + dT + "\n");
+                       sw.WriteLine(Tof_index + "\t" + tariff1 + "\t" + tariff2 + "\t" + Vol + "\t" + temperature1 + "\t" + temperature2 + "\t" + dT + "\n");
                        sw.Close();
                     
                    }

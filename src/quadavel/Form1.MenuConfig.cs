@@ -29,7 +29,7 @@ namespace quadavel
       boData = mbus.Hex2Bin("01");
       bRezult = bRezult & mbus.DeviceRead(segmAdr, boData);
       bRezult = bRezult & mbus.GetManData();
-      if ((bRezult == true) && ((byte)mbus.Bin2Int(mbus.data) == comboBoxEneCFG.SelectedIndex))
+      if (bRezult && ((byte)mbus.Bin2Int(mbus.data) == comboBoxEneCFG.SelectedIndex))
       {
         bRezult = true;
       }
@@ -54,7 +54,6 @@ namespace quadavel
       byte[] boData = null;
       byte[] segmAdr = new byte[4];
       byte[] data3 = null;
-      bool bRerult;
       byte[] data4 = null;
            
       zval = true;
@@ -71,7 +70,7 @@ namespace quadavel
       zval = zval & mbus.GetManData();
       data4 = mbus.data;
       // If a read failed, no mask is built and the method returns false.
-      if (zval == true)
+      if (zval)
       {
         // Layout: group 1 uses bytes 0-1, group 2 uses bytes 4-6 and group 3 uses bytes 8-10.
         // Bytes 2, 3, 7 and 11 stay zero, so the device must also hold zero there for a match. For
@@ -327,18 +326,16 @@ namespace quadavel
           }
         }
       }
-      bRerult = zval;
-      return bRerult;
+      return zval;
     }
     #endregion
    /// <summary>
    /// Maps a check box state to the text file value: checked is 1 and unchecked is 0.
    /// GetcheckBoxStr reads this value back.
    /// </summary>
-   private int CheckboxValue([MarshalAs(UnmanagedType.U1)] bool tmp)
+   private int CheckboxValue([MarshalAs(UnmanagedType.U1)] bool isChecked)
     {
-      bool ValueFALSE = true;
-      if (tmp == ValueFALSE)
+      if (isChecked)
       {
         return 1;
       }
@@ -571,7 +568,7 @@ namespace quadavel
     /// </summary>
     private void timer1_Tick(object sender, System.EventArgs e)
     {
-      if (checkBox7.Checked == true)
+      if (checkBox7.Checked)
       {
          Tof_Logas();
       }
@@ -597,7 +594,7 @@ namespace quadavel
       byte[] Sig1Adr = null;
       OpenPort(sender,e);
     
-      if (DeviceCheck() == true)
+      if (DeviceCheck())
       {
         Sig1Adr = new byte[3];
         Sig1Adr[0] = 0x51; Sig1Adr[1] = 0x07; Sig1Adr[2] = 0x79;
@@ -632,11 +629,11 @@ namespace quadavel
       buf2 = null;
       segmAdr = null;
 
-      if (DeviceCheck() == true)
+      if (DeviceCheck())
       {
         textBoxCRC_cont_n.Text = "";
         // The ID must be exactly 8 hex characters, which is 4 bytes and fills res[3..6].
-        if (mbus.IsHex(textBoxFab_n.Text) == true & textBoxFab_n.Text.Length == 8)
+        if (mbus.IsHex(textBoxFab_n.Text) & textBoxFab_n.Text.Length == 8)
         {
           bRezult = true;
           res = new byte[7];
@@ -644,14 +641,12 @@ namespace quadavel
           // the ID below.
           res[0] = 0x51; res[1] = 0x0C; res[2] = 0x79;
           res[3] = 0x00; res[4] = 0x00; res[5] = 0x00; res[6] = 0x00;
-          // This assignment is replaced on the next line. res itself is not changed here.
-          resa = res;
           resa = mbus.Hex2Bin(textBoxFab_n.Text);
           res[3] = resa[0]; res[4] = resa[1]; res[5] = resa[2]; res[6] = resa[3];
-          if (mbus.SND_UD(res) == true)
+          if (mbus.SND_UD(res))
           {
             // The device ID text is copied only for a decimal network address below 254.
-            if (mbus.IsDec(textNetAddr.Text) == true && (int.Parse(textNetAddr.Text) < 254))
+            if (mbus.IsDec(textNetAddr.Text) && (int.Parse(textNetAddr.Text) < 254))
             {
               textDeviceId.Text = textActDeviceID.Text;
             }
@@ -676,7 +671,7 @@ namespace quadavel
               buf2 = mbus.data;
               len[0] = 0x00; // L0
               // CRC "with seed"
-              unchecked { crc16b = ((ushort)0xFFFF); }
+              crc16b = 0xFFFF;
               crc16b = crc16(crc16b, id2);
               len[0] = (byte)(len[0] + id2.Length);
               crc16b = crc16(crc16b, buf1);
@@ -686,11 +681,11 @@ namespace quadavel
               crc = mbus.Int16_Bin(crc16b);
               segmAdr = mbus.Hex2Bin("00001080");
               // Nothing is written unless all four reads succeeded.
-              if (bRezult == true)
+              if (bRezult)
               {
                 // && means the CRC is written only after the ID write succeeds. If the CRC write
                 // fails, the new ID may already be stored without its CRC.
-                if ((mbus.DeviceWrite(id2, mbus.Hex2Bin("000010DC")) == true) && (mbus.DeviceWrite(crc, segmAdr) == true))
+                if (mbus.DeviceWrite(id2, mbus.Hex2Bin("000010DC")) && mbus.DeviceWrite(crc, segmAdr))
                 {
                   // button3_Click runs only after both writes succeed.
                   button3_Click(sender, e);
@@ -727,7 +722,7 @@ namespace quadavel
     private void buttonReadFlash_Click(object sender, System.EventArgs e)
     {
        OpenPort(sender,e);
-       if (DeviceCheck() == true)
+       if (DeviceCheck())
        {
          ReadFlashTemp();
          if (toolStripStatusLabel1.Text == "Ready")

@@ -226,22 +226,22 @@ namespace quadavel
                 string str1 = Clipboard.GetText();
                 char[] chArray1 = new char[] { '\n' };
                 string[] strarray = str1.Split(chArray1);
-                int num1 = dataGridView_Q.CurrentCell.RowIndex;
-                int num2 = dataGridView_Q.CurrentCell.ColumnIndex;
-                foreach (string text1 in strarray)
+                int rowIndex = dataGridView_Q.CurrentCell.RowIndex;
+                int columnIndex = dataGridView_Q.CurrentCell.ColumnIndex;
+                foreach (string line in strarray)
                 {
-                    if ((num1 < dataGridView_Q.RowCount) && (text1.Length > 0))
+                    if ((rowIndex < dataGridView_Q.RowCount) && (line.Length > 0))
                     {
                         char[] chArray2 = new char[] { '\t' };
-                        string[] textArray1 = text1.Split(chArray2);
-                        textArray1[textArray1.Length - 1] = textArray1[textArray1.Length - 1].TrimEnd('\r');
-                        for (int i = 0; i < textArray1.GetLength(0); i = i + 1)
+                        string[] cells = line.Split(chArray2);
+                        cells[cells.Length - 1] = cells[cells.Length - 1].TrimEnd('\r');
+                        for (int i = 0; i < cells.GetLength(0); i = i + 1)
                         {
-                            if ((num2 + i) < dataGridView_Q.ColumnCount)
+                            if ((columnIndex + i) < dataGridView_Q.ColumnCount)
                             {
                                 try
                                 {
-                                    dataGridView_Q[num2 + i, num1].Value = Convert.ChangeType(textArray1[i], dataGridView_Q[num2 + i, num1].ValueType);
+                                    dataGridView_Q[columnIndex + i, rowIndex].Value = Convert.ChangeType(cells[i], dataGridView_Q[columnIndex + i, rowIndex].ValueType);
                                 }
                                 catch (FormatException)
                                 {
@@ -253,7 +253,7 @@ namespace quadavel
                                 break;
                             }
                         }
-                        num1 = num1 + 1;
+                        rowIndex = rowIndex + 1;
                         continue;
                     }
                     break;
@@ -274,22 +274,22 @@ namespace quadavel
                 string str1 = Clipboard.GetText();
                 char[] chArray1 = new char[] { '\n' };
                 string[] strarray = str1.Split(chArray1);
-                int num1 = dataGridView_Qt.CurrentCell.RowIndex;
-                int num2 = dataGridView_Qt.CurrentCell.ColumnIndex;
-                foreach (string text1 in strarray)
+                int rowIndex = dataGridView_Qt.CurrentCell.RowIndex;
+                int columnIndex = dataGridView_Qt.CurrentCell.ColumnIndex;
+                foreach (string line in strarray)
                 {
-                    if ((num1 < dataGridView_Qt.RowCount) && (text1.Length > 0))
+                    if ((rowIndex < dataGridView_Qt.RowCount) && (line.Length > 0))
                     {
                         char[] chArray2 = new char[] { '\t' };
-                        string[] textArray1 = text1.Split(chArray2);
-                        textArray1[textArray1.Length - 1] = textArray1[textArray1.Length - 1].TrimEnd('\r');
-                        for (int i = 0; i < textArray1.GetLength(0); i = i + 1)
+                        string[] cells = line.Split(chArray2);
+                        cells[cells.Length - 1] = cells[cells.Length - 1].TrimEnd('\r');
+                        for (int i = 0; i < cells.GetLength(0); i = i + 1)
                         {
-                            if ((num2 + i) < dataGridView_Qt.ColumnCount)
+                            if ((columnIndex + i) < dataGridView_Qt.ColumnCount)
                             {
                                 try
                                 {
-                                    dataGridView_Qt[num2 + i, num1].Value = Convert.ChangeType(textArray1[i], dataGridView_Qt[num2 + i, num1].ValueType);
+                                    dataGridView_Qt[columnIndex + i, rowIndex].Value = Convert.ChangeType(cells[i], dataGridView_Qt[columnIndex + i, rowIndex].ValueType);
                                 }
                                 catch (FormatException)
                                 {
@@ -301,7 +301,7 @@ namespace quadavel
                                 break;
                             }
                         }
-                        num1 = num1 + 1;
+                        rowIndex = rowIndex + 1;
                         continue;
                     }
                     break;
@@ -384,7 +384,7 @@ namespace quadavel
             byte[] dataBuf = null;
             byte[] dataMem;
             dataMem = mbus.Hex2Bin(GetAddressStr("nowa_cmd"));
-            dataBuf = mbus.Int8_Bin((uint)0x86);
+            dataBuf = mbus.Int8_Bin(0x86);
 
             if (DeviceCheck())
             {
@@ -405,7 +405,7 @@ namespace quadavel
             byte[] dataBuf = null;
             byte[] dataMem;
             dataMem = mbus.Hex2Bin(GetAddressStr("nowa_cmd"));
-            dataBuf = mbus.Int8_Bin((uint)0x82);
+            dataBuf = mbus.Int8_Bin(0x82);
 
             if (DeviceCheck())
             {
@@ -426,7 +426,7 @@ namespace quadavel
             byte[] dataBuf = null;
             byte[] dataMem;
             dataMem = mbus.Hex2Bin(GetAddressStr("nowa_cmd"));
-            dataBuf = mbus.Int8_Bin((uint)0x89);
+            dataBuf = mbus.Int8_Bin(0x89);
 
             if (DeviceCheck())
             {
@@ -443,11 +443,9 @@ namespace quadavel
 
         private void PulseCfgRadioButton1out_heating_CheckedChanged(object sender, EventArgs e)
         {
-            bool newValue = true;
-
-            if ((PulseCfgRadioButton1out.Checked == newValue) && (comboBoxTriger1.SelectedIndex > 5))
+            if (PulseCfgRadioButton1out.Checked && (comboBoxTriger1.SelectedIndex > 5))
                 comboBoxTriger1.SelectedIndex = 0;
-            if ((PulseCfgRadioButton1in.Checked == newValue) && (comboBoxTriger1.SelectedIndex < 6))
+            if (PulseCfgRadioButton1in.Checked && (comboBoxTriger1.SelectedIndex < 6))
                 PulseCfgRadioButton1out_volume.Checked = true;
 
             if (disable_local_events == false)
@@ -617,11 +615,9 @@ namespace quadavel
 
         private void PulseCfgRadioButton2out_heating_CheckedChanged(object sender, EventArgs e)
         {
-            bool newValue = true;
-
-            if ((PulseCfgRadioButton2out.Checked == newValue) && (comboBoxTriger2.SelectedIndex > 5))
+            if (PulseCfgRadioButton2out.Checked && (comboBoxTriger2.SelectedIndex > 5))
                 comboBoxTriger2.SelectedIndex = 0;
-            if ((PulseCfgRadioButton2in.Checked == newValue) && (comboBoxTriger2.SelectedIndex < 6))
+            if (PulseCfgRadioButton2in.Checked && (comboBoxTriger2.SelectedIndex < 6))
                 PulseCfgRadioButton2out_volume.Checked = true;
 
             if (disable_local_events == false)

@@ -14,7 +14,7 @@ namespace quadavel
         private void buttonSetDeviceID_Click(object sender, EventArgs e)
         {
             byte[] conf_tel, id, id_bin = null;
-            byte[] flash;
+            byte[] subcode;
 
             toolStripStatusLabel1.Text = "";
             checkTexbox = "";
@@ -44,10 +44,10 @@ namespace quadavel
                         {
                             textDeviceId.Text = textActDeviceID.Text;
                         }
-                        flash = new byte[2];
-                        flash[0] = 0x50;
-                        flash[1] = 0x00;
-                        if (CheckActualTime(flash, textActDeviceID.Text, 1) == true)
+                        subcode = new byte[2];
+                        subcode[0] = 0x50;
+                        subcode[1] = 0x00;
+                        if (CheckActualTime(subcode, textActDeviceID.Text, 1))
                         {
                             toolStripStatusLabel1.Text = "Ready";
                             Write_Message_none(GetLabelStr("error", "err19"), "Error_19");
@@ -79,7 +79,7 @@ namespace quadavel
 
             byte[] conf_tel;
             byte[] conf;
-            byte[] flash;
+            byte[] subcode;
             byte[] dt_bin = null;
 
 
@@ -103,10 +103,10 @@ namespace quadavel
                 {
                     if (checkBoxSetTime.Checked == false)
                     {
-                        flash = new byte[2];
-                        flash[0] = 0x50;
-                        flash[1] = 0x00;
-                        if (CheckActualTime(flash, textActDateTime.Text, 0) == true)
+                        subcode = new byte[2];
+                        subcode[0] = 0x50;
+                        subcode[1] = 0x00;
+                        if (CheckActualTime(subcode, textActDateTime.Text, 0))
                         {
                             Write_Message_none(GetLabelStr("error", "err21"), "Error_21");
                         }

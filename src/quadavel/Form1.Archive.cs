@@ -133,17 +133,17 @@ namespace quadavel
             bool ret;
             byte[] conf, id;
             byte[] MData;
-            byte[] setkpar;
-            string tmp = null;
+            byte[] resetRequest;
+            string value = null;
 
             MData = null;
             conf = null;
-            setkpar = null;
+            resetRequest = null;
             ret = false;
 
-            setkpar = new byte[1];
-            setkpar[0] = 0x50;
-            mbus.SND_UD(setkpar);
+            resetRequest = new byte[1];
+            resetRequest[0] = 0x50;
+            mbus.SND_UD(resetRequest);
 
             if ((mbus.REQ_UD2() == true) && (mbus.FindFirstDibVib() == true))
             {
@@ -158,8 +158,8 @@ namespace quadavel
                     conf[1] = 0xFC;
                     if (mbus.CheckDibVib(id, conf, 0))
                     {
-                        tmp = GetValue();
-                        ret &= (tmp == "0");
+                        value = GetValue();
+                        ret &= (value == "0");
                     }
                     id = mbus.dibvib;
                     MData = mbus.data;
@@ -170,16 +170,14 @@ namespace quadavel
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            byte[] conf;
-            byte[] kp2;
+            byte[] manufacturerReset;
 
             if (DeviceCheck())
             {
-                kp2 = new byte[2];
-                kp2[0] = 0x50;
-                kp2[1] = 0xB0;
-                conf = kp2;
-                mbus.SND_UD(conf);
+                manufacturerReset = new byte[2];
+                manufacturerReset[0] = 0x50;
+                manufacturerReset[1] = 0xB0;
+                mbus.SND_UD(manufacturerReset);
                 if (Check_Manufacture_resset())
                     Write_Message_none(GetLabelStr("error", "err5"), "Error_05");
                 else

@@ -916,14 +916,14 @@ namespace quadavel
             byte[] flash;
             byte[] addr = null;
             bool ok;
-            byte[] sts, t1, t2, dt, q, qt;
-            t1 = null;
+            byte[] sts, temperature1, temperature2, dt, q, qt;
+            temperature2 = null;
             sts = null;
             flash = new byte[8];
             q = null;
             qt = null;
             dt = null;
-            t2 = null;
+            temperature1 = null;
 
             ok = true;
             flash = mbus.Int8_Bin(1);
@@ -940,7 +940,7 @@ namespace quadavel
             ok &= mbus.DeviceRead(addr, flash);
             ok &= mbus.GetManData();
 
-            t2 = mbus.data;
+            temperature1 = mbus.data;
 
             flash = mbus.Int8_Bin(4);
             addr = mbus.Hex2Bin(GetAddressStr("act_temperature2"));
@@ -948,7 +948,7 @@ namespace quadavel
             ok &= mbus.DeviceRead(addr, flash);
             ok &= mbus.GetManData();
 
-            t1 = mbus.data;
+            temperature2 = mbus.data;
 
             flash = mbus.Int8_Bin(4);
             addr = mbus.Hex2Bin(GetAddressStr("act_temp_diff"));
@@ -968,10 +968,10 @@ namespace quadavel
 
             qt = new byte[4];
 
-            if (ok == true)
+            if (ok)
             {
-                textBoxTestingT2.Text = string.Format("{0:0.000}", mbus.Bin2Float(t1));
-                textBoxTestingT1.Text = string.Format("{0:0.000}", mbus.Bin2Float(t2));
+                textBoxTestingT2.Text = string.Format("{0:0.000}", mbus.Bin2Float(temperature2));
+                textBoxTestingT1.Text = string.Format("{0:0.000}", mbus.Bin2Float(temperature1));
                 textBoxTestingActTempDiff.Text = string.Format("{0:0.000}", mbus.Bin2Float(dt));
                 textBoxTestingActFlow.Text = string.Format("{0:0.000}", mbus.Bin2Float(q));
                 Write_Message_none(GetLabelStr("error", "err5"), "Error_05");

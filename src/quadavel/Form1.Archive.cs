@@ -190,23 +190,22 @@ namespace quadavel
             string text = null;
             XmlTextWriter writer;
             int r;
-            int csv = 0;
+            int row = 0;
             string SL = null;
 
 
-            var _with1 = saveFileDialog1;
             SL = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ListSeparator;
             int ListSeparatorLen = SL.Length;
 
-            _with1.Filter = "Excel (*.CSV) | *.CSV" + "|" + "XML (*.xml) | *.xml" + "|" + "All Files | *.*";
-            _with1.DefaultExt = "CSV";
+            saveFileDialog1.Filter = "Excel (*.CSV) | *.CSV" + "|" + "XML (*.xml) | *.xml" + "|" + "All Files | *.*";
+            saveFileDialog1.DefaultExt = "CSV";
 
-            if (_with1.ShowDialog() == DialogResult.OK)
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 if (saveFileDialog1.FilterIndex != 2)
                 {
                     //CSV
-                    string Name = string.Format("{0}", _with1.FileName);
+                    string Name = string.Format("{0}", saveFileDialog1.FileName);
                     StreamWriter Writer = new StreamWriter(Name);
                     try
                     {
@@ -257,14 +256,14 @@ namespace quadavel
                 else
                 {
                     //XML
-                    writer = new XmlTextWriter(_with1.FileName, System.Text.Encoding.ASCII);
+                    writer = new XmlTextWriter(saveFileDialog1.FileName, System.Text.Encoding.ASCII);
                     try
                     {
                         writer.WriteStartDocument(true);
                         writer.WriteStartElement("Archive");
-                        csv = 0;
+                        row = 0;
                         char[] arr = { ',', ';' };
-                        while (csv < this.dataGridView1.RowCount)
+                        while (row < this.dataGridView1.RowCount)
                         {
                             writer.WriteStartElement("Record");
                             for (r = 0; r < this.dataGridView1.ColumnCount; r += 1)
@@ -287,17 +286,17 @@ namespace quadavel
                                     {
                                         writer.WriteAttributeString("unit", strunitmass[1]);
                                     }
-                                    writer.WriteString("" + this.dataGridView1.Rows[csv].Cells[r].Value);
+                                    writer.WriteString("" + this.dataGridView1.Rows[row].Cells[r].Value);
                                     writer.WriteEndElement();
                                 }
                             }
                             writer.WriteEndElement();
-                            csv += 1;
-                            if (csv >= this.dataGridView1.RowCount)
+                            row += 1;
+                            if (row >= this.dataGridView1.RowCount)
                             {
                                 break;
                             }
-                            if ("" + this.dataGridView1.Rows[csv].Cells[0].Value == "")
+                            if ("" + this.dataGridView1.Rows[row].Cells[0].Value == "")
                             {
                                 break;
                             }

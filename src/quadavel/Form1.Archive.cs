@@ -491,15 +491,13 @@ namespace quadavel
         /// </summary>
         private void ReadArcive_function()
         {
-            byte[] buf, req_bin, cmd, id, addr, crc, DIF_decimal_header;
-            int id_addr;
-            byte[] DIB_1, DIB_2, DIB_3, DIB_4, DIB_5;
+            byte[] buf, cmd;
+            byte[] DIB_1, DIB_2, DIB_3;
 
-            byte[] VIBmass = new byte[1];
             byte[] dibvib;
-            byte[] setv2_req = new byte[1];
-            setv2_req[0] = 0x50;
-            mbus.SND_UD(setv2_req);
+            byte[] resetRequest = new byte[1];
+            resetRequest[0] = 0x50;
+            mbus.SND_UD(resetRequest);
 
             dibvib = new byte[2];
             dibvib[0] = 0x50;
@@ -534,11 +532,7 @@ namespace quadavel
                     break;
             }
 
-            if (readoffset > 0 && int.Parse(textBoxRecOffset.Text) > 0)
-            {
-                readoffset = readoffset;
-            }
-            else
+            if (!(readoffset > 0 && int.Parse(textBoxRecOffset.Text) > 0))
             {
                 readoffset = -1;
             }

@@ -17,7 +17,6 @@ namespace quadavel
         /// </summary>
         private void ReadCalibration()
         {
-            bool pp = true;
             byte tk;
             byte vk;
             ushort crc;
@@ -72,12 +71,11 @@ namespace quadavel
             int return_bytes;
           
 
-            pp = true;
             value = true;
             // The configuration bytes are read only when the group is visible and both boxes are
             // checked. value is combined with &, so later reads still run after a failure, but the
             // result stays false.
-            if ((groupBox16.Visible == pp) && checkBox4.Checked && checkBox5.Checked)
+            if (groupBox16.Visible && checkBox4.Checked && checkBox5.Checked)
                 {
                 bin = mbus.Hex2Bin("01");
                 ad = mbus.Hex2Bin("000010E6");

@@ -786,71 +786,71 @@ namespace quadavel
         /// </summary>
         private void button7_Click(object sender, EventArgs e)
         {
-            string s1, s3, s4, s5, s7, s9, s10, s11, s12, s13;
+            string symbol, line, trailing, leading, headerLine5, linkTime, headerLine3, headerLine2, headerLine4, address;
             System.IO.TextReader tr1 = null;
-            string s;
-            s = null;
-            s11 = null;
-            s10 = null;
-            s12 = null;
-            s7 = null;
-            s9 = null;
-            s3 = null;
-            s13 = null;
-            s4 = null;
-            s5 = null;
-            s1 = null;
+            string headerLine1;
+            headerLine1 = null;
+            headerLine2 = null;
+            headerLine3 = null;
+            headerLine4 = null;
+            headerLine5 = null;
+            linkTime = null;
+            line = null;
+            address = null;
+            trailing = null;
+            leading = null;
+            symbol = null;
             tr1 = new StreamReader(Directory.GetCurrentDirectory() + "\\msp430f449_V3.42A.map");
             try
             {
-                s = tr1.ReadLine();
-                s11 = tr1.ReadLine();
-                s10 = tr1.ReadLine();
-                s12 = tr1.ReadLine();
-                s7 = tr1.ReadLine();
+                headerLine1 = tr1.ReadLine();
+                headerLine2 = tr1.ReadLine();
+                headerLine3 = tr1.ReadLine();
+                headerLine4 = tr1.ReadLine();
+                headerLine5 = tr1.ReadLine();
                 // The fifth line must be at least 47 characters long, or Substring throws; the
                 // reader is closed either way. Characters 29..46 hold the link time, which is
                 // stored and shown as the window title.
-                s9 = s7.Substring(29, 18);
-                s7 = s7.Substring(0, 29);
-                if ((s == "################################################################################") && (s11 == "#                                                                              #") && (s10 == "#      IAR Universal Linker V4.60C/386                                         #") && (s12 == "#                                                                              #") && (s7 == "#           Link time     =  "))
+                linkTime = headerLine5.Substring(29, 18);
+                headerLine5 = headerLine5.Substring(0, 29);
+                if ((headerLine1 == "################################################################################") && (headerLine2 == "#                                                                              #") && (headerLine3 == "#      IAR Universal Linker V4.60C/386                                         #") && (headerLine4 == "#                                                                              #") && (headerLine5 == "#           Link time     =  "))
                 {
 
                     Module1.WritePrivateProfileString("config", "linker", "IAR Universal Linker V4.60C/386", Directory.GetCurrentDirectory() + "\\add_file\\"+CURRENT_INI);
-                    Module1.WritePrivateProfileString("config", "time", s9, Directory.GetCurrentDirectory() + "\\add_file\\"+CURRENT_INI);
-                    this.Text = s9;
+                    Module1.WritePrivateProfileString("config", "time", linkTime, Directory.GetCurrentDirectory() + "\\add_file\\"+CURRENT_INI);
+                    this.Text = linkTime;
                     while (true)
                     {
-                        s3 = tr1.ReadLine();
-                        if (s3 == null)
+                        line = tr1.ReadLine();
+                        if (line == null)
                         {
                             break;
                         }
                         // Symbol lines are exactly 50 characters long: two blanks, a 43-character name
                         // padded with spaces, a 4-character address at 45, and a blank at 49. Other
                         // lines are ignored.
-                        if (s3.Length == 50)
+                        if (line.Length == 50)
                         {
-                            s5 = s3.Substring(0, 2);
-                            s4 = s3.Substring(49, 1);
-                            s1 = s3.Substring(2, 43);
+                            leading = line.Substring(0, 2);
+                            trailing = line.Substring(49, 1);
+                            symbol = line.Substring(2, 43);
                             // Trailing spaces are trimmed from the name. An all-blank name becomes
                             // empty and is skipped below.
-                            while (s1.Substring(s1.Length - 1, 1) == " ")
+                            while (symbol.Substring(symbol.Length - 1, 1) == " ")
                             {
-                                s1 = s1.Substring(0, s1.Length - 1);
-                                if (s1.Length == 0)
+                                symbol = symbol.Substring(0, symbol.Length - 1);
+                                if (symbol.Length == 0)
                                 {
                                     break;
                                 }
                             }
-                            s13 = s3.Substring(45, 4);
+                            address = line.Substring(45, 4);
                             // Heap and stack size entries are excluded. Every other symbol gets its
                             // own section with an address key, and a later duplicate name overwrites
                             // the earlier one.
-                            if ((s5 == "  ") && (s4 == " ") && (s1.Length > 0) && (s1 != "_HEAP_SIZE") && (s1 != "_STACK_SIZE"))
+                            if ((leading == "  ") && (trailing == " ") && (symbol.Length > 0) && (symbol != "_HEAP_SIZE") && (symbol != "_STACK_SIZE"))
                             {
-                                Module1.WritePrivateProfileString(s1, "address", s13, Directory.GetCurrentDirectory() + "\\add_file\\" + CURRENT_INI);
+                                Module1.WritePrivateProfileString(symbol, "address", address, Directory.GetCurrentDirectory() + "\\add_file\\" + CURRENT_INI);
                             }
 
                         }

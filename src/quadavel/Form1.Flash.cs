@@ -496,7 +496,7 @@ namespace quadavel
 			byte[] buff11 = null;
 			byte[] buff12 = null;
 			byte[] buff13 = null;
-			byte[] crc_rz = null;
+			byte[] crc_calc = null;
 
 			toolStripStatusLabel1.Text = "";
 			if (DeviceCheck())
@@ -585,9 +585,9 @@ namespace quadavel
 					crc = crc16(crc, pad_byte);
 				}
 				// Konvertuojam crc i byte array
-				crc_rz = (mbus.Int16_Bin(crc));
-				ok = ok & (crc_rz[0] == buff13[0]);
-				ok = ok & (crc_rz[1] == buff13[1]);
+				crc_calc = (mbus.Int16_Bin(crc));
+				ok = ok & (crc_calc[0] == buff13[0]);
+				ok = ok & (crc_calc[1] == buff13[1]);
 
 				// The 88 bytes written to 0x1000 are exactly the CRC-covered area plus its CRC;
 				// bytes from 88 upward belong to the info block written by WriteInfoFlash.

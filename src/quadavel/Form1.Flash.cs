@@ -718,7 +718,7 @@ namespace quadavel
 			ok = true;
 			string date;
 			byte[] arrayBaud = new byte[1];
-			byte[] crcBaud = new byte[1];
+			byte[] arrayTwoStops = new byte[1];
 			byte[] arrayHits = new byte[1];
 			byte[] arrayGainOff = new byte[1];
 			byte[] arrayGainDev = new byte[1];
@@ -733,7 +733,7 @@ namespace quadavel
 			byte[] arrayActAddr = null;
 			byte[] arrayTestRez = null;
 			byte[] arrayKeyStat = null;
-			byte[] arrayCrc161 = null;
+			byte[] arrayBaudBlock = null;
 			byte[] temp = null;
 			byte[] function_data_id = null;
 
@@ -745,8 +745,8 @@ namespace quadavel
 			Array.Copy(arrayBaud, 0, arrayFlashTemp, 88, arrayBaud.Length);
 
 			//0x02
-			crcBaud = mbus.Hex2Bin(textBoxTWO_STOPS_ONLY.Text);
-			Array.Copy(crcBaud, 0, arrayFlashTemp, 89, crcBaud.Length);
+			arrayTwoStops = mbus.Hex2Bin(textBoxTWO_STOPS_ONLY.Text);
+			Array.Copy(arrayTwoStops, 0, arrayFlashTemp, 89, arrayTwoStops.Length);
 
 			//0x03
 			arrayHits = mbus.Hex2Bin(textBoxHits.Text);
@@ -841,11 +841,11 @@ namespace quadavel
 
 
 			// baudrate address 0x1058
-			arrayCrc161 = new byte[8];
-			Array.Copy(arrayFlashTemp, 88, arrayCrc161, 0, arrayCrc161.Length);
+			arrayBaudBlock = new byte[8];
+			Array.Copy(arrayFlashTemp, 88, arrayBaudBlock, 0, arrayBaudBlock.Length);
 			if (ok)
 			{
-				ok = ok & mbus.DeviceWrite(arrayCrc161, mbus.Hex2Bin("00001058"));
+				ok = ok & mbus.DeviceWrite(arrayBaudBlock, mbus.Hex2Bin("00001058"));
 			}
 			// reszta testcrc +calcflow
 			function_data = new byte[96];

@@ -884,14 +884,13 @@ namespace quadavel
 						m_Dll_buffer[4] = 0x00;
 						m_Dll_buffer[5] = 0x00;
 						m_Dll_buffer[6] = 0x00;
-						byte[] master_snd_buffer = m_Dll_buffer;
 						byte[] m_Dll_id = mbus.Hex2Bin(textActDeviceID.Text);
-						master_snd_buffer[3] = m_Dll_id[0];
-						master_snd_buffer[4] = m_Dll_id[1];
-						master_snd_buffer[5] = m_Dll_id[2];
-						master_snd_buffer[6] = m_Dll_id[3];
+						m_Dll_buffer[3] = m_Dll_id[0];
+						m_Dll_buffer[4] = m_Dll_id[1];
+						m_Dll_buffer[5] = m_Dll_id[2];
+						m_Dll_buffer[6] = m_Dll_id[3];
 
-						if (mbus.SND_UD(master_snd_buffer))
+						if (mbus.SND_UD(m_Dll_buffer))
 						{
 							if (mbus.IsDec(textNetAddr.Text))
 							{
@@ -910,7 +909,7 @@ namespace quadavel
 							{
 								// One retry of the same ID frame and time check is made if the
 								// first check does not answer.
-								if (mbus.SND_UD(master_snd_buffer))
+								if (mbus.SND_UD(m_Dll_buffer))
 								{
 									if (mbus.IsDec(textNetAddr.Text))
 									{

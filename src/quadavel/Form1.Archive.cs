@@ -47,7 +47,7 @@ namespace quadavel
                         subcode = new byte[2];
                         subcode[0] = 0x50;
                         subcode[1] = 0x00;
-                        if (CheckActualTime(subcode, textActDeviceID.Text, 1))
+                        if (CheckReplyValue(subcode, textActDeviceID.Text, 1))
                         {
                             toolStripStatusLabel1.Text = "Ready";
                             Write_Message_none(GetLabelStr("error", "err19"), "Error_19");
@@ -106,7 +106,7 @@ namespace quadavel
                         subcode = new byte[2];
                         subcode[0] = 0x50;
                         subcode[1] = 0x00;
-                        if (CheckActualTime(subcode, textActDateTime.Text, 0))
+                        if (CheckReplyValue(subcode, textActDateTime.Text, 0))
                         {
                             Write_Message_none(GetLabelStr("error", "err21"), "Error_21");
                         }

@@ -1021,8 +1021,8 @@ namespace quadavel
 			Laikas = int.Parse("" + textBoxT2.Text);
 			Read_Current_Date();
 			Data_Laikas1 = textBoxData_Laikas.Text;
-			FlowTextBox = textActFlow.Text;
-			PowerTextBox = textActPower.Text;
+			ActFlow1 = textActFlow.Text;
+			ActPower1 = textActPower.Text;
 
 			Update_amicEraseTimout();
 			AmicEraseCredits1 = textBoxAmic.Text;
@@ -1047,7 +1047,7 @@ namespace quadavel
 				Read_Archive_date();
 				ArchiveRead= textBoxArchive.Text;
 				Sql_Click();
-				CreateExel();
+				CreateExcel();
 				if(checkBoxWrite.Checked == false)
 				{
 					Set_Date_And_Time();
@@ -1070,12 +1070,12 @@ namespace quadavel
 				Nenuskaito=1;
 				Read_Archive_date();
 				ArchiveRead= textBoxArchive.Text;
-				// When Exel_check fails the result is still logged to SQL, the test is marked
+				// When Excel_check fails the result is still logged to SQL, the test is marked
 				// failed, and it restarts only when message boxes are switched off.
-				if(Exel_check()==true)
+				if(Excel_check()==true)
 				{
 					Sql_Click();
-					CreateExel();
+					CreateExcel();
 					Set_Date_And_Time();
 					textBoxCicle_Check();
 				}

@@ -628,9 +628,9 @@ namespace quadavel
                         mbus.A_field = frame[3];
                     }
                     // After the write, frame 50 00 is sent at the new address through
-                    // CheckActualTime. Success is reported only if the device answers there.
+                    // CheckReplyValue. Success is reported only if the device answers there.
                     buffer = new byte[] { 0x50, 0x00 };
-                    if (CheckActualTime(buffer, textActMBusAddr.Text, 2))	//50 00
+                    if (CheckReplyValue(buffer, textActMBusAddr.Text, 2))	//50 00
                     {
                         Write_Message_none(GetLabelStr("error", "err17"), "Error_17");
                     }

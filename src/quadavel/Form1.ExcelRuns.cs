@@ -34,7 +34,7 @@ namespace quadavel
             }
         }
         [return: System.Runtime.InteropServices.MarshalAsAttribute(UnmanagedType.U1)]
-        public bool Exel_check()
+        public bool Excel_check()
         {
             Excel.Application xlApp = null;
             Excel.Workbook xlWorkBook;
@@ -49,7 +49,7 @@ namespace quadavel
             xlApp.Visible = false;
             try
             {
-                str = (Directory.GetCurrentDirectory() + "\\") + arrayExelFileDate[0];
+                str = (Directory.GetCurrentDirectory() + "\\") + arrayExcelFileDate[0];
                 xlWorkBook = xlApp.Workbooks.Open(str, null, false, 5, "", "", false, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "", true, false, null, true, false, false);
                 xlWorkSheet = (Excel.Worksheet)xlWorkBook.ActiveSheet;
                 // Cells A7, A8, A14 and A15 take the old date, the new date, the archive date and the
@@ -119,13 +119,13 @@ namespace quadavel
                     Data_Check(sender, e);
                 }
             }
-            // The UART timeout is refreshed every uartUpdate0 ticks. With uartUpdate0 = 200, this
+            // The UART timeout is refreshed every uartUpdateInterval ticks. With uartUpdateInterval = 200, this
             // happens at ticks 200, 400 and so on. DateChange_Test_go resets uartUpdate to 200 at
             // each cycle start, since the tick counter also restarts.
             if (intTimerCounterData == uartUpdate && checkBoxUartTimeout.Checked)
             {
                 Update_uart_timeout();
-                uartUpdate = (uartUpdate + uartUpdate0);
+                uartUpdate = (uartUpdate + uartUpdateInterval);
             }
             if (timer_result)
             {
@@ -140,7 +140,7 @@ namespace quadavel
         {
             toolStripStatusLabel1.Text = "";
             intTimerCounterData = 0;
-            uartUpdate = uartUpdate0;
+            uartUpdate = uartUpdateInterval;
             if (checkBoxUartTimeout.Checked)
             {
               Update_uart_timeout();
@@ -156,7 +156,7 @@ namespace quadavel
             buttonDate.Enabled = false;
             buttonStart.Enabled = false;
             buttonStop.Enabled = true;
-            uartUpdate0 = 200;
+            uartUpdateInterval = 200;
             timerDate.Interval = 1000;
             // A non-numeric T1 value throws before any controls are restored.
             Laikas = int.Parse("" + textBoxT1.Text);
@@ -194,7 +194,7 @@ namespace quadavel
         {
             DateChange_Test_Finish();
         }
-        private void CreateExel()
+        private void CreateExcel()
         {
             Excel.Application xlApp = null;
             Excel.Workbook xlWorkBook;
@@ -208,7 +208,7 @@ namespace quadavel
             xlApp = new Excel.Application();
             xlApp.Visible = false;
 
-            str = (Directory.GetCurrentDirectory() + "\\")+ arrayExelFileDate[0];
+            str = (Directory.GetCurrentDirectory() + "\\")+ arrayExcelFileDate[0];
             xlWorkBook = xlApp.Workbooks.Open(str, null, false, 5, "", "", false, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "", true, false, null, true, false, false);
             xlWorkSheet = (Excel.Worksheet)xlWorkBook.ActiveSheet;
             // The date text and the current cycle go into A3 and A11. The sheet then supplies the
@@ -268,9 +268,9 @@ namespace quadavel
         private void Sql_Click()
         {
             List<object> parameters = new List<object>();
-            // The database file name comes from arrayExelFileDate[1], and the Excel sheet name
+            // The database file name comes from arrayExcelFileDate[1], and the Excel sheet name
             // from index 0. The Jet provider requires a 32-bit process.
-            OleDbExecuteNonQuery(CreateNr(0, parameters), ("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Directory.GetCurrentDirectory() + "\\") + arrayExelFileDate[1] + ";User Id=admin;Password=;", parameters);
+            OleDbExecuteNonQuery(CreateNr(0, parameters), ("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Directory.GetCurrentDirectory() + "\\") + arrayExcelFileDate[1] + ";User Id=admin;Password=;", parameters);
         }
         private string CreateNr(int col, List<object> parameters)
         {
@@ -319,13 +319,13 @@ namespace quadavel
                 parameters.Add("" + textBoxAmic.Text);
                 descr = (descr + ", ActFlow1");
                 values = (values + ", ?");
-                parameters.Add("" + FlowTextBox);
+                parameters.Add("" + ActFlow1);
                 descr = (descr + ", ActFlow2");
                 values = (values + ", ?");
                 parameters.Add("" + textActFlow.Text);
                 descr = (descr + ", ActPower1");
                 values = (values + ", ?");
-                parameters.Add("" + PowerTextBox);
+                parameters.Add("" + ActPower1);
                 descr = (descr + ", ActPower2");
                 values = (values + ", ?");
                 parameters.Add("" + textActPower.Text);
@@ -531,7 +531,7 @@ namespace quadavel
                 mbus.SND_UD(buf);
             }
         }
-        private void Exel_Tariff()
+        private void Excel_Tariff()
         {
             Excel.Application xlApp = null;
             Excel.Workbook xlWorkBook;
@@ -548,7 +548,7 @@ namespace quadavel
             xlApp.Visible = false;
             try
             {
-                str = (Directory.GetCurrentDirectory() + "\\") + arrayExelFileTariff[comboBoxTariff.SelectedIndex];
+                str = (Directory.GetCurrentDirectory() + "\\") + arrayExcelFileTariff[comboBoxTariff.SelectedIndex];
                 xlWorkBook = xlApp.Workbooks.Open(str, null, false, 5, "", "", false, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, "", true, false, null, true, false, false);
                 xlWorkSheet = (Excel.Worksheet)xlWorkBook.ActiveSheet;
                 c1 = (Excel.Range)xlWorkSheet.Cells[1, "A"];
@@ -595,7 +595,7 @@ namespace quadavel
         }
         private void Load_dataGridView2()
         {
-            Exel_Tariff();
+            Excel_Tariff();
             // Row 1 is selected rather than row 0, and a sheet with fewer than two rows throws
             // here.
             dataGridView2.CurrentCell = dataGridView2[0, 1];

@@ -901,7 +901,7 @@ namespace quadavel
 							}
 
 							byte[] m_Dll_Data = new byte[] { 0x50, 0x00 };
-							if (CheckActualTime(m_Dll_Data, textActDeviceID.Text, 1))
+							if (CheckReplyValue(m_Dll_Data, textActDeviceID.Text, 1))
 							{
 								toolStripStatusLabel1.Text = "Ready";
 							}
@@ -920,7 +920,7 @@ namespace quadavel
 									}
 
 									m_Dll_Data = new byte[] { 0x50, 0x00 };
-									if (CheckActualTime(m_Dll_Data, textActDeviceID.Text, 1))
+									if (CheckReplyValue(m_Dll_Data, textActDeviceID.Text, 1))
 									{
 										toolStripStatusLabel1.Text = "Ready";
 									}

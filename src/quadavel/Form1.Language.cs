@@ -580,9 +580,9 @@ namespace quadavel
         /// tekstas. When tID is 1 the device ID is compared instead, and when tID is 2 the bus
         /// address. It returns false on any mismatch or failed exchange.
         /// </summary>
-        private bool CheckActualTime(byte[] subcode, String tekstas, int tID)
+        private bool CheckReplyValue(byte[] subcode, String tekstas, int tID)
         {
-            byte[] dib = null, vib = null, datasubcode = null;
+            byte[] dib = null, vib = null;
 
             bool isCheck = false;
             if (mbus.SND_UD(subcode))
@@ -603,8 +603,6 @@ namespace quadavel
                             vib[0] = 255;
                             vib[1] = 252;
                             if (mbus.CheckDibVib(dib, vib, 0x00)) { checkTexbox = GetValue(); }
-                            datasubcode = mbus.dibvib;
-                            datasubcode = mbus.data;
                         }
                         while (mbus.FindNextDibVib());
                         //taikyti tik id ir adreso nustatymams
@@ -613,7 +611,7 @@ namespace quadavel
                     }
                     // This is an exact string comparison, so formatting differences such as case
                     // or leading zeros count as a mismatch.
-                    if (tekstas == checkTexbox) { isCheck = true; } else { isCheck = false; }
+                    isCheck = (tekstas == checkTexbox);
                 }
                 else
                 {

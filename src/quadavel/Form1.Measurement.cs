@@ -285,9 +285,9 @@ namespace quadavel
             try
             {
                 // The workbook path is the working directory plus the file name from the tariff combo
-                // box. This relies on arrayExelFileTariff being filled in the same order as the combo
+                // box. This relies on arrayExcelFileTariff being filled in the same order as the combo
                 // box items.
-                filename = Directory.GetCurrentDirectory() + @"\" + this.arrayExelFileTariff[this.comboBoxTariff.SelectedIndex];
+                filename = Directory.GetCurrentDirectory() + @"\" + this.arrayExcelFileTariff[this.comboBoxTariff.SelectedIndex];
                 workbook = application.Workbooks.Open(filename, null, false, 5, "", "", false, XlPlatform.xlWindows, "", true, false, null, true, false, false);
                 worksheet = (Worksheet) workbook.ActiveSheet;
                 row = this.dataGridView2.CurrentRow.Index;
@@ -370,14 +370,14 @@ namespace quadavel
             this.comboBoxTariff.Items.Clear();
             // The file array is rebuilt in lockstep with the combo box items, so index i in one
             // matches index i in the other.
-            this.arrayExelFileTariff = new string[0];
+            this.arrayExcelFileTariff = new string[0];
             
             while (reader.Read())
             {
                 this.comboBoxTariff.Items.Add(reader.GetString(0));
                 // The array grows by one element per row. This is quadratic, but the tables are
                 // small.
-                Array.Resize<string>(ref this.arrayExelFileTariff, this.arrayExelFileTariff.Length + 1);
+                Array.Resize<string>(ref this.arrayExcelFileTariff, this.arrayExcelFileTariff.Length + 1);
                 str = "";
                 // A null file name is stored as an empty string, so the indexes stay aligned with
                 // the combo items.
@@ -385,7 +385,7 @@ namespace quadavel
                 {
                     str = "" + reader.GetString(1);
                 }
-                this.arrayExelFileTariff[this.arrayExelFileTariff.Length - 1] = str;
+                this.arrayExcelFileTariff[this.arrayExcelFileTariff.Length - 1] = str;
             }
             reader.Close();
             // This throws if tests_parameters returns no rows.
@@ -418,16 +418,16 @@ namespace quadavel
             OleDbDataReader reader = null;
             string str = null;
             reader = this.OleDbExecuteQuery("SELECT FailasDate FROM Date_parameters ORDER BY ID ASC", "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Directory.GetCurrentDirectory() + @"\Const.mdb;User Id=admin;Password=;");
-            this.arrayExelFileDate = new string[0];
+            this.arrayExcelFileDate = new string[0];
             while (reader.Read())
             {
-                Array.Resize<string>(ref this.arrayExelFileDate, this.arrayExelFileDate.Length + 1);
+                Array.Resize<string>(ref this.arrayExcelFileDate, this.arrayExcelFileDate.Length + 1);
                 str = "";
                 if (!reader.IsDBNull(0))
                 {
                     str = "" + reader.GetString(0);
                 }
-                this.arrayExelFileDate[this.arrayExelFileDate.Length - 1] = str;
+                this.arrayExcelFileDate[this.arrayExcelFileDate.Length - 1] = str;
             }
             reader.Close();
         }
@@ -445,7 +445,7 @@ namespace quadavel
             Worksheet worksheet = null;
             application = new Microsoft.Office.Interop.Excel.Application();
             application.Visible = true;
-            filename = Directory.GetCurrentDirectory() + @"\" + this.arrayExelFileTariff[this.comboBoxTariff.SelectedIndex];
+            filename = Directory.GetCurrentDirectory() + @"\" + this.arrayExcelFileTariff[this.comboBoxTariff.SelectedIndex];
             workbook = application.Workbooks.Open(filename, null, false, 5, "", "", false, XlPlatform.xlWindows, "", true, false, null, true, false, false);
             worksheet = (Worksheet) workbook.ActiveSheet;
             workbook.Save();

@@ -604,7 +604,7 @@ namespace quadavel
     }
 
     /// <summary>
-    /// Changes the factory ID in four steps: send it in a frame, confirm it with CheckActualTime,
+    /// Changes the factory ID in four steps: send it in a frame, confirm it with CheckReplyValue,
     /// write it to 0x000010DC, then write a CRC to 0x00001080. Any step that fails stops the steps
     /// after it.
     /// </summary>
@@ -650,7 +650,7 @@ namespace quadavel
             {
               textDeviceId.Text = textActDeviceID.Text;
             }
-            if (CheckActualTime(new byte[2] { 0x50, 0x00 }, textBoxFab_n.Text, 1))
+            if (CheckReplyValue(new byte[2] { 0x50, 0x00 }, textBoxFab_n.Text, 1))
             {
               id1 = mbus.Hex2Bin(textBoxFab_n.Text);
               id2 = new byte[4] { 0x00, 0x00, 0x00, 0x00 };

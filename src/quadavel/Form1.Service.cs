@@ -37,9 +37,9 @@ namespace quadavel
             try
             {
                 // The template workbook lives in the working directory, and its name comes from
-                // arrayExelFileDate[2]. The template is saved over in place and then copied to the
+                // arrayExcelFileDate[2]. The template is saved over in place and then copied to the
                 // archive.
-                fname2 = String.Concat(System.IO.Directory.GetCurrentDirectory(), @"\") + arrayExelFileDate[2];
+                fname2 = String.Concat(System.IO.Directory.GetCurrentDirectory(), @"\") + arrayExcelFileDate[2];
 
                 myWorkBook2 = myExcel2.Workbooks.Open(fname2, null, false, 5, "", "", false, Excel.XlPlatform.xlWindows, "", true, false, null, true, false, false);
                 mySheet2 = (Excel.Worksheet)myWorkBook2.ActiveSheet;

@@ -58,253 +58,253 @@ namespace quadavel
                         if (mbus.GetManData())
                         {
                             // Check box 1.1    //- standard + Q0 size
-                            checkBox1_1.Checked = ((CurDisplayData_dsp[0] & 0x01) != 0 || (CurDisplayData_dsp_q[0] & 0x01) != 0) ? true : false;
+                            checkBox1_1.Checked = ((CurDisplayData_dsp[0] & 0x01) != 0 || (CurDisplayData_dsp_q[0] & 0x01) != 0);
                             // Check box 1.2    //- standard + Q0 direction
-                            checkBox1_2.Checked = ((CurDisplayData_dsp[0] & 0x02) != 0 || (CurDisplayData_dsp_q[0] & 0x02) != 0) ? true : false;
+                            checkBox1_2.Checked = ((CurDisplayData_dsp[0] & 0x02) != 0 || (CurDisplayData_dsp_q[0] & 0x02) != 0);
                             // Check box 1.3    //- standard + Q0 - %
-                            checkBox1_3.Checked = ((CurDisplayData_dsp[0] & 0x04) != 0 || (CurDisplayData_dsp_q[0] & 0x04) != 0) ? true : false;
+                            checkBox1_3.Checked = ((CurDisplayData_dsp[0] & 0x04) != 0 || (CurDisplayData_dsp_q[0] & 0x04) != 0);
                             // Check box 1.4    //- standard + E12
-                            checkBox1_4.Checked = ((CurDisplayData_dsp[0] & 0x08) != 0 || (CurDisplayData_dsp_q[0] & 0x08) != 0) ? true : false;
+                            checkBox1_4.Checked = ((CurDisplayData_dsp[0] & 0x08) != 0 || (CurDisplayData_dsp_q[0] & 0x08) != 0);
                             // Check box 1.5    //- standard + VO
-                            checkBox1_5.Checked = ((CurDisplayData_dsp[0] & 0x10) != 0 || (CurDisplayData_dsp_q[0] & 0x10) != 0) ? true : false;
+                            checkBox1_5.Checked = ((CurDisplayData_dsp[0] & 0x10) != 0 || (CurDisplayData_dsp_q[0] & 0x10) != 0);
                             // Check box 1.6    //- standard + VO1
-                            checkBox1_6.Checked = ((CurDisplayData_dsp[0] & 0x20) != 0 || (CurDisplayData_dsp_q[0] & 0x20) != 0) ? true : false;
+                            checkBox1_6.Checked = ((CurDisplayData_dsp[0] & 0x20) != 0 || (CurDisplayData_dsp_q[0] & 0x20) != 0);
                             // Check box 1.7    //- standard + VO1-VO2
-                            checkBox1_7.Checked = ((CurDisplayData_dsp[0] & 0x40) != 0 || (CurDisplayData_dsp_q[0] & 0x40) != 0) ? true : false;
+                            checkBox1_7.Checked = ((CurDisplayData_dsp[0] & 0x40) != 0 || (CurDisplayData_dsp_q[0] & 0x40) != 0);
                             // Check box 1.8    //- standard + V3
-                            checkBox1_8.Checked = ((CurDisplayData_dsp[0] & 0x80) != 0 || (CurDisplayData_dsp_q[0] & 0x80) != 0) ? true : false;
+                            checkBox1_8.Checked = ((CurDisplayData_dsp[0] & 0x80) != 0 || (CurDisplayData_dsp_q[0] & 0x80) != 0);
 
                             // Check box 1.9    //- standard + NA1
-                            checkBox1_9.Checked = ((CurDisplayData_dsp[1] & 0x01) != 0 || (CurDisplayData_dsp_q[1] & 0x01) != 0) ? true : false;
+                            checkBox1_9.Checked = ((CurDisplayData_dsp[1] & 0x01) != 0 || (CurDisplayData_dsp_q[1] & 0x01) != 0);
                             // Check box 1.10   //- standard + NA2
-                            checkBox1_10.Checked = ((CurDisplayData_dsp[1] & 0x02) != 0 || (CurDisplayData_dsp_q[1] & 0x02) != 0) ? true : false;
+                            checkBox1_10.Checked = ((CurDisplayData_dsp[1] & 0x02) != 0 || (CurDisplayData_dsp_q[1] & 0x02) != 0);
                             // Check box 1.11   //- standard + NA3
-                            checkBox1_11.Checked = ((CurDisplayData_dsp[1] & 0x04) != 0 || (CurDisplayData_dsp_q[1] & 0x04) != 0) ? true : false;
+                            checkBox1_11.Checked = ((CurDisplayData_dsp[1] & 0x04) != 0 || (CurDisplayData_dsp_q[1] & 0x04) != 0);
                             // Check box 1.12   //- standard + NA4
-                            checkBox1_12.Checked = ((CurDisplayData_dsp[1] & 0x08) != 0 || (CurDisplayData_dsp_q[1] & 0x08) != 0) ? true : false;
+                            checkBox1_12.Checked = ((CurDisplayData_dsp[1] & 0x08) != 0 || (CurDisplayData_dsp_q[1] & 0x08) != 0);
 
                             // Check box 2.1    //- special + Q0 size
-                            checkBox2_1.Checked = ((CurDisplayData_dsp[4] & 0x01) != 0 || (CurDisplayData_dsp_q[4] & 0x01) != 0) ? true : false;
+                            checkBox2_1.Checked = ((CurDisplayData_dsp[4] & 0x01) != 0 || (CurDisplayData_dsp_q[4] & 0x01) != 0);
                             // Check box 2.2    //- special + Q0 direction
-                            checkBox2_2.Checked = ((CurDisplayData_dsp[4] & 0x02) != 0 || (CurDisplayData_dsp_q[4] & 0x02) != 0) ? true : false;
+                            checkBox2_2.Checked = ((CurDisplayData_dsp[4] & 0x02) != 0 || (CurDisplayData_dsp_q[4] & 0x02) != 0);
                             // Check box 2.3    //- special + Q0 - %
-                            checkBox2_3.Checked = ((CurDisplayData_dsp[4] & 0x04) != 0 || (CurDisplayData_dsp_q[4] & 0x04) != 0) ? true : false;
+                            checkBox2_3.Checked = ((CurDisplayData_dsp[4] & 0x04) != 0 || (CurDisplayData_dsp_q[4] & 0x04) != 0);
                             // Check box 2.4    //- special + E12
-                            checkBox2_4.Checked = ((CurDisplayData_dsp[4] & 0x08) != 0 || (CurDisplayData_dsp_q[4] & 0x08) != 0) ? true : false;
+                            checkBox2_4.Checked = ((CurDisplayData_dsp[4] & 0x08) != 0 || (CurDisplayData_dsp_q[4] & 0x08) != 0);
                             // Check box 2.5    //- special + VO
-                            checkBox2_5.Checked = ((CurDisplayData_dsp[4] & 0x10) != 0 || (CurDisplayData_dsp_q[4] & 0x10) != 0) ? true : false;
+                            checkBox2_5.Checked = ((CurDisplayData_dsp[4] & 0x10) != 0 || (CurDisplayData_dsp_q[4] & 0x10) != 0);
                             // Check box 2.6    //- special + VO1
-                            checkBox2_6.Checked = ((CurDisplayData_dsp[4] & 0x20) != 0 || (CurDisplayData_dsp_q[4] & 0x20) != 0) ? true : false;
+                            checkBox2_6.Checked = ((CurDisplayData_dsp[4] & 0x20) != 0 || (CurDisplayData_dsp_q[4] & 0x20) != 0);
                             // Check box 2.7    //- special + VO1-VO2
-                            checkBox2_7.Checked = ((CurDisplayData_dsp[4] & 0x40) != 0 || (CurDisplayData_dsp_q[4] & 0x40) != 0) ? true : false;
+                            checkBox2_7.Checked = ((CurDisplayData_dsp[4] & 0x40) != 0 || (CurDisplayData_dsp_q[4] & 0x40) != 0);
                             // Check box 2.8    //- special + V3
-                            checkBox2_8.Checked = ((CurDisplayData_dsp[4] & 0x80) != 0 || (CurDisplayData_dsp_q[4] & 0x80) != 0) ? true : false;
+                            checkBox2_8.Checked = ((CurDisplayData_dsp[4] & 0x80) != 0 || (CurDisplayData_dsp_q[4] & 0x80) != 0);
 
                             // Check box 2.9    //- special + NA1
-                            checkBox2_9.Checked = ((CurDisplayData_dsp[5] & 0x01) != 0 || (CurDisplayData_dsp_q[5] & 0x01) != 0) ? true : false;
+                            checkBox2_9.Checked = ((CurDisplayData_dsp[5] & 0x01) != 0 || (CurDisplayData_dsp_q[5] & 0x01) != 0);
                             // Check box 2.10    //- special + NA2
-                            checkBox2_10.Checked = ((CurDisplayData_dsp[5] & 0x02) != 0 || (CurDisplayData_dsp_q[5] & 0x02) != 0) ? true : false;
+                            checkBox2_10.Checked = ((CurDisplayData_dsp[5] & 0x02) != 0 || (CurDisplayData_dsp_q[5] & 0x02) != 0);
                             // Check box 2.11    //- special + NA3
-                            checkBox2_11.Checked = ((CurDisplayData_dsp[5] & 0x04) != 0 || (CurDisplayData_dsp_q[5] & 0x04) != 0) ? true : false;
+                            checkBox2_11.Checked = ((CurDisplayData_dsp[5] & 0x04) != 0 || (CurDisplayData_dsp_q[5] & 0x04) != 0);
                             // Check box 2.12   //- special + NA4
-                            checkBox2_12.Checked = ((CurDisplayData_dsp[5] & 0x08) != 0 || (CurDisplayData_dsp_q[5] & 0x08) != 0) ? true : false;
+                            checkBox2_12.Checked = ((CurDisplayData_dsp[5] & 0x08) != 0 || (CurDisplayData_dsp_q[5] & 0x08) != 0);
 
                             // Check box 2.13   //- special + VS1
-                            checkBox2_13.Checked = ((CurDisplayData_dsp[5] & 0x10) != 0 || (CurDisplayData_dsp_q[5] & 0x10) != 0) ? true : false;
+                            checkBox2_13.Checked = ((CurDisplayData_dsp[5] & 0x10) != 0 || (CurDisplayData_dsp_q[5] & 0x10) != 0);
                             // Check box 2.14    //- special + VS1-VS2
-                            checkBox2_14.Checked = ((CurDisplayData_dsp[5] & 0x20) != 0 || (CurDisplayData_dsp_q[5] & 0x20) != 0) ? true : false;
+                            checkBox2_14.Checked = ((CurDisplayData_dsp[5] & 0x20) != 0 || (CurDisplayData_dsp_q[5] & 0x20) != 0);
                             // Check box 2.15    //- special + Qa
-                            checkBox2_15.Checked = ((CurDisplayData_dsp[5] & 0x40) != 0 || (CurDisplayData_dsp_q[5] & 0x40) != 0) ? true : false;
+                            checkBox2_15.Checked = ((CurDisplayData_dsp[5] & 0x40) != 0 || (CurDisplayData_dsp_q[5] & 0x40) != 0);
                             // Check box 2.16    //- special + Qp
-                            checkBox2_16.Checked = ((CurDisplayData_dsp[5] & 0x80) != 0 || (CurDisplayData_dsp_q[5] & 0x80) != 0) ? true : false;
+                            checkBox2_16.Checked = ((CurDisplayData_dsp[5] & 0x80) != 0 || (CurDisplayData_dsp_q[5] & 0x80) != 0);
 
                             // Check box 2.17    //- special + VA1
-                            checkBox2_17.Checked = ((CurDisplayData_dsp[6] & 0x01) != 0 || (CurDisplayData_dsp_q[6] & 0x01) != 0) ? true : false;
+                            checkBox2_17.Checked = ((CurDisplayData_dsp[6] & 0x01) != 0 || (CurDisplayData_dsp_q[6] & 0x01) != 0);
                             // Check box 2.18    //- special + VA1-VA2
-                            checkBox2_18.Checked = ((CurDisplayData_dsp[6] & 0x02) != 0 || (CurDisplayData_dsp_q[6] & 0x02) != 0) ? true : false;
+                            checkBox2_18.Checked = ((CurDisplayData_dsp[6] & 0x02) != 0 || (CurDisplayData_dsp_q[6] & 0x02) != 0);
                             // Check box 2.19    //- special + VP1
-                            checkBox2_19.Checked = ((CurDisplayData_dsp[6] & 0x04) != 0 || (CurDisplayData_dsp_q[6] & 0x04) != 0) ? true : false;
+                            checkBox2_19.Checked = ((CurDisplayData_dsp[6] & 0x04) != 0 || (CurDisplayData_dsp_q[6] & 0x04) != 0);
                             // Check box 2.20    //- special + VP1-VP2
-                            checkBox2_20.Checked = ((CurDisplayData_dsp[6] & 0x08) != 0 || (CurDisplayData_dsp_q[6] & 0x08) != 0) ? true : false;
+                            checkBox2_20.Checked = ((CurDisplayData_dsp[6] & 0x08) != 0 || (CurDisplayData_dsp_q[6] & 0x08) != 0);
                             // Check box 2.21    //- special + NA5
-                            checkBox2_21.Checked = ((CurDisplayData_dsp[6] & 0x10) != 0 || (CurDisplayData_dsp_q[6] & 0x10) != 0) ? true : false;
+                            checkBox2_21.Checked = ((CurDisplayData_dsp[6] & 0x10) != 0 || (CurDisplayData_dsp_q[6] & 0x10) != 0);
                             // Check box 2.22    //- special + NA6
-                            checkBox2_22.Checked = ((CurDisplayData_dsp[6] & 0x20) != 0 || (CurDisplayData_dsp_q[6] & 0x20) != 0) ? true : false;
+                            checkBox2_22.Checked = ((CurDisplayData_dsp[6] & 0x20) != 0 || (CurDisplayData_dsp_q[6] & 0x20) != 0);
                             // Check box 2.23    //- special + NA7
-                            checkBox2_23.Checked = ((CurDisplayData_dsp[6] & 0x40) != 0 || (CurDisplayData_dsp_q[6] & 0x40) != 0) ? true : false;
+                            checkBox2_23.Checked = ((CurDisplayData_dsp[6] & 0x40) != 0 || (CurDisplayData_dsp_q[6] & 0x40) != 0);
 
 
                             // Check box 3.1    //- service + NA1
-                            checkBox3_1.Checked = ((CurDisplayData_dsp[8] & 0x01) != 0 || (CurDisplayData_dsp_q[8] & 0x01) != 0) ? true : false;
+                            checkBox3_1.Checked = ((CurDisplayData_dsp[8] & 0x01) != 0 || (CurDisplayData_dsp_q[8] & 0x01) != 0);
                             // Check box 3.2    //- service + NA2
-                            checkBox3_2.Checked = ((CurDisplayData_dsp[8] & 0x02) != 0 || (CurDisplayData_dsp_q[8] & 0x02) != 0) ? true : false;
+                            checkBox3_2.Checked = ((CurDisplayData_dsp[8] & 0x02) != 0 || (CurDisplayData_dsp_q[8] & 0x02) != 0);
                             // Check box 3.3    //- service + NA3
-                            checkBox3_3.Checked = ((CurDisplayData_dsp[8] & 0x04) != 0 || (CurDisplayData_dsp_q[8] & 0x04) != 0) ? true : false;
+                            checkBox3_3.Checked = ((CurDisplayData_dsp[8] & 0x04) != 0 || (CurDisplayData_dsp_q[8] & 0x04) != 0);
                             // Check box 3.4    //- service + NA4
-                            checkBox3_4.Checked = ((CurDisplayData_dsp[8] & 0x08) != 0 || (CurDisplayData_dsp_q[8] & 0x08) != 0) ? true : false;
+                            checkBox3_4.Checked = ((CurDisplayData_dsp[8] & 0x08) != 0 || (CurDisplayData_dsp_q[8] & 0x08) != 0);
                             // Check box 3.5    //- service + VS1
-                            checkBox3_5.Checked = ((CurDisplayData_dsp[8] & 0x10) != 0 || (CurDisplayData_dsp_q[8] & 0x10) != 0) ? true : false;
+                            checkBox3_5.Checked = ((CurDisplayData_dsp[8] & 0x10) != 0 || (CurDisplayData_dsp_q[8] & 0x10) != 0);
                             // Check box 3.6    //- service + VS1-VS2
-                            checkBox3_6.Checked = ((CurDisplayData_dsp[8] & 0x20) != 0 || (CurDisplayData_dsp_q[8] & 0x20) != 0) ? true : false;
+                            checkBox3_6.Checked = ((CurDisplayData_dsp[8] & 0x20) != 0 || (CurDisplayData_dsp_q[8] & 0x20) != 0);
                             // Check box 3.7    //- service + Qa
-                            checkBox3_7.Checked = ((CurDisplayData_dsp[8] & 0x40) != 0 || (CurDisplayData_dsp_q[8] & 0x40) != 0) ? true : false;
+                            checkBox3_7.Checked = ((CurDisplayData_dsp[8] & 0x40) != 0 || (CurDisplayData_dsp_q[8] & 0x40) != 0);
                             // Check box 3.8    //- service + Qp
-                            checkBox3_8.Checked = ((CurDisplayData_dsp[8] & 0x80) != 0 || (CurDisplayData_dsp_q[8] & 0x80) != 0) ? true : false;
+                            checkBox3_8.Checked = ((CurDisplayData_dsp[8] & 0x80) != 0 || (CurDisplayData_dsp_q[8] & 0x80) != 0);
 
                             // Check box 3.9    //- service + VA1
-                            checkBox3_9.Checked = ((CurDisplayData_dsp[9] & 0x01) != 0 || (CurDisplayData_dsp_q[9] & 0x01) != 0) ? true : false;
+                            checkBox3_9.Checked = ((CurDisplayData_dsp[9] & 0x01) != 0 || (CurDisplayData_dsp_q[9] & 0x01) != 0);
                             // Check box 3.10    //- service + VA1-VA2
-                            checkBox3_10.Checked = ((CurDisplayData_dsp[9] & 0x02) != 0 || (CurDisplayData_dsp_q[9] & 0x02) != 0) ? true : false;
+                            checkBox3_10.Checked = ((CurDisplayData_dsp[9] & 0x02) != 0 || (CurDisplayData_dsp_q[9] & 0x02) != 0);
                             // Check box 3.11    //- service + VP1
-                            checkBox3_11.Checked = ((CurDisplayData_dsp[9] & 0x04) != 0 || (CurDisplayData_dsp_q[9] & 0x04) != 0) ? true : false;
+                            checkBox3_11.Checked = ((CurDisplayData_dsp[9] & 0x04) != 0 || (CurDisplayData_dsp_q[9] & 0x04) != 0);
                             // Check box 3.12    //- service + VP1-VP2
-                            checkBox3_12.Checked = ((CurDisplayData_dsp[9] & 0x08) != 0 || (CurDisplayData_dsp_q[9] & 0x08) != 0) ? true : false;
+                            checkBox3_12.Checked = ((CurDisplayData_dsp[9] & 0x08) != 0 || (CurDisplayData_dsp_q[9] & 0x08) != 0);
                             // Check box 3.13    //- service + NA5
-                            checkBox3_13.Checked = ((CurDisplayData_dsp[9] & 0x10) != 0 || (CurDisplayData_dsp_q[9] & 0x10) != 0) ? true : false;
+                            checkBox3_13.Checked = ((CurDisplayData_dsp[9] & 0x10) != 0 || (CurDisplayData_dsp_q[9] & 0x10) != 0);
                             // Check box 3.14    //- service + NA6
-                            checkBox3_14.Checked = ((CurDisplayData_dsp[9] & 0x20) != 0 || (CurDisplayData_dsp_q[9] & 0x20) != 0) ? true : false;
+                            checkBox3_14.Checked = ((CurDisplayData_dsp[9] & 0x20) != 0 || (CurDisplayData_dsp_q[9] & 0x20) != 0);
                             // Check box 3.15    //- service + NA7
-                            checkBox3_15.Checked = ((CurDisplayData_dsp[9] & 0x40) != 0 || (CurDisplayData_dsp_q[9] & 0x40) != 0) ? true : false;
+                            checkBox3_15.Checked = ((CurDisplayData_dsp[9] & 0x40) != 0 || (CurDisplayData_dsp_q[9] & 0x40) != 0);
                             // Check box 3.16   //- service + VO1F
-                            checkBox3_16.Checked = ((CurDisplayData_dsp[9] & 0x80) != 0 || (CurDisplayData_dsp_q[9] & 0x80) != 0) ? true : false;
+                            checkBox3_16.Checked = ((CurDisplayData_dsp[9] & 0x80) != 0 || (CurDisplayData_dsp_q[9] & 0x80) != 0);
 
                             // Check box 3.17    //- service + VO2F
-                            checkBox3_17.Checked = ((CurDisplayData_dsp[10] & 0x01) != 0 || (CurDisplayData_dsp_q[10] & 0x01) != 0) ? true : false;
+                            checkBox3_17.Checked = ((CurDisplayData_dsp[10] & 0x01) != 0 || (CurDisplayData_dsp_q[10] & 0x01) != 0);
                             // Check box 3.18    //- service + VO4F
-                            checkBox3_18.Checked = ((CurDisplayData_dsp[10] & 0x02) != 0 || (CurDisplayData_dsp_q[10] & 0x02) != 0) ? true : false;
+                            checkBox3_18.Checked = ((CurDisplayData_dsp[10] & 0x02) != 0 || (CurDisplayData_dsp_q[10] & 0x02) != 0);
                             // Check box 3.19    //- service + NA8
-                            checkBox3_19.Checked = ((CurDisplayData_dsp[10] & 0x04) != 0 || (CurDisplayData_dsp_q[10] & 0x04) != 0) ? true : false;
+                            checkBox3_19.Checked = ((CurDisplayData_dsp[10] & 0x04) != 0 || (CurDisplayData_dsp_q[10] & 0x04) != 0);
                             // Check box 3.20    //- service + NA9
-                            checkBox3_20.Checked = ((CurDisplayData_dsp[10] & 0x08) != 0 || (CurDisplayData_dsp_q[10] & 0x08) != 0) ? true : false;
+                            checkBox3_20.Checked = ((CurDisplayData_dsp[10] & 0x08) != 0 || (CurDisplayData_dsp_q[10] & 0x08) != 0);
                             // Check box 3.21    //- service + NA10
-                            checkBox3_21.Checked = ((CurDisplayData_dsp[10] & 0x10) != 0 || (CurDisplayData_dsp_q[10] & 0x10) != 0) ? true : false;
+                            checkBox3_21.Checked = ((CurDisplayData_dsp[10] & 0x10) != 0 || (CurDisplayData_dsp_q[10] & 0x10) != 0);
                             // Check box 3.22    //- service + NA11
-                            checkBox3_22.Checked = ((CurDisplayData_dsp[10] & 0x20) != 0 || (CurDisplayData_dsp_q[10] & 0x20) != 0) ? true : false;
+                            checkBox3_22.Checked = ((CurDisplayData_dsp[10] & 0x20) != 0 || (CurDisplayData_dsp_q[10] & 0x20) != 0);
 
                             // Limit setting    
                             // Check box 1.1    //- standard + Q0 size
-                            checkBox1_1.Enabled = ((CurDisplayData_dsp_q[0] & 0x01) == 0) ? true : false;
+                            checkBox1_1.Enabled = ((CurDisplayData_dsp_q[0] & 0x01) == 0);
                             // Check box 1.2    //- standard + Q0 direction
-                            checkBox1_2.Enabled = ((CurDisplayData_dsp_q[0] & 0x02) == 0) ? true : false;
+                            checkBox1_2.Enabled = ((CurDisplayData_dsp_q[0] & 0x02) == 0);
                             // Check box 1.3    //- standard + Q0 - %
-                            checkBox1_3.Enabled = ((CurDisplayData_dsp_q[0] & 0x04) == 0) ? true : false;
+                            checkBox1_3.Enabled = ((CurDisplayData_dsp_q[0] & 0x04) == 0);
                             // Check box 1.4    //- standard + E12
-                            checkBox1_4.Enabled = ((CurDisplayData_dsp_q[0] & 0x08) == 0) ? true : false;
+                            checkBox1_4.Enabled = ((CurDisplayData_dsp_q[0] & 0x08) == 0);
                             // Check box 1.5    //- standard + VO
-                            checkBox1_5.Enabled = ((CurDisplayData_dsp_q[0] & 0x10) == 0) ? true : false;
+                            checkBox1_5.Enabled = ((CurDisplayData_dsp_q[0] & 0x10) == 0);
                             // Check box 1.6    //- standard + VO1
-                            checkBox1_6.Enabled = ((CurDisplayData_dsp_q[0] & 0x20) == 0) ? true : false;
+                            checkBox1_6.Enabled = ((CurDisplayData_dsp_q[0] & 0x20) == 0);
                             // Check box 1.7    //- standard + VO1-VO2
-                            checkBox1_7.Enabled = ((CurDisplayData_dsp_q[0] & 0x40) == 0) ? true : false;
+                            checkBox1_7.Enabled = ((CurDisplayData_dsp_q[0] & 0x40) == 0);
                             // Check box 1.8    //- standard + V3
-                            checkBox1_8.Enabled = ((CurDisplayData_dsp_q[0] & 0x80) == 0) ? true : false;
+                            checkBox1_8.Enabled = ((CurDisplayData_dsp_q[0] & 0x80) == 0);
 
                             // Check box 1.9    //- standard + NA1
-                            checkBox1_9.Enabled = ((CurDisplayData_dsp_q[1] & 0x01) == 0) ? true : false;
+                            checkBox1_9.Enabled = ((CurDisplayData_dsp_q[1] & 0x01) == 0);
                             // Check box 1.10   //- standard + NA2
-                            checkBox1_10.Enabled = ((CurDisplayData_dsp_q[1] & 0x02) == 0) ? true : false;
+                            checkBox1_10.Enabled = ((CurDisplayData_dsp_q[1] & 0x02) == 0);
                             // Check box 1.11   //- standard + NA3
-                            checkBox1_11.Enabled = ((CurDisplayData_dsp_q[1] & 0x04) == 0) ? true : false;
+                            checkBox1_11.Enabled = ((CurDisplayData_dsp_q[1] & 0x04) == 0);
                             // Check box 1.12   //- standard + NA4
-                            checkBox1_12.Enabled = ((CurDisplayData_dsp_q[1] & 0x08) == 0) ? true : false;
+                            checkBox1_12.Enabled = ((CurDisplayData_dsp_q[1] & 0x08) == 0);
 
                             // Check box 2.1    //- special + Q0 size
-                            checkBox2_1.Enabled = ((CurDisplayData_dsp_q[4] & 0x01) == 0) ? true : false;
+                            checkBox2_1.Enabled = ((CurDisplayData_dsp_q[4] & 0x01) == 0);
                             // Check box 2.2    //- special + Q0 direction
-                            checkBox2_2.Enabled = ((CurDisplayData_dsp_q[4] & 0x02) == 0) ? true : false;
+                            checkBox2_2.Enabled = ((CurDisplayData_dsp_q[4] & 0x02) == 0);
                             // Check box 2.3    //- special + Q0 - %
-                            checkBox2_3.Enabled = ((CurDisplayData_dsp_q[4] & 0x04) == 0) ? true : false;
+                            checkBox2_3.Enabled = ((CurDisplayData_dsp_q[4] & 0x04) == 0);
                             // Check box 2.4    //- special + E12
-                            checkBox2_4.Enabled = ((CurDisplayData_dsp_q[4] & 0x08) == 0) ? true : false;
+                            checkBox2_4.Enabled = ((CurDisplayData_dsp_q[4] & 0x08) == 0);
                             // Check box 2.5    //- special + VO
-                            checkBox2_5.Enabled = ((CurDisplayData_dsp_q[4] & 0x10) == 0) ? true : false;
+                            checkBox2_5.Enabled = ((CurDisplayData_dsp_q[4] & 0x10) == 0);
                             // Check box 2.6    //- special + VO1
-                            checkBox2_6.Enabled = ((CurDisplayData_dsp_q[4] & 0x20) == 0) ? true : false;
+                            checkBox2_6.Enabled = ((CurDisplayData_dsp_q[4] & 0x20) == 0);
                             // Check box 2.7    //- special + VO1-VO2
-                            checkBox2_7.Enabled = ((CurDisplayData_dsp_q[4] & 0x40) == 0) ? true : false;
+                            checkBox2_7.Enabled = ((CurDisplayData_dsp_q[4] & 0x40) == 0);
                             // Check box 2.8    //- special + V3
-                            checkBox2_8.Enabled = ((CurDisplayData_dsp_q[4] & 0x80) == 0) ? true : false;
+                            checkBox2_8.Enabled = ((CurDisplayData_dsp_q[4] & 0x80) == 0);
 
                             // Check box 2.9    //- special + NA1
-                            checkBox2_9.Enabled = ((CurDisplayData_dsp_q[5] & 0x01) == 0) ? true : false;
+                            checkBox2_9.Enabled = ((CurDisplayData_dsp_q[5] & 0x01) == 0);
                             // Check box 2.10    //- special + NA2
-                            checkBox2_10.Enabled = ((CurDisplayData_dsp_q[5] & 0x02) == 0) ? true : false;
+                            checkBox2_10.Enabled = ((CurDisplayData_dsp_q[5] & 0x02) == 0);
                             // Check box 2.11    //- special + NA3
-                            checkBox2_11.Enabled = ((CurDisplayData_dsp_q[5] & 0x04) == 0) ? true : false;
+                            checkBox2_11.Enabled = ((CurDisplayData_dsp_q[5] & 0x04) == 0);
                             // Check box 2.12   //- special + NA4
-                            checkBox2_12.Enabled = ((CurDisplayData_dsp_q[5] & 0x08) == 0) ? true : false;
+                            checkBox2_12.Enabled = ((CurDisplayData_dsp_q[5] & 0x08) == 0);
 
                             // Check box 2.13   //- special + VS1
-                            checkBox2_13.Enabled = ((CurDisplayData_dsp_q[5] & 0x10) == 0) ? true : false;
+                            checkBox2_13.Enabled = ((CurDisplayData_dsp_q[5] & 0x10) == 0);
                             // Check box 2.14    //- special + VS1-VS2
-                            checkBox2_14.Enabled = ((CurDisplayData_dsp_q[5] & 0x20) == 0) ? true : false;
+                            checkBox2_14.Enabled = ((CurDisplayData_dsp_q[5] & 0x20) == 0);
                             // Check box 2.15    //- special + Qa
-                            checkBox2_15.Enabled = ((CurDisplayData_dsp_q[5] & 0x40) == 0) ? true : false;
+                            checkBox2_15.Enabled = ((CurDisplayData_dsp_q[5] & 0x40) == 0);
                             // Check box 2.16    //- special + Qp
-                            checkBox2_16.Enabled = ((CurDisplayData_dsp_q[5] & 0x80) == 0) ? true : false;
+                            checkBox2_16.Enabled = ((CurDisplayData_dsp_q[5] & 0x80) == 0);
 
                             // Check box 2.17    //- special + VA1
-                            checkBox2_17.Enabled = ((CurDisplayData_dsp_q[6] & 0x01) == 0) ? true : false;
+                            checkBox2_17.Enabled = ((CurDisplayData_dsp_q[6] & 0x01) == 0);
                             // Check box 2.18    //- special + VA1-VA2
-                            checkBox2_18.Enabled = ((CurDisplayData_dsp_q[6] & 0x02) == 0) ? true : false;
+                            checkBox2_18.Enabled = ((CurDisplayData_dsp_q[6] & 0x02) == 0);
                             // Check box 2.19    //- special + VP1
-                            checkBox2_19.Enabled = ((CurDisplayData_dsp_q[6] & 0x04) == 0) ? true : false;
+                            checkBox2_19.Enabled = ((CurDisplayData_dsp_q[6] & 0x04) == 0);
                             // Check box 2.20    //- special + VP1-VP2
-                            checkBox2_20.Enabled = ((CurDisplayData_dsp_q[6] & 0x08) == 0) ? true : false;
+                            checkBox2_20.Enabled = ((CurDisplayData_dsp_q[6] & 0x08) == 0);
                             // Check box 2.21    //- special + NA5
-                            checkBox2_21.Enabled = ((CurDisplayData_dsp_q[6] & 0x10) == 0) ? true : false;
+                            checkBox2_21.Enabled = ((CurDisplayData_dsp_q[6] & 0x10) == 0);
                             // Check box 2.22    //- special + NA6
-                            checkBox2_22.Enabled = ((CurDisplayData_dsp_q[6] & 0x20) == 0) ? true : false;
+                            checkBox2_22.Enabled = ((CurDisplayData_dsp_q[6] & 0x20) == 0);
                             // Check box 2.23    //- special + NA7
-                            checkBox2_23.Enabled = ((CurDisplayData_dsp_q[6] & 0x40) == 0) ? true : false;
+                            checkBox2_23.Enabled = ((CurDisplayData_dsp_q[6] & 0x40) == 0);
 
 
                             // Check box 3.1    //- service + NA1
-                            checkBox3_1.Enabled = ((CurDisplayData_dsp_q[8] & 0x01) == 0) ? true : false;
+                            checkBox3_1.Enabled = ((CurDisplayData_dsp_q[8] & 0x01) == 0);
                             // Check box 3.2    //- service + NA2
-                            checkBox3_2.Enabled = ((CurDisplayData_dsp_q[8] & 0x02) == 0) ? true : false;
+                            checkBox3_2.Enabled = ((CurDisplayData_dsp_q[8] & 0x02) == 0);
                             // Check box 3.3    //- service + NA3
-                            checkBox3_3.Enabled = ((CurDisplayData_dsp_q[8] & 0x04) == 0) ? true : false;
+                            checkBox3_3.Enabled = ((CurDisplayData_dsp_q[8] & 0x04) == 0);
                             // Check box 3.4    //- service + NA4
-                            checkBox3_4.Enabled = ((CurDisplayData_dsp_q[8] & 0x08) == 0) ? true : false;
+                            checkBox3_4.Enabled = ((CurDisplayData_dsp_q[8] & 0x08) == 0);
                             // Check box 3.5    //- service + VS1
-                            checkBox3_5.Enabled = ((CurDisplayData_dsp_q[8] & 0x10) == 0) ? true : false;
+                            checkBox3_5.Enabled = ((CurDisplayData_dsp_q[8] & 0x10) == 0);
                             // Check box 3.6    //- service + VS1-VS2
-                            checkBox3_6.Enabled = ((CurDisplayData_dsp_q[8] & 0x20) == 0) ? true : false;
+                            checkBox3_6.Enabled = ((CurDisplayData_dsp_q[8] & 0x20) == 0);
                             // Check box 3.7    //- service + Qa
-                            checkBox3_7.Enabled = ((CurDisplayData_dsp_q[8] & 0x40) == 0) ? true : false;
+                            checkBox3_7.Enabled = ((CurDisplayData_dsp_q[8] & 0x40) == 0);
                             // Check box 3.8    //- service + Qp
-                            checkBox3_8.Enabled = ((CurDisplayData_dsp_q[8] & 0x80) == 0) ? true : false;
+                            checkBox3_8.Enabled = ((CurDisplayData_dsp_q[8] & 0x80) == 0);
 
                             // Check box 3.9    //- service + VA1
-                            checkBox3_9.Enabled = ((CurDisplayData_dsp_q[9] & 0x01) == 0) ? true : false;
+                            checkBox3_9.Enabled = ((CurDisplayData_dsp_q[9] & 0x01) == 0);
                             // Check box 3.10    //- service + VA1-VA2
-                            checkBox3_10.Enabled = ((CurDisplayData_dsp_q[9] & 0x02) == 0) ? true : false;
+                            checkBox3_10.Enabled = ((CurDisplayData_dsp_q[9] & 0x02) == 0);
                             // Check box 3.11    //- service + VP1
-                            checkBox3_11.Enabled = ((CurDisplayData_dsp_q[9] & 0x04) == 0) ? true : false;
+                            checkBox3_11.Enabled = ((CurDisplayData_dsp_q[9] & 0x04) == 0);
                             // Check box 3.12    //- service + VP1-VP2
-                            checkBox3_12.Enabled = ((CurDisplayData_dsp_q[9] & 0x08) == 0) ? true : false;
+                            checkBox3_12.Enabled = ((CurDisplayData_dsp_q[9] & 0x08) == 0);
                             // Check box 3.13    //- service + NA5
-                            checkBox3_13.Enabled = ((CurDisplayData_dsp_q[9] & 0x10) == 0) ? true : false;
+                            checkBox3_13.Enabled = ((CurDisplayData_dsp_q[9] & 0x10) == 0);
                             // Check box 3.14    //- service + NA6
-                            checkBox3_14.Enabled = ((CurDisplayData_dsp_q[9] & 0x20) == 0) ? true : false;
+                            checkBox3_14.Enabled = ((CurDisplayData_dsp_q[9] & 0x20) == 0);
                             // Check box 3.15    //- service + NA7
-                            checkBox3_15.Enabled = ((CurDisplayData_dsp_q[9] & 0x40) == 0) ? true : false;
+                            checkBox3_15.Enabled = ((CurDisplayData_dsp_q[9] & 0x40) == 0);
                             // Check box 3.16   //- service + VO1F
-                            checkBox3_16.Enabled = ((CurDisplayData_dsp_q[9] & 0x80) == 0) ? true : false;
+                            checkBox3_16.Enabled = ((CurDisplayData_dsp_q[9] & 0x80) == 0);
 
                             // Check box 3.17    //- service + VO2F
-                            checkBox3_17.Enabled = ((CurDisplayData_dsp_q[10] & 0x01) == 0) ? true : false;
+                            checkBox3_17.Enabled = ((CurDisplayData_dsp_q[10] & 0x01) == 0);
                             // Check box 3.18    //- service + VO4F
-                            checkBox3_18.Enabled = ((CurDisplayData_dsp_q[10] & 0x02) == 0) ? true : false;
+                            checkBox3_18.Enabled = ((CurDisplayData_dsp_q[10] & 0x02) == 0);
                             // Check box 3.19    //- service + NA8
-                            checkBox3_19.Enabled = ((CurDisplayData_dsp_q[10] & 0x04) == 0) ? true : false;
+                            checkBox3_19.Enabled = ((CurDisplayData_dsp_q[10] & 0x04) == 0);
                             // Check box 3.20    //- service + NA9
-                            checkBox3_20.Enabled = ((CurDisplayData_dsp_q[10] & 0x08) == 0) ? true : false;
+                            checkBox3_20.Enabled = ((CurDisplayData_dsp_q[10] & 0x08) == 0);
                             // Check box 3.21    //- service + NA10
-                            checkBox3_21.Enabled = ((CurDisplayData_dsp_q[10] & 0x10) == 0) ? true : false;
+                            checkBox3_21.Enabled = ((CurDisplayData_dsp_q[10] & 0x10) == 0);
                             // Check box 3.22    //- service + NA11
-                            checkBox3_22.Enabled = ((CurDisplayData_dsp_q[10] & 0x20) == 0) ? true : false;
+                            checkBox3_22.Enabled = ((CurDisplayData_dsp_q[10] & 0x20) == 0);
 
                             // Both the check marks and the enabled states have been applied at
                             // this point. The message and re-enabling button6 come last, after all

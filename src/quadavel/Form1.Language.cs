@@ -228,7 +228,6 @@ namespace quadavel
                    Int32 tariff2, tariff1;
                    tariff1 = 0;
                    tariff2 = 0;
-                   Int32 iVol = 0;
                    float temperature1, temperature2, dT;
                    temperature1 = 0;
                    temperature2 = 0;

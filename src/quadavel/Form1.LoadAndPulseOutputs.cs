@@ -132,7 +132,6 @@ namespace quadavel
         
         private bool Framework_version()
         {
-			string subKeyName;
             Microsoft.Win32.RegistryKey baseKey;
             bool Framework_version_rtn = false;
             string versionText;

@@ -12,39 +12,39 @@ namespace quadavel
 			// record of the reply and fills the form. Returns true whenever REQ_UD2 succeeds, even
 			// if no record is found; false only when SND_UD or REQ_UD2 fails, each with its own
 			// error message.
-			byte[] DIBIN = null;
-			byte[] DIBRES = null;
-			byte[] DIB4 = null;
-			byte[] DIB5 = null;
-			byte[] DIB6 = null;
-			byte[] DIB7 = null;
-			byte[] DIB8 = null;
-			byte[] DIBMASK = null;
-			byte[] DIB10 = null;
-			byte[] DIB11 = null;
-			byte[] DIB12 = null;
-			byte[] DIB13 = null;
-			byte[] DIB15 = null;
-			byte[] DIB16 = null;
-			byte[] DIB20 = null;
-			byte[] DIB21 = null;
-			byte[] DIB22 = null;
-			byte[] DIB23 = null;
-			byte[] DIB24 = null;
-			byte[] DIB25 = null;
-			byte[] DIB26 = null;
-			byte[] DIB27 = null;
-			byte[] DIB28 = null;
-			byte[] DIB30 = null;
-			byte[] DIBIN1 = null;
-			byte[] DIB1 = null;
-			byte[] DIB = null;
-			byte[] VIBIN8 = null;
-			byte[] VIBIN9 = null;
-			byte[] DIBIN11 = null;
-			byte[] DIBIN12 = null;
-			byte[] DIBIN13 = null;
-			byte[] DIBIN14 = null;
+			byte[] heatingEnergyPattern = null;
+			byte[] heatingEnergyMask = null;
+			byte[] coolingEnergyPattern = null;
+			byte[] coolingEnergyMask = null;
+			byte[] tariff1Pattern = null;
+			byte[] tariff1Mask = null;
+			byte[] tariff2Pattern = null;
+			byte[] tariff2Mask = null;
+			byte[] volumePattern = null;
+			byte[] volumeMask = null;
+			byte[] pulseIn1Pattern = null;
+			byte[] pulseIn1Mask = null;
+			byte[] pulseIn2Pattern = null;
+			byte[] pulseIn2Mask = null;
+			byte[] dateTimePattern = null;
+			byte[] dateTimeMask = null;
+			byte[] workingTimePattern = null;
+			byte[] workingTimeMask = null;
+			byte[] errorFreeTimePattern = null;
+			byte[] errorFreeTimeMask = null;
+			byte[] errorDateTimePattern = null;
+			byte[] errorDateTimeMask = null;
+			byte[] errorCodePattern = null;
+			byte[] errorCodeMask = null;
+			byte[] temperature1Pattern = null;
+			byte[] temperatureMask = null;
+			byte[] temperature2Pattern = null;
+			byte[] tempDiffPattern = null;
+			byte[] tempDiffMask = null;
+			byte[] flowPattern = null;
+			byte[] flowMask = null;
+			byte[] powerPattern = null;
+			byte[] powerMask = null;
 			bool result = false;
 			// The order matters: the reply is requested only after SND_UD succeeds, so a failed
 			// send never reaches REQ_UD2.
@@ -58,147 +58,147 @@ namespace quadavel
 						// records match one pattern, the last match wins the text box.
 						do
 						{
-							// Each pattern is paired with a second array of the same length,
+							// Each pattern is paired with a mask of the same length,
 							// passed alongside it to CheckDibVib.
-							DIBIN = new byte[3] { 0x04, 0x80, 0x3B };
-							DIBRES = new byte[3] { 0xFF, 0xF0, 0xFF };
-							if(mbus.CheckDibVib(DIBIN, DIBRES, 0))
+							heatingEnergyPattern = new byte[3] { 0x04, 0x80, 0x3B };
+							heatingEnergyMask = new byte[3] { 0xFF, 0xF0, 0xFF };
+							if(mbus.CheckDibVib(heatingEnergyPattern, heatingEnergyMask, 0))
 							{
 								textActHeatingEn.Text = GetValue() + " " + GetUnit();
 							}
-							DIB4 = new byte[3] { 0x04, 0x80, 0x3C };
-							DIB5 = new byte[3] { 0xFF, 0xF0, 0xFF };
-							if(mbus.CheckDibVib(DIB4, DIB5, 0))
+							coolingEnergyPattern = new byte[3] { 0x04, 0x80, 0x3C };
+							coolingEnergyMask = new byte[3] { 0xFF, 0xF0, 0xFF };
+							if(mbus.CheckDibVib(coolingEnergyPattern, coolingEnergyMask, 0))
 							{
 								textActCoolingEn.Text = GetValue() + " " + GetUnit();
 							}
-							DIB6 = new byte[2] { 0x84, 0x10 };
-							DIB7 = new byte[2] { 0xFF, 0xFF };
-							if(mbus.CheckDibVib(DIB6, DIB7, 0))
+							tariff1Pattern = new byte[2] { 0x84, 0x10 };
+							tariff1Mask = new byte[2] { 0xFF, 0xFF };
+							if(mbus.CheckDibVib(tariff1Pattern, tariff1Mask, 0))
 							{
 								textActTariff1.Text = GetValue() + " " + GetUnit();
 							}
-							DIB8 = new byte[2] { 0x84, 0x20 };
-							DIBMASK = new byte[2] { 0xFF, 0xFF };
-							if(mbus.CheckDibVib(DIB8, DIBMASK, 0))
+							tariff2Pattern = new byte[2] { 0x84, 0x20 };
+							tariff2Mask = new byte[2] { 0xFF, 0xFF };
+							if(mbus.CheckDibVib(tariff2Pattern, tariff2Mask, 0))
 							{
 								textActTariff2.Text = GetValue() + " " + GetUnit();
 							}
-							DIB10 = new byte[2] { 0x04, 0x13 };
-							DIB11 = new byte[2] { 0xFF, 0xF8 };
-							if(mbus.CheckDibVib(DIB10, DIB11, 0))
+							volumePattern = new byte[2] { 0x04, 0x13 };
+							volumeMask = new byte[2] { 0xFF, 0xF8 };
+							if(mbus.CheckDibVib(volumePattern, volumeMask, 0))
 							{
 								textActVolume.Text = GetValue() + " " + GetUnit();
 							}
-							DIB12 = new byte[2] { 0x84, 0x40 };
-							DIB13 = new byte[2] { 0xFF, 0xFF };
-							if(mbus.CheckDibVib(DIB12, DIB13, 0))
+							pulseIn1Pattern = new byte[2] { 0x84, 0x40 };
+							pulseIn1Mask = new byte[2] { 0xFF, 0xFF };
+							if(mbus.CheckDibVib(pulseIn1Pattern, pulseIn1Mask, 0))
 							{
 								textActPulseIn1.Text = GetValue() + " " + GetUnit();
 							}
-							DIB15 = new byte[3] { 0x84, 0x80, 0x40 };
-							DIB16 = new byte[3] { 0xFF, 0xFF, 0xFF };
-							if(mbus.CheckDibVib(DIB15, DIB16, 0))
+							pulseIn2Pattern = new byte[3] { 0x84, 0x80, 0x40 };
+							pulseIn2Mask = new byte[3] { 0xFF, 0xFF, 0xFF };
+							if(mbus.CheckDibVib(pulseIn2Pattern, pulseIn2Mask, 0))
 							{
 								textActPulseIn2.Text = GetValue() + " " + GetUnit();
 							}
-							DIB20 = new byte[2] { 0x04, 0x6D };
-							DIB21 = new byte[2] { 0xFF, 0xFC };
-							if(mbus.CheckDibVib(DIB20, DIB21, 0))
+							dateTimePattern = new byte[2] { 0x04, 0x6D };
+							dateTimeMask = new byte[2] { 0xFF, 0xFC };
+							if(mbus.CheckDibVib(dateTimePattern, dateTimeMask, 0))
 							{
 								// Date fields take GetValue alone, with no unit appended.
 								textActDateTime.Text = GetValue();
 								textBoxDateTimeDevice.Text = GetValue();
 							}
-							DIB22 = new byte[2] { 0x04, 0x20 };
-							DIB23 = new byte[2] { 0xFF, 0xFC };
-							if(mbus.CheckDibVib(DIB22, DIB23, 0))
+							workingTimePattern = new byte[2] { 0x04, 0x20 };
+							workingTimeMask = new byte[2] { 0xFF, 0xFC };
+							if(mbus.CheckDibVib(workingTimePattern, workingTimeMask, 0))
 							{
 								// The last two VIF bits give the count's unit, seconds, minutes, hours
 								// or days. It is shown in hours with two decimals; 7200 s becomes
 								// "2.00 h" and 5400 s becomes "1.50 h".
 								textActWorkingTime.Text = String.Format("{0:0.00} {1}", (mbus.Bin2Int(mbus.data) * new double[] { 1 / 3600.0, 1 / 60.0, 1, 24 }[mbus.vif[0] & 0x03]), "h");
 							}
-							DIB24 = new byte[2] { 0x04, 0x24 };
-							DIB25 = new byte[2] { 0xFF, 0xFF };
-							if(mbus.CheckDibVib(DIB24, DIB25, 0))
+							errorFreeTimePattern = new byte[2] { 0x04, 0x24 };
+							errorFreeTimeMask = new byte[2] { 0xFF, 0xFF };
+							if(mbus.CheckDibVib(errorFreeTimePattern, errorFreeTimeMask, 0))
 							{
 								textActErrorFreeTime.Text = String.Format("{0:0.00} {1}", (mbus.Bin2Int(mbus.data) / 3600.0), "h");
 							}
-							DIB26 = new byte[2] { 0x34, 0x6D };
-							DIB27 = new byte[2] { 0xFF, 0xFF };
-							if(mbus.CheckDibVib(DIB26, DIB27, 0))
+							errorDateTimePattern = new byte[2] { 0x34, 0x6D };
+							errorDateTimeMask = new byte[2] { 0xFF, 0xFF };
+							if(mbus.CheckDibVib(errorDateTimePattern, errorDateTimeMask, 0))
 							{
 								textActErrorDateTime.Text = GetValue();
 							}
-							DIB28 = new byte[3] { 0x34, 0xFD, 0x17 };
-							DIB30 = new byte[3] { 0xFF, 0xFF, 0xFF };
-							if(mbus.CheckDibVib(DIB28, DIB30, 0))
+							errorCodePattern = new byte[3] { 0x34, 0xFD, 0x17 };
+							errorCodeMask = new byte[3] { 0xFF, 0xFF, 0xFF };
+							if(mbus.CheckDibVib(errorCodePattern, errorCodeMask, 0))
 							{
 								textActErrorCode.Text = GetValue();
 								textBoxErrorCode2.Text = GetValue();
 								// Разбор байтов.
-								checkBoxP_1.Checked = ((mbus.data[0] & 0x01) != 0) ? true : false;
-								checkBoxP_2.Checked = ((mbus.data[0] & 0x02) != 0) ? true : false;
-								checkBoxP_3.Checked = ((mbus.data[0] & 0x04) != 0) ? true : false;
-								checkBoxP_4.Checked = ((mbus.data[0] & 0x08) != 0) ? true : false;
-								checkBoxP_5.Checked = ((mbus.data[0] & 0x10) != 0) ? true : false;
-								checkBoxP_6.Checked = ((mbus.data[0] & 0x20) != 0) ? true : false;
-								checkBoxP_7.Checked = ((mbus.data[0] & 0x40) != 0) ? true : false;
-								checkBoxP_8.Checked = ((mbus.data[0] & 0x80) != 0) ? true : false;
-								checkBoxP_9.Checked = ((mbus.data[1] & 0x01) != 0) ? true : false;
-								checkBoxP_10.Checked = ((mbus.data[1] & 0x02) != 0) ? true : false;
-								checkBoxP_11.Checked = ((mbus.data[1] & 0x04) != 0) ? true : false;
-								checkBoxP_12.Checked = ((mbus.data[1] & 0x08) != 0) ? true : false;
-								checkBoxP_13.Checked = ((mbus.data[1] & 0x10) != 0) ? true : false;
-								checkBoxP_14.Checked = ((mbus.data[1] & 0x20) != 0) ? true : false;
-								checkBoxP_15.Checked = ((mbus.data[1] & 0x40) != 0) ? true : false;
-								checkBoxP_16.Checked = ((mbus.data[1] & 0x80) != 0) ? true : false;
-								checkBoxP_17.Checked = ((mbus.data[2] & 0x01) != 0) ? true : false;
-								checkBoxP_18.Checked = ((mbus.data[2] & 0x02) != 0) ? true : false;
-								checkBoxP_19.Checked = ((mbus.data[2] & 0x04) != 0) ? true : false;
-								checkBoxP_20.Checked = ((mbus.data[2] & 0x08) != 0) ? true : false;
-								checkBoxP_21.Checked = ((mbus.data[2] & 0x10) != 0) ? true : false;
-								checkBoxP_22.Checked = ((mbus.data[2] & 0x20) != 0) ? true : false;
-								checkBoxP_23.Checked = ((mbus.data[2] & 0x40) != 0) ? true : false;
-								checkBoxP_24.Checked = ((mbus.data[2] & 0x80) != 0) ? true : false;
-								checkBoxP_25.Checked = ((mbus.data[3] & 0x01) != 0) ? true : false;
-								checkBoxP_26.Checked = ((mbus.data[3] & 0x02) != 0) ? true : false;
-								checkBoxP_27.Checked = ((mbus.data[3] & 0x04) != 0) ? true : false;
-								checkBoxP_28.Checked = ((mbus.data[3] & 0x08) != 0) ? true : false;
-								checkBoxP_29.Checked = ((mbus.data[3] & 0x10) != 0) ? true : false;
-								checkBoxP_30.Checked = ((mbus.data[3] & 0x20) != 0) ? true : false;
+								checkBoxP_1.Checked = ((mbus.data[0] & 0x01) != 0);
+								checkBoxP_2.Checked = ((mbus.data[0] & 0x02) != 0);
+								checkBoxP_3.Checked = ((mbus.data[0] & 0x04) != 0);
+								checkBoxP_4.Checked = ((mbus.data[0] & 0x08) != 0);
+								checkBoxP_5.Checked = ((mbus.data[0] & 0x10) != 0);
+								checkBoxP_6.Checked = ((mbus.data[0] & 0x20) != 0);
+								checkBoxP_7.Checked = ((mbus.data[0] & 0x40) != 0);
+								checkBoxP_8.Checked = ((mbus.data[0] & 0x80) != 0);
+								checkBoxP_9.Checked = ((mbus.data[1] & 0x01) != 0);
+								checkBoxP_10.Checked = ((mbus.data[1] & 0x02) != 0);
+								checkBoxP_11.Checked = ((mbus.data[1] & 0x04) != 0);
+								checkBoxP_12.Checked = ((mbus.data[1] & 0x08) != 0);
+								checkBoxP_13.Checked = ((mbus.data[1] & 0x10) != 0);
+								checkBoxP_14.Checked = ((mbus.data[1] & 0x20) != 0);
+								checkBoxP_15.Checked = ((mbus.data[1] & 0x40) != 0);
+								checkBoxP_16.Checked = ((mbus.data[1] & 0x80) != 0);
+								checkBoxP_17.Checked = ((mbus.data[2] & 0x01) != 0);
+								checkBoxP_18.Checked = ((mbus.data[2] & 0x02) != 0);
+								checkBoxP_19.Checked = ((mbus.data[2] & 0x04) != 0);
+								checkBoxP_20.Checked = ((mbus.data[2] & 0x08) != 0);
+								checkBoxP_21.Checked = ((mbus.data[2] & 0x10) != 0);
+								checkBoxP_22.Checked = ((mbus.data[2] & 0x20) != 0);
+								checkBoxP_23.Checked = ((mbus.data[2] & 0x40) != 0);
+								checkBoxP_24.Checked = ((mbus.data[2] & 0x80) != 0);
+								checkBoxP_25.Checked = ((mbus.data[3] & 0x01) != 0);
+								checkBoxP_26.Checked = ((mbus.data[3] & 0x02) != 0);
+								checkBoxP_27.Checked = ((mbus.data[3] & 0x04) != 0);
+								checkBoxP_28.Checked = ((mbus.data[3] & 0x08) != 0);
+								checkBoxP_29.Checked = ((mbus.data[3] & 0x10) != 0);
+								checkBoxP_30.Checked = ((mbus.data[3] & 0x20) != 0);
 							}
-							DIBIN1 = new byte[2] { 0x05, 0x5B };
-							DIB1 = new byte[2] { 0xFF, 0xFC };
-							if(mbus.CheckDibVib(DIBIN1, DIB1, 0))
+							temperature1Pattern = new byte[2] { 0x05, 0x5B };
+							temperatureMask = new byte[2] { 0xFF, 0xFC };
+							if(mbus.CheckDibVib(temperature1Pattern, temperatureMask, 0))
 							{
 								textActTemperature1.Text = GetValue() + " " + GetUnit();
 								textBoxT1_F.Text = GetValue() + " " + GetUnit();
 							}
 							
-							DIB = new byte[2] { 0x05, 0x5F };
-							DIB1 = new byte[2] { 0xFF, 0xFC };
-							if(mbus.CheckDibVib(DIB, DIB1, 0))
+							temperature2Pattern = new byte[2] { 0x05, 0x5F };
+							temperatureMask = new byte[2] { 0xFF, 0xFC };
+							if(mbus.CheckDibVib(temperature2Pattern, temperatureMask, 0))
 							{
 								textActTemperature2.Text = GetValue() + " " + GetUnit();
 								textBoxT2_R.Text = GetValue() + " " + GetUnit();
 							}
-							VIBIN8 = new byte[2] { 0x05, 0x63 };
-							VIBIN9 = new byte[2] { 0xFF, 0xFC };
-							if(mbus.CheckDibVib(VIBIN8, VIBIN9, 0))
+							tempDiffPattern = new byte[2] { 0x05, 0x63 };
+							tempDiffMask = new byte[2] { 0xFF, 0xFC };
+							if(mbus.CheckDibVib(tempDiffPattern, tempDiffMask, 0))
 							{
 								textActTempDiff.Text = GetValue() + " " + GetUnit();
 							}
-							DIBIN11 = new byte[2] { 0x05, 0x3E };
-							DIBIN12 = new byte[2] { 0xFF, 0xF8 };
-							if(mbus.CheckDibVib(DIBIN11, DIBIN12, 0))
+							flowPattern = new byte[2] { 0x05, 0x3E };
+							flowMask = new byte[2] { 0xFF, 0xF8 };
+							if(mbus.CheckDibVib(flowPattern, flowMask, 0))
 							{
 								textActFlow.Text = GetValue() + " " + GetUnit();
 							}
-							DIBIN13 = new byte[2] { 0x05, 0x2E };
-							DIBIN14 = new byte[2] { 0xFF, 0xFF };
-							if(mbus.CheckDibVib(DIBIN13, DIBIN14, 0))
+							powerPattern = new byte[2] { 0x05, 0x2E };
+							powerMask = new byte[2] { 0xFF, 0xFF };
+							if(mbus.CheckDibVib(powerPattern, powerMask, 0))
 							{
 								textActPower.Text = GetValue() + " " + GetUnit();
 							}

@@ -2272,7 +2272,7 @@ namespace quadavel
             // it stops at once and returns false, so a failed write can leave earlier pages
             // already written.
             int remaininig_length;
-            int local_length;
+            int current_address;
             int i, j;
 
             bool ret;
@@ -2349,63 +2349,63 @@ namespace quadavel
             remaininig_length = data.Length;
 
             j = 0;
-            // i is the offset inside the current page, and local_length is the absolute address
+            // i is the offset inside the current page, and current_address is the absolute address
             // being written. Each stage below takes over where the previous one stopped and
             // restarts i at 0 on crossing a page boundary.
             i = (startAddr % 0x80);
-            local_length = startAddr;
-            if (local_length >= address &&
-                local_length < address + 0x80 &&
+            current_address = startAddr;
+            if (current_address >= address &&
+                current_address < address + 0x80 &&
                 remaininig_length > 0)
             {
-                while (local_length - address < 0x80 && remaininig_length > 0)
+                while (current_address - address < 0x80 && remaininig_length > 0)
                 {
                     b0[i] = data[(j)];
                     remaininig_length--;
                     j++;
-                    local_length++;
+                    current_address++;
                     i++;
                 }
-                if (local_length >= address + 0x80 &&
-                    local_length < address + 0x100 &&
+                if (current_address >= address + 0x80 &&
+                    current_address < address + 0x100 &&
                     remaininig_length > 0)
                 {
                     i = 0;
                 }
             }
-            if (local_length >= address + 0x80 &&
-                local_length < address + 0x100 &&
+            if (current_address >= address + 0x80 &&
+                current_address < address + 0x100 &&
                 remaininig_length > 0)
             {
-                while (local_length - address < 0x100 && remaininig_length > 0)
+                while (current_address - address < 0x100 && remaininig_length > 0)
                 {
                     b1[i] = data[(j)];
                     remaininig_length--;
                     j++;
-                    local_length++;
+                    current_address++;
                     i++;
                 }
-                if (local_length >= address + 0x100 &&
-                    local_length < address + 0x180 &&
+                if (current_address >= address + 0x100 &&
+                    current_address < address + 0x180 &&
                     remaininig_length > 0)
                 {
                     i = 0;
                 }
             }
-            if (local_length >= address + 0x100 &&
-                local_length < address + 0x180 &&
+            if (current_address >= address + 0x100 &&
+                current_address < address + 0x180 &&
                 remaininig_length > 0)
             {
-                while (local_length - address < 0x180 && remaininig_length > 0)
+                while (current_address - address < 0x180 && remaininig_length > 0)
                 {
                     b2[i] = data[(j)];
                     remaininig_length--;
                     j++;
-                    local_length++;
+                    current_address++;
                     i++;
                 }
-                if (local_length >= address + 0x180 &&
-                    local_length < address + 0x200 &&
+                if (current_address >= address + 0x180 &&
+                    current_address < address + 0x200 &&
                     remaininig_length > 0)
                 {
                     i = 0;
@@ -2413,16 +2413,16 @@ namespace quadavel
             }
             // Data beyond the end of the 512-byte block is not written. Example: 16 bytes from
             // 0x13F8 write only 8.
-            if (local_length >= address + 0x180 &&
-                local_length < address + 0x200 &&
+            if (current_address >= address + 0x180 &&
+                current_address < address + 0x200 &&
                 remaininig_length > 0)
             {
-                while (local_length - address < 0x200 && remaininig_length > 0)
+                while (current_address - address < 0x200 && remaininig_length > 0)
                 {
                     b3[i] = data[(j)];
                     remaininig_length--;
                     j++;
-                    local_length++;
+                    current_address++;
                     i++;
                 }
             }
